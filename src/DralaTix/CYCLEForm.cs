@@ -1,0 +1,769 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using CYData;
+using ALMERO;
+
+namespace DralaTix
+{
+	public partial class CYCLE : System.Windows.Forms.Form, IObserver
+	{        
+        /// <summary>
+        /// Rebuilds every chart series for the date range chosen in graph1. It draws on the rides
+        /// in F and on the day, week, month and year summaries. Each source list is first scanned
+        /// for its first match and its number of matches. That run is then copied into Element
+        /// arrays labelled by date, in metric or imperial and Celsius or Fahrenheit. Finally all
+        /// arrays are handed to the charts.
+        /// </summary>
+        private void Statistics()
+        {
+            // day is reused as the loop index by every loop in this method.
+            int day = 0;
+            int iCount1 = 0;
+            int iCount2 = 0;
+            int iCount3 = 0;
+            int iCount4 = 0;
+            int m1 = 0;
+            int m4 = 0;
+            // These start indices stay 0 when nothing matches. No element is read through them in
+            // that case, because the matching loop counts are also zero.
+            int i1 = 0, i2 = 0, i3 = 0, i4 = 0;
+
+            DateTime eDate1;
+            DateTime eDate2;
+            DateTime mon;
+
+            // With no rides loaded, all five lists are replaced by new empty lists, the summary
+            // lists included. Every count then stays zero, so every chart below receives a
+            // zero-length array.
+            if (MainForm.CyFile.F.Count <= 0)
+            {
+                MainForm.CyFile.F = new List<CYFile>();
+                MainForm.CyFile.DayData = new List<SumData>();
+                MainForm.CyFile.WeekData = new List<SumData>();
+                MainForm.CyFile.MonthData = new List<SumData>();
+                MainForm.CyFile.YearData = new List<SumData>();
+            }
+            else
+            {
+                // An exception inside this loop is swallowed. iCount1 and i1 then keep whatever
+                // they had reached, and the arrays below are sized from that partial count.
+                try
+                {
+                    for (day = 0; day < MainForm.CyFile.F.Count; day++)
+                    {
+                        eDate1 = MainForm.CyFile.F[day].StartTime;
+
+                        // Both bounds are strict here, so a ride that starts on the begin date or
+                        // the end date itself is not counted. The day and week summary filters
+                        // below include both ends.
+                        if (this.graph1.DT_Begin.Value.Date < eDate1.Date)
+                        {
+                            if (this.graph1.DT_End.Value.Date > eDate1.Date)
+                            {
+                                iCount1++;
+                                if (iCount1 == 1)
+                                {
+                                    i1 = day;
+                                }
+                            }
+                        }
+                    }
+                }
+                catch
+                {
+                }
+
+                // Each summary list is filtered on its own, independently of the rides. A range
+                // can therefore yield summary points without ride points, and the reverse.
+                try
+                {
+                    for (day = 0; day < MainForm.CyFile.DayData.Count; day++)
+                    {
+                        eDate1 = MainForm.CyFile.DayData[day].StartDtae;
+
+                        // Daily summaries are taken when their date lies within the range, with
+                        // both ends included.
+                        if (this.graph1.DT_Begin.Value.Date <= eDate1.Date)
+                        {
+                            if (eDate1.Date <= this.graph1.DT_End.Value.Date)
+                            {
+                                iCount2++;
+                                if (iCount2 == 1)
+                                {
+                                    i2 = day;
+                                }
+                            }
+                        }
+                    }
+                }
+                catch
+                {
+                }
+
+                try
+                {
+                    for (day = 0; day < MainForm.CyFile.WeekData.Count; day++)
+                    {
+                        eDate1 = MainForm.CyFile.WeekData[day].StartDtae;
+
+                        // Weeks are matched on their start date only. A week that starts before
+                        // the begin date is left out even when it ends inside the range.
+                        if (this.graph1.DT_Begin.Value.Date <= eDate1.Date)
+                        {
+                            if (eDate1.Date <= this.graph1.DT_End.Value.Date)
+                            {
+                                iCount3++;
+                                if (iCount3 == 1)
+                                {
+                                    i3 = day;
+                                }
+                            }
+                        }
+                    }
+                }
+                catch
+                {
+                }
+
+                try
+                {
+                    // iCount4 counts the month summaries that pass the test below, and i4 keeps
+                    // the index of the first one.
+                    for (day = 0; day < MainForm.CyFile.MonthData.Count; day++)
+                    {
+                        eDate1 = MainForm.CyFile.MonthData[day].StartDtae;
+                        mon = graph1.DT_Begin.Value.Date;
+                        mon.AddDays(-mon.Day);
+                        eDate2 = graph1.DT_End.Value.Date;
+                        eDate2.AddDays(-eDate2.Day);
+                        eDate2.AddMonths(1);
+                        eDate2.AddDays(-1);
+
+                        if (mon.Date <= eDate1.Date)
+                        {
+                            if (eDate2.Date <= this.graph1.DT_End.Value.Date)
+                            {
+                                iCount4++;
+                                if (iCount4 == 1)
+                                {
+                                    i4 = day;
+                                }
+                            }
+                        }
+                    }
+                }
+                catch
+                {
+                }
+
+                try
+                {
+                    // The year results go into m4 for the count and m1 for the first index.
+                    for (day = 0; day < MainForm.CyFile.YearData.Count; day++)
+                    {
+                        eDate1 = MainForm.CyFile.YearData[day].StartDtae;
+
+                        // Only the year parts are compared. A yearly summary is taken whenever its
+                        // year lies between the years of the begin and end dates, even if the
+                        // range covers only part of that year.
+                        if (this.graph1.DT_Begin.Value.Year <= eDate1.Year)
+                        {
+                            if (eDate1.Year <= this.graph1.DT_End.Value.Year)
+                            {
+                                m4++;
+                                if (m4 == 1)
+                                {
+                                    m1 = day;
+                                }
+                            }
+                        }
+                    }
+                }
+                catch
+                {
+                }
+            }
+
+            // Each array is sized from its matching count and is never null. A range with no
+            // matches gives length zero, and the fill loops below then do not run.
+            Element[] anLHR = new Element[iCount1];
+            Element[] anLSpeed = new Element[iCount1];
+            Element[] anLDistance = new Element[iCount1];
+            Element[] anLAltitude = new Element[iCount1];
+            Element[] anLCadence = new Element[iCount1];
+
+            Element[] anLTemperture = new Element[iCount1];
+            Element[] anLMaxTemperture = new Element[iCount1];
+            Element[] anLMinTemperture = new Element[iCount1];
+
+            Element[] anLMHR = new Element[iCount1];
+            Element[] anLMinHR = new Element[iCount1];
+
+            Element[] anLMSpeed = new Element[iCount1];
+            Element[] anLMinSpeed = new Element[iCount1];
+
+            Element[] anLCMaxCadence = new Element[iCount1];
+            Element[] anLCMinCadence = new Element[iCount1];
+
+            Element[] anDAHR = new Element[iCount2];
+            Element[] anDAvgSpeed = new Element[iCount2];
+            Element[] anDDistance = new Element[iCount2];
+            Element[] anDAltitude = new Element[iCount2];
+            Element[] anDDCadence = new Element[iCount2];
+            Element[] anDMaxHR = new Element[iCount2];
+            Element[] anDMaxSpeed = new Element[iCount2];
+            Element[] anDMaxCadence = new Element[iCount2];
+            Element[] anDMinHR = new Element[iCount2];
+            Element[] anDMinSpeed = new Element[iCount2];
+            Element[] anDMinCadence = new Element[iCount2];
+            Element[] anDAvgTemperture = new Element[iCount2];
+            Element[] anDMaxTemperture = new Element[iCount2];
+            Element[] anDMinTemperture = new Element[iCount2];
+
+            Element[] anWAHR = new Element[iCount3];
+            Element[] anWMaxHR = new Element[iCount3];
+            Element[] anWMinHR = new Element[iCount3];
+            Element[] anWAvgSpeed = new Element[iCount3];
+            Element[] anWMaxSpeed = new Element[iCount3];
+            Element[] anWMinSpeed = new Element[iCount3];
+            Element[] anWDistance = new Element[iCount3];
+            Element[] anWTripClimb = new Element[iCount3];
+            Element[] anWAvgCadence = new Element[iCount3];
+            Element[] anWAvgTemp = new Element[iCount3];
+            Element[] anWMaxTemp = new Element[iCount3];
+            Element[] anWMinTemp = new Element[iCount3];
+            Element[] anWMaxCadence = new Element[iCount3];
+            Element[] anWMinCadence = new Element[iCount3];
+
+            Element[] anMAHR = new Element[iCount4];
+            Element[] anMMaxHR = new Element[iCount4];
+            Element[] anMMinHR = new Element[iCount4];
+            Element[] anMAvgSpeed = new Element[iCount4];
+            Element[] anMMaxSpeed = new Element[iCount4];
+            Element[] anMMinSpeed = new Element[iCount4];
+            Element[] anMDistance = new Element[iCount4];
+            Element[] anMTripClimb = new Element[iCount4];
+            Element[] anMAvgCadence = new Element[iCount4];
+            Element[] anMMaxCadence = new Element[iCount4];
+            Element[] anMMinCadence = new Element[iCount4];
+            Element[] anMAvgTemp = new Element[iCount4];
+            Element[] anMMaxTemp = new Element[iCount4];
+            Element[] anMMinTemp = new Element[iCount4];
+
+            Element[] anYAHR = new Element[m4];
+            Element[] anYMaxHR = new Element[m4];
+            Element[] anYMinHR = new Element[m4];
+            Element[] anYAvgSpeed = new Element[m4];
+            Element[] anYMaxSpeed = new Element[m4];
+            Element[] anYMinSpeed = new Element[m4];
+            Element[] anYDistance = new Element[m4];
+            Element[] anYTripClimb = new Element[m4];
+            Element[] anYAvgCadence = new Element[m4];
+            Element[] anYMaxCadence = new Element[m4];
+            Element[] anYMinCadence = new Element[m4];
+            Element[] anYAvgTemp = new Element[m4];
+            Element[] anYMaxTemp = new Element[m4];
+            Element[] anYMinTemp = new Element[m4];
+
+            // Any value other than zero selects the imperial fields. Only distance, climb and
+            // speed differ between the two branches; heart rate and cadence are read the same way
+            // in both.
+            if ((int)MainForm.DevInfos.KmorMile == 0)
+            {
+                // If anything throws inside this loop, the empty catch ends it early. The
+                // remaining slots of each array stay null, while the array length still equals the
+                // count.
+                try
+                {
+                    for (day = 0; day < iCount1; day++)
+                    {
+                        // Reads iCount1 rides in a row, starting at the first match i1. This picks
+                        // exactly the matching rides only when F is ordered by StartTime, so that
+                        // all rides inside the range sit next to each other. If they are not
+                        // adjacent, rides outside the range are drawn and some matching ones are
+                        // left out.
+                        CYFile sp = MainForm.CyFile.F[i1 + day];
+                        // The label puts the year on one line and the month/day plus start time on
+                        // the next. In a custom format string "/" is replaced by the current
+                        // culture's date separator, so labels follow the system locale.
+                        anLHR[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.AvgHR);
+                        anLSpeed[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)(sp.AvgSpeed));
+                        // Stored distance is divided by 1000 in double and then narrowed to float,
+                        // so a stored 25300 is plotted as 25.3.
+                        float d1 = (float)((double)sp.TotalDistance / 1000);
+                        anLDistance[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), d1);
+                        // Climb is plotted as stored, without the division by 1000 that distance
+                        // gets.
+                        anLAltitude[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.TripClimb);
+                        anLCadence[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.AvgCadence);
+                        anLMHR[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MaxHR);
+                        anLMinHR[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MinHR);
+                        anLMSpeed[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)(sp.MaxSpeed));
+                        anLMinSpeed[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)(sp.MinSpeed));
+                        anLCMaxCadence[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MaxCadence);
+                        anLCMinCadence[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MinCadence);
+                    }
+                }
+                catch
+                {
+                }
+                try
+                {
+                    for (day = 0; day < iCount2; day++)
+                    {
+                        // Each summary list is also read as one run from its first match. That
+                        // relies on the list being in date order, just as the rides are.
+                        SumData sp = MainForm.CyFile.DayData[i2 + day];
+                        anDAHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.AvgHR);
+                        anDMaxHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.MaxHR);
+                        anDMinHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.MinHR);
+                        anDAvgSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)(sp.AvgSpeed));
+                        anDMaxSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)(sp.MaxSpeed));
+                        anDMinSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)(sp.MinSpeed));
+                        float d1 = (float)((double)sp.TripDistance / 1000);
+                        anDDistance[day] = new Element(sp.StartDtae.ToString("yyyy/MM/dd"), d1);
+                        anDAltitude[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.TripClimb);
+                        anDDCadence[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.AvgCadence);
+                        anDMaxCadence[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.MaxCadence);
+                        anDMinCadence[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.MinCadence);
+                    }
+                }
+                catch
+                {
+                }
+
+                try
+                {
+                    for (day = 0; day < iCount3; day++)
+                    {
+                        SumData sp = MainForm.CyFile.WeekData[i3 + day];
+                        // Week labels stack the year and the start month/day, then the end
+                        // month/day after a blank line, so each point shows the span of the week.
+                        anWAHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.AvgHR);
+                        anWMaxHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.MaxHR);
+                        anWMinHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.MinHR);
+                        anWAvgSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)(sp.AvgSpeed));
+                        anWMaxSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)(sp.MaxSpeed));
+                        anWMinSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)(sp.MinSpeed));
+                        float d1 = (float)((double)sp.TripDistance / 1000);
+                        anWDistance[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), d1);
+                        anWTripClimb[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.TripClimb);
+                        anWAvgCadence[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.AvgCadence);
+                        anWMaxCadence[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.MaxCadence);
+                        anWMinCadence[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.MinCadence);
+                    }
+                }
+                catch
+                {
+                }
+
+                try
+                {
+                    for (day = 0; day < iCount4; day++)
+                    {
+                        SumData sp = MainForm.CyFile.MonthData[i4 + day];
+                        // Month labels carry only the year and the month.
+                        anMAHR[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)sp.AvgHR);
+                        anMMaxHR[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)sp.MaxHR);
+                        anMMinHR[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)sp.MinHR);
+                        anMAvgSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)(sp.AvgSpeed));
+                        anMMaxSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)(sp.MaxSpeed));
+                        anMMinSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)(sp.MinSpeed));
+                        float d1 = (float)((double)sp.TripDistance / 1000);
+                        anMDistance[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), d1);
+                        anMTripClimb[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)sp.TripClimb);
+                        anMAvgCadence[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)sp.AvgCadence);
+                        anMMaxCadence[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)sp.MaxCadence);
+                        anMMinCadence[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)sp.MinCadence);
+                    }
+                }
+                catch
+                {
+                }
+
+                try
+                {
+                    for (day = 0; day < m4; day++)
+                    {
+                        SumData sp = MainForm.CyFile.YearData[m1 + day];
+                        // Year summaries are labelled by the year alone.
+                        anYAHR[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.AvgHR);
+                        anYMaxHR[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.MaxHR);
+                        anYMinHR[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.MinHR);
+                        anYAvgSpeed[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)(sp.AvgSpeed));
+                        anYMaxSpeed[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)(sp.MaxSpeed));
+                        anYMinSpeed[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)(sp.MinSpeed));
+                        float d1 = (float)((double)sp.TripDistance / 1000);
+                        anYDistance[day] = new Element(sp.StartDtae.ToString("yyyy"), d1);
+                        anYTripClimb[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.TripClimb);
+                        anYAvgCadence[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.AvgCadence);
+                        anYMaxCadence[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.MaxCadence);
+                        anYMinCadence[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.MinCadence);
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }
+            else
+            {
+                try
+                {
+                    for (day = 0; day < iCount1; day++)
+                    {
+                        CYFile sp = MainForm.CyFile.F[i1 + day];
+                        anLHR[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.AvgHR);
+                        anLSpeed[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.AvgSpeedMl);
+                        // The imperial distance is scaled by the same factor of 1000 as the metric
+                        // one.
+                        float d1 = (float)((double)sp.TotalDistanceF / 1000);
+                        anLDistance[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), d1);
+                        anLAltitude[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.TripClimbF);
+                        anLCadence[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.AvgCadence);
+                        anLMHR[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MaxHR);
+                        anLMinHR[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MinHR);
+                        anLMSpeed[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MaxSpeedMl);
+                        anLMinSpeed[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MinSpeedMl);
+                        anLCMaxCadence[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MaxCadence);
+                        anLCMinCadence[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MinCadence);
+                    }
+                }
+                catch (Exception)
+                {
+                }
+                try
+                {
+                    for (day = 0; day < iCount2; day++)
+                    {
+                        SumData sp = MainForm.CyFile.DayData[i2 + day];
+                        anDAHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.AvgHR);
+                        anDMaxHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.MaxHR);
+                        anDMinHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.MinHR);
+                        anDAvgSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.AvgSpeedML);
+                        anDMaxSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.MaxSpeedML);
+                        anDMinSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.MinSpeedML);
+                        float d1 = (float)((double)sp.TripDistanceFt / 1000);
+                        anDDistance[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), d1);
+                        anDAltitude[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.TripClimbFt);
+                        anDDCadence[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.AvgCadence);
+                        anDMaxCadence[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.MaxCadence);
+                        anDMinCadence[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.MinCadence);
+                    }
+                }
+                catch (Exception)
+                {
+                }
+
+                try
+                {
+                    for (day = 0; day < iCount3; day++)
+                    {
+                        SumData sp = MainForm.CyFile.WeekData[i3 + day];
+                        anWAHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.AvgHR);
+                        anWMaxHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.MaxHR);
+                        anWMinHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.MinHR);
+                        anWAvgSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.AvgSpeedML);
+                        anWMaxSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.MaxSpeedML);
+                        anWMinSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.MinSpeedML);
+                        float d1 = (float)((double)sp.TripDistanceFt / 1000);
+                        anWDistance[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), d1);
+                        anWTripClimb[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.TripClimbFt);
+                        anWAvgCadence[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.AvgCadence);
+                        anWMaxCadence[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.MaxCadence);
+                        anWMinCadence[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.MinCadence);
+                    }
+                }
+                catch (Exception)
+                {
+                }
+
+                try
+                {
+                    for (day = 0; day < iCount4; day++)
+                    {
+                        // This loop indexes MonthData directly instead of through a local. It
+                        // reads the same fields as the metric branch, apart from the imperial
+                        // speed, distance and climb.
+                        anMAHR[day] = new Element(MainForm.CyFile.MonthData[i4 + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[i4 + day].AvgHR);
+                        anMMaxHR[day] = new Element(MainForm.CyFile.MonthData[i4 + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[i4 + day].MaxHR);
+                        anMMinHR[day] = new Element(MainForm.CyFile.MonthData[i4 + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[i4 + day].MinHR);
+                        anMAvgSpeed[day] = new Element(MainForm.CyFile.MonthData[i4 + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[i4 + day].AvgSpeedML);
+                        anMMaxSpeed[day] = new Element(MainForm.CyFile.MonthData[i4 + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[i4 + day].MaxSpeedML);
+                        anMMinSpeed[day] = new Element(MainForm.CyFile.MonthData[i4 + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[i4 + day].MinSpeedML);
+                        float d1 = (float)((double)MainForm.CyFile.MonthData[i4 + day].TripDistanceFt / 1000);
+                        anMDistance[day] = new Element(MainForm.CyFile.MonthData[i4 + day].StartDtae.ToString("yyyy\n MM"), d1);
+                        anMTripClimb[day] = new Element(MainForm.CyFile.MonthData[i4 + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[i4 + day].TripClimbFt);
+                        anMAvgCadence[day] = new Element(MainForm.CyFile.MonthData[i4 + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[i4 + day].AvgCadence);
+                        anMMaxCadence[day] = new Element(MainForm.CyFile.MonthData[i4 + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[i4 + day].MaxCadence);
+                        anMMinCadence[day] = new Element(MainForm.CyFile.MonthData[i4 + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[i4 + day].MinCadence);
+                    }
+                }
+                catch (Exception)
+                {
+                }
+
+                try
+                {
+                    for (day = 0; day < m4; day++)
+                    {
+                        SumData sp = MainForm.CyFile.YearData[m1 + day];
+                        anYAHR[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.AvgHR);
+                        anYMaxHR[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.MaxHR);
+                        anYMinHR[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.MinHR);
+                        anYAvgSpeed[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.AvgSpeedML);
+                        anYMaxSpeed[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.MaxSpeedML);
+                        anYMinSpeed[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.MinSpeedML);
+                        float d1 = (float)((double)sp.TripDistanceFt / 1000);
+                        anYDistance[day] = new Element(sp.StartDtae.ToString("yyyy"), d1);
+                        anYTripClimb[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.TripClimbFt);
+                        anYAvgCadence[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.AvgCadence);
+                        anYMaxCadence[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.MaxCadence);
+                        anYMinCadence[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.MinCadence);
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }
+
+            // Temperature is filled in a separate pass because it follows CorF rather than
+            // KmorMile. The unit branches above never touch the temperature arrays. Any value
+            // other than zero selects the Fahrenheit fields.
+            if ((int)MainForm.DevInfos.CorF == 0)
+            {
+                try
+                {
+                    // Reads the same run of rides as the unit pass above, so the temperature
+                    // arrays line up slot for slot with the other ride series.
+                    for (day = 0; day < iCount1; day++)
+                    {
+                        CYFile sp = MainForm.CyFile.F[i1 + day];
+                        anLTemperture[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)(sp.AvgTemperture));
+                        anLMaxTemperture[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)(sp.MaxTemperture));
+                        anLMinTemperture[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)(sp.MinTemperture));
+                    }
+                }
+                catch (Exception)
+                {
+                }
+
+                try
+                {
+                    for (day = 0; day < iCount2; day++)
+                    {
+                        SumData sp = MainForm.CyFile.DayData[i2 + day];
+                        anDAvgTemperture[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)(sp.AvgTemperature));
+                        anDMaxTemperture[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)(sp.MaxTemperature));
+                        anDMinTemperture[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)(sp.MinTemperature));
+                    }
+                }
+                catch (Exception)
+                {
+                }
+
+                try
+                {
+                    for (day = 0; day < iCount3; day++)
+                    {
+                        SumData sp = MainForm.CyFile.WeekData[i3 + day];
+                        anWAvgTemp[day] = new Element(sp.StartDtae.ToString("yyyy\nMM"), (float)(sp.AvgTemperature));
+                        anWMaxTemp[day] = new Element(sp.StartDtae.ToString("yyyy\nMM"), (float)(sp.MaxTemperature));
+                        anWMinTemp[day] = new Element(sp.StartDtae.ToString("yyyy\nMM"), (float)(sp.MinTemperature));
+                    }
+                }
+                catch (Exception)
+                {
+                }
+
+                try
+                {
+                    for (day = 0; day < iCount4; day++)
+                    {
+                        SumData sp = MainForm.CyFile.MonthData[i4 + day];
+                        anMAvgTemp[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)(sp.AvgTemperature));
+                        anMMaxTemp[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)(sp.MaxTemperature));
+                        anMMinTemp[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)(sp.MinTemperature));
+                    }
+                }
+                catch (Exception)
+                {
+                }
+
+                try
+                {
+                    for (day = 0; day < m4; day++)
+                    {
+                        SumData sp = MainForm.CyFile.YearData[m1 + day];
+                        anYAvgTemp[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)(sp.AvgTemperature));
+                        anYMaxTemp[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)(sp.MaxTemperature));
+                        anYMinTemp[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)(sp.MinTemperature));
+                    }
+                }
+                catch (Exception)
+                {
+                }
+
+            }
+            else
+            {
+                try
+                {
+                    for (day = 0; day < iCount1; day++)
+                    {
+                        CYFile sp = MainForm.CyFile.F[i1 + day];
+                        anLTemperture[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)(sp.AvgTempertureF));
+                        anLMaxTemperture[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)(sp.MaxTempertureF));
+                        anLMinTemperture[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)(sp.MinTempertureF));
+                    }
+                }
+                catch (Exception)
+                {
+                }
+
+                try
+                {
+                    for (day = 0; day < iCount2; day++)
+                    {
+                        SumData sp = MainForm.CyFile.DayData[i2 + day];
+                        anDAvgTemperture[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)(sp.AvgTemperatureF));
+                        anDMaxTemperture[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)(sp.MaxTemperatureF));
+                        anDMinTemperture[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)(sp.MinTemperatureF));
+                    }
+                }
+                catch (Exception)
+                {
+                }
+
+                try
+                {
+                    for (day = 0; day < iCount3; day++)
+                    {
+                        SumData sp = MainForm.CyFile.WeekData[i3 + day];
+                        anWAvgTemp[day] = new Element(sp.StartDtae.ToString("yyyy\nMM"), (float)(sp.AvgTemperatureF));
+                        anWMaxTemp[day] = new Element(sp.StartDtae.ToString("yyyy\nMM"), (float)(sp.MaxTemperatureF));
+                        anWMinTemp[day] = new Element(sp.StartDtae.ToString("yyyy\nMM"), (float)(sp.MinTemperatureF));
+                    }
+                }
+                catch (Exception)
+                {
+                }
+
+                try
+                {
+                    for (day = 0; day < iCount4; day++)
+                    {
+                        SumData sp = MainForm.CyFile.MonthData[i4 + day];
+                        anMAvgTemp[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)(sp.AvgTemperatureF));
+                        anMMaxTemp[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)(sp.MaxTemperatureF));
+                        anMMinTemp[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)(sp.MinTemperatureF));
+                    }
+                }
+                catch (Exception)
+                {
+                }
+
+                try
+                {
+                    for (day = 0; day < m4; day++)
+                    {
+                        SumData sp = MainForm.CyFile.YearData[m1 + day];
+                        anYAvgTemp[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)(sp.AvgTemperatureF));
+                        anYMaxTemp[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)(sp.MaxTemperatureF));
+                        anYMinTemp[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)(sp.MinTemperatureF));
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }
+
+            // The charts receive freshly built arrays on every call, replacing the previous
+            // series. Nothing here merges with earlier data.
+            graph1.Chart_HeartRate.Anl = anLHR;
+            graph1.Chart_Cadence.Anl = anLCadence;
+            graph1.Chart_Speed.Anl = anLSpeed;
+
+            graph1.Chart_Altitude.Anl = anLAltitude;
+            graph1.Chart_Distance.Anl = anLDistance;
+
+            graph1.Chart_Temperture.Anl = anLTemperture;
+
+            // Heart rate, cadence, speed and temperature get per-ride Max and Min series next to
+            // the average in Anl.
+            graph1.Chart_HeartRate.Max = anLMHR;
+            graph1.Chart_HeartRate.Min = anLMinHR;
+
+            graph1.Chart_Cadence.Max = anLCMaxCadence;
+            graph1.Chart_Cadence.Min = anLCMinCadence;
+
+            graph1.Chart_Speed.Max = anLMSpeed;
+            graph1.Chart_Speed.Min = anLMinSpeed;
+            graph1.Chart_Temperture.Max = anLMaxTemperture;
+            graph1.Chart_Temperture.Min = anLMinTemperture;
+
+            graph1.Chart_HeartRate.DayAvg = anDAHR;
+            graph1.Chart_HeartRate.DayMax = anDMaxHR;
+            graph1.Chart_HeartRate.DayMin = anDMinHR;
+            graph1.Chart_HeartRate.WeekAvg = anWAHR;
+            graph1.Chart_HeartRate.WeekMax = anWMaxHR;
+            graph1.Chart_HeartRate.WeekMin = anWMinHR;
+            graph1.Chart_HeartRate.MonthAvg = anMAHR;
+            graph1.Chart_HeartRate.MonthMax = anMMaxHR;
+            graph1.Chart_HeartRate.MonthMin = anMMinHR;
+            graph1.Chart_HeartRate.YearAvg = anYAHR;
+            graph1.Chart_HeartRate.YearMax = anYMaxHR;
+            graph1.Chart_HeartRate.YearMin = anYMinHR;
+
+            graph1.Chart_Cadence.DayAvg = anDDCadence;
+            graph1.Chart_Cadence.DayMax = anDMaxCadence;
+            graph1.Chart_Cadence.DayMin = anDMinCadence;
+            graph1.Chart_Cadence.WeekAvg = anWAvgCadence;
+            graph1.Chart_Cadence.WeekMax = anWMaxCadence;
+            graph1.Chart_Cadence.WeekMin = anWMinCadence;
+            graph1.Chart_Cadence.MonthAvg = anMAvgCadence;
+            graph1.Chart_Cadence.MonthMax = anMMaxCadence;
+            graph1.Chart_Cadence.MonthMin = anMMinCadence;
+            graph1.Chart_Cadence.YearAvg = anYAvgCadence;
+            graph1.Chart_Cadence.YearMax = anYMaxCadence;
+            graph1.Chart_Cadence.YearMin = anYMinCadence;
+
+            graph1.Chart_Speed.DayAvg = anDAvgSpeed;
+            graph1.Chart_Speed.DayMax = anDMaxSpeed;
+            graph1.Chart_Speed.DayMin = anDMinSpeed;
+            graph1.Chart_Speed.WeekAvg = anWAvgSpeed;
+            graph1.Chart_Speed.WeekMax = anWMaxSpeed;
+            graph1.Chart_Speed.WeekMin = anWMinSpeed;
+            graph1.Chart_Speed.MonthAvg = anMAvgSpeed;
+            graph1.Chart_Speed.MonthMax = anMMaxSpeed;
+            graph1.Chart_Speed.MonthMin = anMMinSpeed;
+            graph1.Chart_Speed.YearAvg = anYAvgSpeed;
+            graph1.Chart_Speed.YearMax = anYMaxSpeed;
+            graph1.Chart_Speed.YearMin = anYMinSpeed;
+
+            // Altitude and distance get only the average series for each period. Their Max and Min
+            // are not assigned in this method.
+            graph1.Chart_Altitude.DayAvg = anDAltitude;
+            graph1.Chart_Altitude.WeekAvg = anWTripClimb;
+            graph1.Chart_Altitude.MonthAvg = anMTripClimb;
+            graph1.Chart_Altitude.YearAvg = anYTripClimb;
+            graph1.Chart_Distance.DayAvg = anDDistance;
+            graph1.Chart_Distance.WeekAvg = anWDistance;
+            graph1.Chart_Distance.MonthAvg = anMDistance;
+            graph1.Chart_Distance.YearAvg = anYDistance;
+            graph1.Chart_Temperture.DayAvg = anDAvgTemperture;
+            graph1.Chart_Temperture.DayMax = anDMaxTemperture;
+            graph1.Chart_Temperture.DayMin = anDMinTemperture;
+            graph1.Chart_Temperture.WeekAvg = anWAvgTemp;
+            graph1.Chart_Temperture.WeekMax = anWMaxTemp;
+            graph1.Chart_Temperture.WeekMin = anWMinTemp;
+            graph1.Chart_Temperture.MonthAvg = anMAvgTemp;
+            graph1.Chart_Temperture.MonthMax = anMMaxTemp;
+            graph1.Chart_Temperture.MonthMin = anMMinTemp;
+            graph1.Chart_Temperture.YearAvg = anYAvgTemp;
+            graph1.Chart_Temperture.YearMax = anYMaxTemp;
+            graph1.Chart_Temperture.YearMin = anYMinTemp;
+
+        }
+	}
+}
