@@ -168,7 +168,7 @@ namespace DralaTix
             {
                 // Graph style draws one averaged point per axis position with matching maximum and
                 // minimum lines. Other styles draw a filled trace from CElement.
-                if (Graph.Style == AnlStyle.Graph)
+                if (Graph.Style == ChartStyles.Bar)
                 {
                     switch (Graph.XBas)
                     {

@@ -48,9 +48,9 @@ namespace DralaTix
 			catch{}
 			try
 			{
-				if(ChartXBase == ChartType.time)
+				if(ChartXBase == XBase.Time)
 				{
-					if(Style == STYLE.Normal)
+					if(Style == ChartStyles.Bar)
 					{
 						// Only the five listed texts draw labels; any other selection draws none.
 						// A null selection throws, which also skips the PointTime update below.
@@ -319,7 +319,7 @@ namespace DralaTix
 						// The end index is clamped to the longer ride only when ride 2 is visible
 						// and longer. The loop then checks each ride's own count, so the shorter
 						// ride stops early.
-						if(ChartXBase == ChartType.time)
+						if(ChartXBase == XBase.Time)
 						{	
 							file1Points = GFile.Data.Count;
 							file2Points = GFile2.Data.Count;
@@ -408,7 +408,7 @@ namespace DralaTix
 						// Accumulation runs only on a mouse-up pass, matching the reset above.
 						if(Chart_MouseUp)
 						{
-							if(ChartXBase == ChartType.time)
+							if(ChartXBase == XBase.Time)
 							{
 								if(GFile.Data.Count > 0)
 								{
@@ -457,7 +457,7 @@ namespace DralaTix
 								// Ride 1 is read only while the index is below its own count.
 								if(i < file1Points)
 								{
-									if(ChartXBase == ChartType.time)
+									if(ChartXBase == XBase.Time)
 									{
 										point = GFile.Data[i];
 									}
@@ -796,7 +796,7 @@ namespace DralaTix
 									}
 									if(Chart_Temperture.Visible == true)
 									{
-										if(ALMERO.MainForm.DevInfos.CorF == ALMERO.BaseInfo.DegType.C)
+										if(ALMERO.MainForm.DevInfos.CorF == ALMERO.BaseInfo.Tempature.C)
 										{
 											if((point.Temperature != 0))
 											{
@@ -864,7 +864,7 @@ namespace DralaTix
 								// of ride 1 still count for ride 2.
 								if(File2Visable && i < file2Points)
 								{
-									if(ChartXBase == ChartType.time)
+									if(ChartXBase == XBase.Time)
 									{
 										point2 = GFile2.Data[i];
 									}
@@ -1187,7 +1187,7 @@ namespace DralaTix
 									}
 									if(Chart_Temperture.Visible == true)
 									{
-										if(ALMERO.MainForm.DevInfos.CorF == ALMERO.BaseInfo.DegType.C)
+										if(ALMERO.MainForm.DevInfos.CorF == ALMERO.BaseInfo.Tempature.C)
 										{
 											if(point2.Temperature != 0 && File2Visable)
 											{
@@ -1270,7 +1270,7 @@ namespace DralaTix
 				// The zone panel appears only when the limit lines are on and the style is not
 				// Normal. Otherwise, with the cursors enabled, the panel lists ride 1 and ride 2
 				// side by side.
-				if(H_Line_Enable == true && Style != STYLE.Normal)
+				if(H_Line_Enable == true && Style != ChartStyles.Bar)
 				{
 					float Hp = 0;
 					float Tp = 0;
@@ -1512,7 +1512,7 @@ namespace DralaTix
 					if(Chart_Temperture.Visible == true)
 					{
 						string str;
-						if(ALMERO.MainForm.DevInfos.CorF == ALMERO.BaseInfo.DegType.C)
+						if(ALMERO.MainForm.DevInfos.CorF == ALMERO.BaseInfo.Tempature.C)
 						{
 							str = " ˚C";
 						}
@@ -1964,7 +1964,7 @@ namespace DralaTix
 					if(Chart_Temperture.Visible == true)
 					{
 						string str;
-						if(ALMERO.MainForm.DevInfos.CorF == ALMERO.BaseInfo.DegType.C)
+						if(ALMERO.MainForm.DevInfos.CorF == ALMERO.BaseInfo.Tempature.C)
 						{
 							str = " ˚C";
 						}

@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ALMERO.Help;
-using ALMERO.Languages;
 
 namespace DralaTix
 {
@@ -183,7 +181,7 @@ namespace DralaTix
 					// The scroll position is reset only when the range actually changed, so
 					// ordinary repaints keep the user's position.
 					int OldMax = hScroll.Maximum;
-					if (ChartXBase == ChartXBases.Time)
+					if (ChartXBase == XBase.Time)
 					{
 						if (Style == ChartStyles.Bar)
 						{
@@ -285,7 +283,7 @@ namespace DralaTix
 				{
 					Point DrawPoint = new Point(Left, temp);
 					#region  圖表數值最大最小值
-					if (ChartXBase == ChartXBases.Time)
+					if (ChartXBase == XBase.Time)
 					{
 						if (Chart_Altitude.Visible)
 						{
@@ -792,7 +790,7 @@ namespace DralaTix
 						{
 							if (Chart_Altitude.CElement != null)
 							{
-								if (ChartXBase == ChartXBases.Time)
+								if (ChartXBase == XBase.Time)
 								{
 									Chart_Altitude.Invalidate();
 								}
@@ -830,7 +828,7 @@ namespace DralaTix
 							Chart_Altitude2.Resize();
 							if (Chart_Altitude2.CElement != null)
 							{
-								if (ChartXBase == ChartXBases.Time)
+								if (ChartXBase == XBase.Time)
 								{
 									Chart_Altitude2.Invalidate();
 								}
@@ -853,7 +851,7 @@ namespace DralaTix
 						{
 							if (Chart_Calorie.CElement != null)
 							{
-								if (ChartXBase == ChartXBases.Time)
+								if (ChartXBase == XBase.Time)
 								{
 									Chart_Calorie.Invalidate();
 								}
@@ -886,7 +884,7 @@ namespace DralaTix
 							Chart_Calorie2.Resize();
 							if (Chart_Calorie2.CElement != null)
 							{
-								if (ChartXBase == ChartXBases.Time)
+								if (ChartXBase == XBase.Time)
 								{
 									Chart_Calorie2.Invalidate();
 								}
@@ -902,7 +900,7 @@ namespace DralaTix
 
 					#region  畫圖­畫圖表­里­程
 					// Distance is overlaid only on the time base.
-					if ((ChartXBase == ChartXBases.Time) && (Chart_Distance.Visible))
+					if ((ChartXBase == XBase.Time) && (Chart_Distance.Visible))
 					{
 						SolidBrush DBrush = new SolidBrush(Chart_Distance.Color);
 						Pen DPen = new Pen(DBrush, 1.5f);
@@ -910,7 +908,7 @@ namespace DralaTix
 						{
 							if (Chart_Distance.CElement != null)
 							{
-								if (ChartXBase == ChartXBases.Time)
+								if (ChartXBase == XBase.Time)
 								{
 									Chart_Distance.Invalidate();
 								}
@@ -939,7 +937,7 @@ namespace DralaTix
 							Chart_Distance2.Resize();
 							if (Chart_Distance2.CElement != null)
 							{
-								if (ChartXBase == ChartXBases.Time)
+								if (ChartXBase == XBase.Time)
 								{
 									Chart_Distance2.Invalidate();
 								}
@@ -957,7 +955,7 @@ namespace DralaTix
 						Chart_Temperture.Resize();
 						if (Chart_Temperture.CElement != null)
 						{
-							if (ChartXBase == ChartXBases.Time)
+							if (ChartXBase == XBase.Time)
 							{
 								Chart_Temperture.Invalidate();
 							}
@@ -989,7 +987,7 @@ namespace DralaTix
 							Chart_Temperture2.Resize();
 							if (Chart_Temperture2.CElement != null)
 							{
-								if (ChartXBase == ChartXBases.Time)
+								if (ChartXBase == XBase.Time)
 								{
 									Chart_Temperture2.Invalidate();
 								}
@@ -1015,7 +1013,7 @@ namespace DralaTix
 								// On the time base Time skips Invalidate, unlike the other series.
 								// Its marker uses PointIndex and is a 4 × 4 px square that is not
 								// shifted.
-								if (ChartXBase != ChartXBases.Time)
+								if (ChartXBase != XBase.Time)
 								{
 									Chart_Time.Reload_DBase();
 								}
@@ -1044,7 +1042,7 @@ namespace DralaTix
 							Chart_Time2.Resize();
 							if (Chart_Time2.CElement != null)
 							{
-								if (ChartXBase == ChartXBases.Time)
+								if (ChartXBase == XBase.Time)
 								{
 									Chart_Time2.Invalidate();
 								}
@@ -1066,7 +1064,7 @@ namespace DralaTix
 						Chart_Cadence.Resize();
 						if (Chart_Cadence.CElement != null)
 						{
-							if (ChartXBase == ChartXBases.Time)
+							if (ChartXBase == XBase.Time)
 							{
 								Chart_Cadence.Invalidate();
 							}
@@ -1098,7 +1096,7 @@ namespace DralaTix
 							Chart_Cadence2.Resize();
 							if (Chart_Cadence2.CElement != null)
 							{
-								if (ChartXBase == ChartXBases.Time)
+								if (ChartXBase == XBase.Time)
 								{
 									Chart_Cadence2.Invalidate();
 								}
@@ -1121,7 +1119,7 @@ namespace DralaTix
 						{
 							if (Chart_Speed.CElement != null)
 							{
-								if (ChartXBase == ChartXBases.Time)
+								if (ChartXBase == XBase.Time)
 								{
 									Chart_Speed.Invalidate();
 								}
@@ -1154,7 +1152,7 @@ namespace DralaTix
 							Chart_Speed2.Resize();
 							if (Chart_Speed2.CElement != null)
 							{
-								if (ChartXBase == ChartXBases.Time)
+								if (ChartXBase == XBase.Time)
 								{
 									Chart_Speed2.Invalidate();
 								}
@@ -1177,7 +1175,7 @@ namespace DralaTix
 						{
 							if (Chart_HeartRate.CElement != null)
 							{
-								if (ChartXBase == ChartXBases.Time)
+								if (ChartXBase == XBase.Time)
 								{
 									Chart_HeartRate.Invalidate();
 								}
@@ -1210,7 +1208,7 @@ namespace DralaTix
 							Chart_HeartRate2.Resize();
 							if (Chart_HeartRate2.CElement != null)
 							{
-								if (ChartXBase == ChartXBases.Time)
+								if (ChartXBase == XBase.Time)
 								{
 									Chart_HeartRate2.Invalidate();
 								}
@@ -1328,7 +1326,7 @@ namespace DralaTix
 							}
 							catch { }
 						}
-						else if (ALMERO.MainForm.DevInfos.KmorMile == KmorMile.Km)
+						else if (ALMERO.MainForm.DevInfos.KmorMile == ALMERO.BaseInfo.DiatanceType.Km)
 						{
 							switch (LB_TimeBas.SelectedItem.ToString())
 							{
@@ -1436,7 +1434,7 @@ namespace DralaTix
 						}
 						Chart_Altitude.Resize();
 						Chart_Altitude.Invalidate();
-						if (ALMERO.MainForm.DevInfos.KmorMile == KmorMile.Km) unit = " M"; else unit = " Ft";
+						if (ALMERO.MainForm.DevInfos.KmorMile == ALMERO.BaseInfo.DiatanceType.Km) unit = " M"; else unit = " Ft";
 						DrawGrid(Graphic, LinePen, Chart_Altitude.Pos, Chart_Altitude.Width, Chart_Altitude.Height, Chart_Altitude.H, XPos, Chart_Altitude.YPos, Chart_Altitude.YAxisMaximum, Chart_Altitude.YAxisMinimum, unit);
 						Graphic.DrawString("Altitude", Font, new SolidBrush(Chart_Altitude.Color), ChartRange.X, Chart_Altitude.Pos.Y - 10);
 						SolidBrush AlBrush = new SolidBrush(Chart_Altitude.Color);
@@ -1508,7 +1506,7 @@ namespace DralaTix
 					#region  更新畫圖­畫圖表­溫­度 Y 軸
 					if (Chart_Temperture.Visible)
 					{
-						if (ALMERO.MainForm.DevInfos.CorF == CorF.Celsius)
+						if (ALMERO.MainForm.DevInfos.CorF == ALMERO.BaseInfo.Tempature.C)
 						{
 							unit = " ˚C";
 							if (ChartStyle == ChartStyles.Line)
@@ -1771,7 +1769,7 @@ namespace DralaTix
 						if (YMin < 0) { Chart_Distance.YAxisMinimum = -YMin; }
 						Chart_Distance.Resize();
 						Chart_Distance.Invalidate();
-						if (ALMERO.MainForm.DevInfos.KmorMile == KmorMile.Km) unit = " Km"; else unit = " Mile";
+						if (ALMERO.MainForm.DevInfos.KmorMile == ALMERO.BaseInfo.DiatanceType.Km) unit = " Km"; else unit = " Mile";
 						DrawGrid(Graphic, LinePen, Chart_Distance.Pos, Chart_Distance.Width, Chart_Distance.Height, Chart_Distance.H, XPos, Chart_Distance.YPos, Chart_Distance.YAxisMaximum, Chart_Distance.YAxisMinimum, unit);
 						Graphic.DrawString("Distance", Font, new SolidBrush(Chart_Distance.Color), ChartRange.X, Chart_Distance.Pos.Y - 10);
 						SolidBrush DBrush = new SolidBrush(Chart_Distance.Color);
@@ -1911,7 +1909,7 @@ namespace DralaTix
 					{
 						Chart_Speed.YAxisMinimum = 0;
 						Chart_Speed.Resize();
-						if (ALMERO.MainForm.DevInfos.KmorMile == KmorMile.Km) unit = "Km/h"; else unit = "Mile/h";
+						if (ALMERO.MainForm.DevInfos.KmorMile == ALMERO.BaseInfo.DiatanceType.Km) unit = "Km/h"; else unit = "Mile/h";
 						DrawGrid(Graphic, LinePen, Chart_Speed.Pos, Chart_Speed.Width, Chart_Speed.Height, Chart_Speed.H, XPos, Chart_Speed.YPos, Chart_Speed.YAxisMaximum, Chart_Speed.YAxisMinimum, unit);
 						Graphic.DrawString("Speed", Font, new SolidBrush(Chart_Speed.Color), ChartRange.X, Chart_Speed.Pos.Y - 10);
 						SolidBrush SpBrush = new SolidBrush(Chart_Speed.Color);

@@ -73,7 +73,7 @@ namespace DralaTix
         private void CA_MaxXIndex()
         {
             MaxIndex = 0;
-            if (ChartXBase == XBase.Index)
+            if (ChartXBase == XBase.Time)
             {
                 MaxIndex = GFile.Data.Count;
                 // The longer of the two visible files sets the count.

@@ -255,7 +255,7 @@ namespace DralaTix
                         // Marker lines are off here. The column style shows one summary per bar
                         // for the time base chosen in LB_TimeBas, and every other style shows one
                         // sample.
-                        if (Style == GraphStyle.Column)
+                        if (Style == ChartStyles.Bar)
                         {
                             // Any exception in this branch only hides the tooltip. The cursor,
                             // H_Line_Enable and the running totals keep whatever they had reached.

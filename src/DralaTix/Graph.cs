@@ -41,7 +41,7 @@ namespace DralaTix
 
             // The perspective look shifts the back plane 15 px right and 15 px up. Every back line
             // and stripe uses that same offset so it meets the depth lines.
-            if (Style == ChartStyles.Perspective)
+            if (Style == ChartStyles.Bar)
             {
                 // The 2D/3D CHART
                 // It draws this perspective chart relative to the origin-point oPoint.
