@@ -3,6 +3,7 @@ using System.Configuration;
 using System.Drawing;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
+using System.Windows.Forms;
 using CYData;
 
 namespace ALMERO
@@ -27,6 +28,24 @@ namespace ALMERO
         public static Color MainBackColor = Color.Black;
         public static CYFileList CyFile = new CYFileList();
         public static DevInfo DevInfos = new DevInfo();
+
+        /// <summary>
+        /// Reads the units, loads the ride store named by the first argument, if any, and runs
+        /// the analysis window.
+        /// </summary>
+        [STAThread]
+        public static void Main(string[] args)
+        {
+            LoadSettings();
+            if (args.Length > 0)
+            {
+                OpenCyFile(args[0]);
+            }
+            Application.EnableVisualStyles();
+            DralaTix.CYCLE cycle = new DralaTix.CYCLE();
+            CyFile.AddObserver(cycle);
+            Application.Run(cycle);
+        }
 
         /// <summary>
         /// Reads the units from App.config: KmorMile (Km or Mile) and CorF (C or F).

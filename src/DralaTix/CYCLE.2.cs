@@ -57,6 +57,7 @@ namespace DralaTix
 
 
 			this.calendar.Click += new System.EventHandler(calendar_Click);
+			this.calendar.FlagMode = this.rBFlag.Checked;
 			this.calendar.lB_Training.Click += new System.EventHandler(lB_Training_Click);
 			this.calendar.lB_Training.DoubleClick += new System.EventHandler(lB_Training_DoubleClick);
 			this.calendar.lB_Training.VisibleChanged += new System.EventHandler(lB_Training_VisibleChanged);
@@ -127,6 +128,8 @@ namespace DralaTix
 
 		public void Update(CYData.Subject subject)
 		{
+			// Every new ride list gets its per-ride figures, trip distances and summaries first.
+			CaTotal();
 			CyFile = (CYData.CYFileList)subject;
 
 			// Shows the newest record, the last entry in F, with its index. A null subject casts

@@ -2,13 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using Graph;
 using CYData;
-using DataFile;
-using CYTable;
-using CYCal;
-using CYReport;
-using N32ToolLib;
 
 namespace DralaTix
 {
@@ -47,7 +41,7 @@ namespace DralaTix
             this.pB_Chart = new System.Windows.Forms.PictureBox();
             this.pB_Training = new System.Windows.Forms.PictureBox();
             this.panelGView = new System.Windows.Forms.Panel();
-            this.graph1 = new Graph.Graph();
+            this.graph1 = new Graph();
             this.splitter1 = new System.Windows.Forms.Splitter();
             this.panelCalendarView = new System.Windows.Forms.Panel();
             this.bn_left = new System.Windows.Forms.Button();
@@ -445,7 +439,7 @@ namespace DralaTix
             // graph1
             // 
             this.graph1.BackColor = System.Drawing.Color.White;
-            this.graph1.ChartStyle = Graph.ChartStyles.Bar3D;
+            this.graph1.ChartStyle = ChartStyles.Bar;
             this.graph1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.graph1.Font = new System.Drawing.Font("PMingLiU", 9F);
             this.graph1.Location = new System.Drawing.Point(277, 0);
@@ -453,7 +447,6 @@ namespace DralaTix
             this.graph1.Name = "graph1";
             this.graph1.Size = new System.Drawing.Size(527, 353);
             this.graph1.TabIndex = 3;
-            this.graph1.UnitTextLocation = Graph.UnitLocation.TopLeft;
             this.graph1.Click += new System.EventHandler(this.graph1_Click);
             // 
             // splitter1
@@ -964,6 +957,7 @@ namespace DralaTix
             this.cyColor1.TabIndex = 9;
             this.cyColor1.TabStop = false;
             this.cyColor1.Visible = false;
+            this.cyColor1.ColorPicked += new ALMERO.ColorPickedEventHandler(this.cyColor1_ColorPicked);
             // 
             // CYList
             // 

@@ -56,13 +56,16 @@ namespace DralaTix
 
 			// The font size must be set before the margins, because Left and Right are multiples
 			// of Font.Size.
+			// Setting Font repaints the control, so a new Font is set only when the size changes.
 			if (this.Height < 668)
 			{
-				this.Font = new System.Drawing.Font(this.Font.FontFamily, 9);
+				if (this.Font.Size != 9)
+					this.Font = new System.Drawing.Font(this.Font.FontFamily, 9);
 			}
 			else
 			{
-				this.Font = new System.Drawing.Font(this.Font.FontFamily, 10);
+				if (this.Font.Size != 10)
+					this.Font = new System.Drawing.Font(this.Font.FontFamily, 10);
 			}
 
 			int Legend, Left, Right, Bottom, x;
