@@ -300,6 +300,15 @@ namespace DralaTix
                         tempFileWeek = new SumData(MainForm.CyFile.F[0]);
                         tempFileMonth = new SumData(MainForm.CyFile.F[0]);
                         tempFileYear = new SumData(MainForm.CyFile.F[0]);
+                        // The period accumulators start from the first ride's sums and counts.
+                        totalAvgHrEN = totalAvgHrWK = totalAvgHrMH = totalAvgHrYR = totalHr;
+                        totalHrEN = totalHrWKEN = totalHrMHEN = totalHrYREN = totalAvgHr;
+                        tempMaxSpeed = tempMaxSpeedWK = tempMaxSpeedMH = tempMaxSpeedYR = totalAvgSpeed;
+                        countAvgSpeedEN = countAvgSpeedWKEN = countAvgSpeedMHEN = countAvgSpeedYREN = countAvgSpeed;
+                        totalCadenceEN = totalCadenceWK = totalCadenceMH = totalCadenceYR = totalCadence;
+                        countCadenceEN = countCadenceWKEN = countCadenceMHEN = countCadenceYREN = countCadence;
+                        totalTempEN = totalTempWKEN = totalTempMHEN = totalTempYREN = totalTemp;
+                        countTempEN = countTempWKEN = countTempMHEN = countTempYREN = countTemp;
                     }
                     else
                     {

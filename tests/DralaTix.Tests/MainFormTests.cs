@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using System.Runtime.Serialization.Formatters.Binary;
+using System.Windows.Forms;
 using ALMERO;
 using CYData;
 using Xunit;
@@ -11,33 +11,59 @@ namespace DralaTix.Tests
 {
     public class MainFormTests
     {
-        class Watcher : IObserver
+        [Fact]
+        public void MainOpensTheWindowOnTheNewestRideOfTheStore()
         {
-            public int Updates;
-            public void Update(Subject subject) { Updates++; }
+            string path = Rides.Store(Rides.Ride(new DateTime(2025, 1, 5, 8, 0, 0), 10), Rides.Ride(new DateTime(2025, 2, 7, 9, 0, 0), 30));
+            CYCLE window = null;
+            int samples = 0;
+            Timer timer = new Timer();
+            timer.Interval = 200;
+            timer.Tick += (s, e) =>
+            {
+                timer.Stop();
+                window = (CYCLE)Application.OpenForms[0];
+                samples = ((Graph)window.Controls.Find("graph1", true)[0]).Chart_HeartRate.CElement.Length;
+                window.Close();
+            };
+            timer.Start();
+            MainForm.Main(new[] { path });
+            File.Delete(path);
+            MainForm.CyFile.RemoveObserver(window);
+
+            Assert.NotNull(window);
+            Assert.Equal(new DateTime(2025, 2, 7, 9, 0, 0), Graph.GFile.StartTime);
+            Assert.Equal(1, Graph.File1Index);
+            Assert.Equal(30, samples);
         }
 
         [Fact]
-        public void RideStoreLoadsIntoLiveListAndTellsObservers()
+        public void WithoutAStoreTheWindowStartsEmpty()
         {
-            CYFileList live = MainForm.CyFile;
-            Watcher watcher = new Watcher();
-            live.AddObserver(watcher);
-            try
+            MainForm.CyFile.F.Clear();
+            using (Window w = new Window())
             {
+                Assert.Empty(Graph.GFile.Data);
+                Assert.Empty(w.Graph.Chart_HeartRate.CElement);
+                Assert.Equal("Add File 1", w.Get<Button>("bn_File1").Text);
+            }
+        }
+
+        [Fact]
+        public void AnOpenedStoreComesIntoTheLiveListAndTheWindow()
+        {
+            using (Window w = new Window(Rides.Ride(new DateTime(2025, 1, 5, 8, 0, 0), 10)))
+            {
+                CYFileList live = MainForm.CyFile;
                 string path = Rides.Store(Rides.Ride(new DateTime(2026, 3, 2, 8, 0, 0), 10), Rides.Ride(new DateTime(2026, 3, 5, 9, 30, 0), 20));
                 MainForm.OpenCyFile(path);
                 File.Delete(path);
 
                 Assert.Same(live, MainForm.CyFile);
-                Assert.Equal(1, watcher.Updates);
                 Assert.Equal(2, live.F.Count);
-                Assert.Equal(new DateTime(2026, 3, 5, 9, 30, 0), live.F[1].StartTime);
-                Assert.Equal(20, live.F[1].Data.Count);
-            }
-            finally
-            {
-                live.RemoveObserver(watcher);
+                Assert.Same(live.F[1], Graph.GFile);
+                Assert.Equal(20, w.Graph.Chart_HeartRate.CElement.Length);
+                Assert.Equal(2, live.DayData.Count);
             }
         }
     }

@@ -1,0 +1,97 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using ALMERO;
+using CYData;
+using Xunit;
+
+namespace DralaTix.Tests
+{
+    public class AnalyzeTests
+    {
+        static float[] Ys(Element[] elements)
+        {
+            return elements.Select(e => e.Y).ToArray();
+        }
+
+        static Window Rides4()
+        {
+            return new Window(Rides.Ride(new DateTime(2025, 3, 3, 8, 0, 0), 10), Rides.Ride(new DateTime(2025, 3, 3, 18, 0, 0), 20),
+                Rides.Ride(new DateTime(2025, 3, 12, 9, 0, 0), 10), Rides.Ride(new DateTime(2025, 4, 7, 9, 0, 0), 10));
+        }
+
+        static void Analyze(Window w)
+        {
+            w.Click("pB_Analyze");
+            w.Graph.DT_Begin.Value = new DateTime(2025, 3, 1);
+            w.Graph.DT_End.Value = new DateTime(2025, 4, 30);
+        }
+
+        [Fact]
+        public void AnalyzeSumsRidesDaysWeeksMonthsAndYearsOfTheRange()
+        {
+            using (Window w = Rides4())
+            {
+                CYFile a = MainForm.CyFile.F[0];
+                Assert.Equal(104, a.AvgHR);
+                Assert.Equal(109, a.MaxHR);
+                Assert.Equal(100, a.MinHR);
+                Assert.Equal(24.5f, a.AvgSpeed);
+                Assert.Equal(250, a.TotalDistance);
+                Assert.Equal(10u, a.TripClimb);
+                Assert.Equal(0.25, a.Data[9].TripDistanceM, 6);
+
+                Analyze(w);
+                Assert.Equal(ChartStyles.Bar, Graph.Style);
+                Graph graph = w.Graph;
+                Assert.Equal(new float[] { 104, 109, 104, 104 }, Ys(graph.Chart_HeartRate.Anl));
+                Assert.Equal(new float[] { 0.25f, 0.5f, 0.25f, 0.25f }, Ys(graph.Chart_Distance.Anl));
+                // The first day pools the samples of both its rides: 3235 / 30.
+                Assert.Equal(new float[] { 107, 104, 104 }, Ys(graph.Chart_HeartRate.DayAvg));
+                Assert.Equal(new float[] { 119, 109, 109 }, Ys(graph.Chart_HeartRate.DayMax));
+                Assert.Equal(new float[] { 0.75f, 0.25f, 0.25f }, Ys(graph.Chart_Distance.DayAvg));
+                Assert.Equal(new float[] { 30, 10, 10 }, Ys(graph.Chart_Altitude.DayAvg));
+                Assert.Equal(new float[] { 107, 104, 104 }, Ys(graph.Chart_HeartRate.WeekAvg));
+                Assert.Equal(new DateTime(2025, 3, 9, 9, 0, 0), MainForm.CyFile.WeekData[1].StartDtae);
+                Assert.Equal(new float[] { 107, 104 }, Ys(graph.Chart_HeartRate.MonthAvg));
+                Assert.Equal(new float[] { 1.0f, 0.25f }, Ys(graph.Chart_Distance.MonthAvg));
+                Assert.Equal(new float[] { 106 }, Ys(graph.Chart_HeartRate.YearAvg));
+                Assert.Equal(new float[] { 20 }, Ys(graph.Chart_Temperture.YearAvg));
+
+                graph.LB_TimeBas.SelectedIndex = 2;
+                Assert.Equal(AnlBas.Week, Graph.XBas);
+                Assert.Equal("Week", graph.bu_TimeBas.Text);
+                w.Get<CheckBox>("cB_HR").Checked = true;
+                w.Paint();
+                Assert.Equal(Graph.XPos.Count - 1, graph.Chart_HeartRate.points.Length);
+                Assert.True(graph.Chart_HeartRate.points[0].Y < graph.Chart_HeartRate.Pos.Y);
+            }
+        }
+
+        [Fact]
+        public void AnalyzeShowsMilesAndFahrenheitWhenTheDeviceSaysSo()
+        {
+            MainForm.DevInfos.KmorMile = BaseInfo.DiatanceType.Mile;
+            MainForm.DevInfos.CorF = BaseInfo.Tempature.F;
+            try
+            {
+                using (Window w = Rides4())
+                {
+                    Analyze(w);
+                    Graph graph = w.Graph;
+                    Assert.Equal(new float[] { 0.156f, 0.312f, 0.156f, 0.156f }, Ys(graph.Chart_Distance.Anl));
+                    Assert.Equal(24.5f / 1.6f, graph.Chart_Speed.DayAvg[1].Y, 3);
+                    Assert.Equal(0.46875f, graph.Chart_Distance.DayAvg[0].Y, 5);
+                    Assert.Equal(98, graph.Chart_Altitude.DayAvg[0].Y);
+                    Assert.Equal(new float[] { 68, 68, 68, 68 }, Ys(graph.Chart_Temperture.Anl));
+                    Assert.Equal(new float[] { 68, 68 }, Ys(graph.Chart_Temperture.MonthAvg));
+                }
+            }
+            finally
+            {
+                MainForm.DevInfos.KmorMile = BaseInfo.DiatanceType.Km;
+                MainForm.DevInfos.CorF = BaseInfo.Tempature.C;
+            }
+        }
+    }
+}
