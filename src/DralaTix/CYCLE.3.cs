@@ -921,9 +921,9 @@ namespace DralaTix
         private void bu_Compare_Click(object sender, EventArgs e)
         {
             Disable_Button_Event();
-            // The panel sits flush with the form's right edge, just below the graph's compare
-            // button. The position is recomputed on every click, so it follows a resized form.
-            pl_Compare.Location = new Point(Width - pl_Compare.Width, graph1.bu_Compare.Location.Y + graph1.bu_Compare.Height);
+            // The panel sits flush with the graph's right edge, just below its compare button.
+            // The position is recomputed on every click, so it follows a resized form.
+            pl_Compare.Location = new Point(graph1.Width - pl_Compare.Width, graph1.bu_Compare.Location.Y + graph1.bu_Compare.Height);
             // The toggle follows the move, so an opening panel already appears at the current
             // position.
             pl_Compare.Visible = !pl_Compare.Visible;

@@ -431,13 +431,18 @@ namespace DralaTix
         }
 
         /// <summary>
-        /// The calendar fits the panel's width, with the arrows under it.
+        /// The calendar fits the panel it sits in, with the arrows under it.
         /// </summary>
-        private void panelCalendarView_SizeChanged(object sender, EventArgs e)
+        private void FitCalendar()
         {
-            calendar.Width = panelCalendarView.Width;
+            calendar.Size = new Size(calendar.Parent.ClientSize.Width, calendar.Parent.ClientSize.Height - calendar.Top - bn_left.Height);
             bn_left.Top = calendar.Bottom;
             bn_right.Top = calendar.Bottom;
+        }
+
+        private void panelCalendarView_SizeChanged(object sender, EventArgs e)
+        {
+            FitCalendar();
         }
 
         /// <summary>
@@ -523,9 +528,7 @@ namespace DralaTix
             panel.Controls.Add(nUpDownYear);
             panel.Controls.Add(bn_left);
             panel.Controls.Add(bn_right);
-            calendar.Width = panel.Width;
-            bn_left.Top = calendar.Bottom;
-            bn_right.Top = calendar.Bottom;
+            FitCalendar();
         }
 
         private void cB_File2_CheckedChanged(object sender, EventArgs e)

@@ -269,6 +269,13 @@ namespace DralaTix
             this.Chart_Altitude2.Color = Color.Thistle;
             this.Chart_Cadence2.Color = Color.HotPink;
             this.Chart_Temperture2.Color = Color.RoyalBlue;
+            // File 2 starts empty, as GFile2 does: the distance base scans its series even when
+            // it is not shown.
+            foreach (Chart chart in new Chart[] { Chart_HeartRate2, Chart_Speed2, Chart_Distance2, Chart_Altitude2, Chart_Cadence2, Chart_Temperture2 })
+            {
+                chart.CElement = new Element[0];
+                chart.DElement = new Element[0];
+            }
             // 
             // Graph
             // 

@@ -71,6 +71,8 @@ namespace DralaTix.Tests
                 graph.bu_XBase.PerformClick();
                 Assert.Equal(XBase.Distance, graph.ChartXBase);
                 Assert.Equal(101, graph.Chart_Speed.DElement.Length);
+                Assert.True(graph.Mix);
+                graph.Chart_Speed.points = null;
                 w.Paint();
                 Assert.NotNull(graph.Chart_Speed.points);
                 graph.bu_XBase.PerformClick();

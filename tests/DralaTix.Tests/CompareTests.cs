@@ -23,12 +23,14 @@ namespace DralaTix.Tests
                 w.Get<RadioButton>("rBNoFlag").PerformClick();
                 graph.bu_Compare.PerformClick();
                 Assert.True(compare.Visible);
+                Assert.Equal(graph.Width, compare.Right);
                 Assert.False(w.Get<CheckBox>("cB_File2").Enabled);
 
                 w.Get<Button>("bn_File2").PerformClick();
                 Assert.True(dates.Visible);
                 Assert.Same(dates, calendar.Parent);
                 Assert.Same(dates, w.Get<ComboBox>("cB_Month").Parent);
+                Assert.Equal(dates.ClientSize.Height, w.Get<Button>("bn_left").Bottom);
                 w.Get<NumericUpDown>("nUpDownYear").Value = 2025;
                 w.Get<ComboBox>("cB_Month").SelectedIndex = 4;
                 Rectangle day = calendar.Days[Array.FindIndex(calendar.Days, d => d.Date == new DateTime(2025, 5, 6))].Rect;
