@@ -93,5 +93,33 @@ namespace DralaTix.Tests
                 MainForm.DevInfos.CorF = BaseInfo.Tempature.C;
             }
         }
+
+        [Fact]
+        public void NoReadingSamplesAreSkippedAndWeeksEndWithTheMonth()
+        {
+            CYFile thursday = Rides.Ride(new DateTime(2025, 1, 30, 8, 0, 0), 10);
+            VData none = thursday.Data[2];
+            none.Pulse = 255;
+            thursday.Data[2] = none;
+            using (Window w = new Window(thursday, Rides.Ride(new DateTime(2025, 2, 1, 8, 0, 0), 10)))
+            {
+                CYFile ride = MainForm.CyFile.F[0];
+                Assert.Equal(225, ride.TotalDistance);
+                Assert.Equal(0, ride.Data[2].TripDistanceM);
+                Assert.Equal(0.075, ride.Data[3].TripDistanceM, 6);
+                Assert.Equal(104, ride.AvgHR);
+
+                // Saturday 1 February lies in Thursday's Sunday-to-Sunday window but not in its month.
+                Assert.Equal(2, MainForm.CyFile.WeekData.Count);
+                Assert.Equal(new DateTime(2025, 1, 26, 8, 0, 0), MainForm.CyFile.WeekData[0].StartDtae);
+
+                // Rides on the range's own ends are left out; their days are not.
+                w.Click("pB_Analyze");
+                w.Graph.DT_Begin.Value = new DateTime(2025, 1, 30);
+                w.Graph.DT_End.Value = new DateTime(2025, 2, 1);
+                Assert.Empty(w.Graph.Chart_HeartRate.Anl);
+                Assert.Equal(2, w.Graph.Chart_HeartRate.DayAvg.Length);
+            }
+        }
     }
 }

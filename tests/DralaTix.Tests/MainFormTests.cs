@@ -27,9 +27,18 @@ namespace DralaTix.Tests
                 window.Close();
             };
             timer.Start();
-            MainForm.Main(new[] { path });
-            File.Delete(path);
-            MainForm.CyFile.RemoveObserver(window);
+            try
+            {
+                MainForm.Main(new[] { path });
+                Assert.Equal(BaseInfo.DiatanceType.Mile, MainForm.DevInfos.KmorMile);
+                Assert.Equal(BaseInfo.Tempature.F, MainForm.DevInfos.CorF);
+            }
+            finally
+            {
+                File.Delete(path);
+                MainForm.CyFile.RemoveObserver(window);
+                MainForm.DevInfos = new DevInfo();
+            }
 
             Assert.NotNull(window);
             Assert.Equal(new DateTime(2025, 2, 7, 9, 0, 0), Graph.GFile.StartTime);
