@@ -406,18 +406,27 @@ namespace DralaTix
         #endregion
 
         #region 行事曆
+        /// <summary>
+        /// The year and month pickers, and so the journal, move to the month, within the years
+        /// the year picker offers.
+        /// </summary>
+        private void ShowMonth(DateTime month)
+        {
+            if (month.Year >= nUpDownYear.Minimum && month.Year <= nUpDownYear.Maximum)
+            {
+                nUpDownYear.Value = month.Year;
+                cB_Month.SelectedIndex = month.Month - 1;
+            }
+        }
+
         private void bn_left_Click(object sender, EventArgs e)
         {
-            DateTime month = calendar.Now.AddMonths(-1);
-            nUpDownYear.Value = month.Year;
-            cB_Month.SelectedIndex = month.Month - 1;
+            ShowMonth(calendar.Now.AddMonths(-1));
         }
 
         private void bN_right_Click(object sender, EventArgs e)
         {
-            DateTime month = calendar.Now.AddMonths(1);
-            nUpDownYear.Value = month.Year;
-            cB_Month.SelectedIndex = month.Month - 1;
+            ShowMonth(calendar.Now.AddMonths(1));
         }
 
         private void cB_Month_SelectedIndexChanged(object sender, EventArgs e)

@@ -67,6 +67,12 @@ namespace DralaTix.Tests
                 Assert.Equal(2026m, year.Value);
                 Assert.Equal(0, month.SelectedIndex);
                 Assert.Equal(new DateTime(2026, 1, 1), calendar.Now);
+
+                // The year picker starts at 2008, and so does the journal.
+                year.Value = 2008;
+                month.SelectedIndex = 0;
+                w.Get<Button>("bn_left").PerformClick();
+                Assert.Equal(new DateTime(2008, 1, 1), calendar.Now);
             }
         }
 
