@@ -24,7 +24,7 @@ namespace DralaTix.Tests
                 timer.Stop();
                 window = (CYCLE)Application.OpenForms[0];
                 samples = ((Graph)window.Controls.Find("graph1", true)[0]).Chart_HeartRate.CElement.Length;
-                window.Close();
+                Window.Raise(window.Controls.Find("pBExit", true)[0], "OnClick", EventArgs.Empty);
             };
             timer.Start();
             try
