@@ -128,8 +128,10 @@ namespace DralaTix
 
 		public void Update(CYData.Subject subject)
 		{
-			// Every new ride list gets its per-ride figures, trip distances and summaries first.
+			// Every new ride list gets its per-ride figures, trip distances and summaries first,
+			// then the Analyze series for the chosen range.
 			CaTotal();
+			this.Statistics();
 			CyFile = (CYData.CYFileList)subject;
 
 			// Shows the newest record, the last entry in F, with its index. A null subject casts
@@ -148,6 +150,8 @@ namespace DralaTix
 
 		private void CYCLE_Shown(object sender, System.EventArgs e)
 		{
+			// The font scaling has grown the calendar by now, so it is fitted again.
+			FitCalendar();
 			pBExit.Location = new Point(this.Location.X + this.Width - pBExit.Width - 6, 3);
 		}
 

@@ -28,6 +28,9 @@ namespace DralaTix.Tests
                 Rides.Ride(new DateTime(2025, 5, 20, 9, 15, 0), 14), Rides.Ride(new DateTime(2025, 6, 2, 9, 0, 0), 16)))
             {
                 Calendar calendar = w.Calendar;
+                Size panel = w.Get<Panel>("panelCalendarView").ClientSize;
+                Assert.True(calendar.Right <= panel.Width, "calendar " + calendar.Bounds + " in " + panel);
+                Assert.True(w.Get<Button>("bn_left").Bottom <= panel.Height, "arrows below " + panel);
                 NumericUpDown year = w.Get<NumericUpDown>("nUpDownYear");
                 ComboBox month = w.Get<ComboBox>("cB_Month");
                 year.Value = 2025;

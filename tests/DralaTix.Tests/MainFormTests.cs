@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using ALMERO;
 using CYData;
@@ -64,6 +65,9 @@ namespace DralaTix.Tests
             using (Window w = new Window(Rides.Ride(new DateTime(2025, 1, 5, 8, 0, 0), 10)))
             {
                 CYFileList live = MainForm.CyFile;
+                w.Click("pB_Analyze");
+                w.Graph.DT_Begin.Value = new DateTime(2025, 1, 1);
+                w.Graph.DT_End.Value = new DateTime(2026, 12, 31);
                 string path = Rides.Store(Rides.Ride(new DateTime(2026, 3, 2, 8, 0, 0), 10), Rides.Ride(new DateTime(2026, 3, 5, 9, 30, 0), 20));
                 MainForm.OpenCyFile(path);
                 File.Delete(path);
@@ -73,6 +77,7 @@ namespace DralaTix.Tests
                 Assert.Same(live.F[1], Graph.GFile);
                 Assert.Equal(20, w.Graph.Chart_HeartRate.CElement.Length);
                 Assert.Equal(2, live.DayData.Count);
+                Assert.Equal(new[] { 0.25f, 0.5f }, w.Graph.Chart_Distance.Anl.Select(e => e.Y));
             }
         }
     }
