@@ -51,7 +51,7 @@ namespace ALMERO
         }
 
         /// <summary>
-        /// data of zero length would throw inside CheckSum; null data is skipped.
+        /// Null data is skipped; data of zero length adds nothing to the checksum.
         /// </summary>
         public byte getCheckSum()
         {
@@ -67,7 +67,7 @@ namespace ALMERO
         {
             // Hex text gives type at characters 0-1, subtype at 2-3 and size at 6-7; characters
             // 4-5 are not read. Non-hex text throws FormatException.
-            if (header.Length > 8)
+            if (header.Length >= 8)
             {
                 type = Byte.Parse(header.Substring(0, 2), System.Globalization.NumberStyles.HexNumber);
                 subtype = Byte.Parse(header.Substring(2, 2), System.Globalization.NumberStyles.HexNumber);
@@ -285,14 +285,13 @@ namespace ALMERO
         }
 
         /// <summary>
-        /// XOR of all bytes. An empty input throws, since the first element is read
-        /// unconditionally.
+        /// XOR of all bytes. An empty input gives 0.
         /// </summary>
         public static byte CheckSum(byte[] input)
         {
 
-            byte value = input[0];
-            for (int i = 1; i < input.Length; i++)
+            byte value = 0;
+            for (int i = 0; i < input.Length; i++)
             {
                 value = (byte)(value ^ input[i]);
             }
@@ -302,8 +301,8 @@ namespace ALMERO
         public static byte CheckSum(List<byte> input)
         {
 
-            byte value = input[0];
-            for (int i = 1; i < input.Count; i++)
+            byte value = 0;
+            for (int i = 0; i < input.Count; i++)
             {
                 value = (byte)(value ^ input[i]);
             }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 
 
 namespace CYData
@@ -12,6 +13,12 @@ namespace CYData
         /// </summary>
         [NonSerialized]
         private List<IObserver> observers = new List<IObserver>();
+        [OnDeserialized]
+        private void OnDeserialized(StreamingContext context)
+        {
+            // A deserialized subject starts with no observers.
+            observers = new List<IObserver>();
+        }
         public void AddObserver(IObserver obs)
         {
             observers.Add(obs);

@@ -152,12 +152,12 @@ namespace DralaTix
 		{
 			// The font scaling has grown the calendar by now, so it is fitted again.
 			FitCalendar();
-			pBExit.Location = new Point(this.Location.X + this.Width - pBExit.Width - 6, 3);
+			pBExit.Location = new Point(this.Width - pBExit.Width - 6, 3);
 		}
 
 		private void CYCLE_SizeChanged(object sender, System.EventArgs e)
 		{
-			pBExit.Location = new Point(this.Location.X + this.Width - pBExit.Width - 6, 3);
+			pBExit.Location = new Point(this.Width - pBExit.Width - 6, 3);
 		}
 
 

@@ -547,6 +547,14 @@ namespace DralaTix
                                 tempFileWeek.MaxCadence = MainForm.CyFile.F[j].MaxCadence;
                             }
                             tempFileWeek.TripClimbM = tempFileWeek.TripClimb + MainForm.CyFile.F[j].TripClimb;
+                            if (tempFileWeek.MinAltitude > MainForm.CyFile.F[j].MinAltitude || tempFileWeek.MinAltitude == 0)
+                            {
+                                tempFileWeek.MinAltitudeM = MainForm.CyFile.F[j].MinAltitude;
+                            }
+                            if (tempFileWeek.MaxAltitude < MainForm.CyFile.F[j].MaxAltitude)
+                            {
+                                tempFileWeek.MaxAltitudeM = MainForm.CyFile.F[j].MaxAltitude;
+                            }
                             totalTempWKEN += totalTemp;
                             countTempWKEN += countTemp;
                             if (countTempWKEN == 0)
@@ -684,6 +692,14 @@ namespace DralaTix
                                 tempFileMonth.MaxCadence = MainForm.CyFile.F[j].MaxCadence;
                             }
                             tempFileMonth.TripClimbM = tempFileMonth.TripClimb + MainForm.CyFile.F[j].TripClimb;
+                            if (tempFileMonth.MinAltitude > MainForm.CyFile.F[j].MinAltitude || tempFileMonth.MinAltitude == 0)
+                            {
+                                tempFileMonth.MinAltitudeM = MainForm.CyFile.F[j].MinAltitude;
+                            }
+                            if (tempFileMonth.MaxAltitude < MainForm.CyFile.F[j].MaxAltitude)
+                            {
+                                tempFileMonth.MaxAltitudeM = MainForm.CyFile.F[j].MaxAltitude;
+                            }
 
                             totalTempMHEN += totalTemp;
                             countTempMHEN += countTemp;
@@ -824,6 +840,14 @@ namespace DralaTix
                                 tempFileYear.MaxCadence = MainForm.CyFile.F[j].MaxCadence;
                             }
                             tempFileYear.TripClimbM = tempFileYear.TripClimb + MainForm.CyFile.F[j].TripClimb;
+                            if (tempFileYear.MinAltitude > MainForm.CyFile.F[j].MinAltitude || tempFileYear.MinAltitude == 0)
+                            {
+                                tempFileYear.MinAltitudeM = MainForm.CyFile.F[j].MinAltitude;
+                            }
+                            if (tempFileYear.MaxAltitude < MainForm.CyFile.F[j].MaxAltitude)
+                            {
+                                tempFileYear.MaxAltitudeM = MainForm.CyFile.F[j].MaxAltitude;
+                            }
                             totalTempYREN += totalTemp;
                             countTempYREN += countTemp;
                             if (countTempYREN == 0)

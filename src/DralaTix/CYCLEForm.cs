@@ -54,12 +54,11 @@ namespace DralaTix
                     {
                         eDate1 = MainForm.CyFile.F[day].StartTime;
 
-                        // Both bounds are strict here, so a ride that starts on the begin date or
-                        // the end date itself is not counted. The day and week summary filters
-                        // below include both ends.
-                        if (this.graph1.DT_Begin.Value.Date < eDate1.Date)
+                        // Rides are taken when their date lies within the range, with both ends
+                        // included, as the day and week summaries below are.
+                        if (this.graph1.DT_Begin.Value.Date <= eDate1.Date)
                         {
-                            if (this.graph1.DT_End.Value.Date > eDate1.Date)
+                            if (this.graph1.DT_End.Value.Date >= eDate1.Date)
                             {
                                 iCount1++;
                                 if (iCount1 == 1)
@@ -134,15 +133,15 @@ namespace DralaTix
                     {
                         eDate1 = MainForm.CyFile.MonthData[day].StartDtae;
                         mon = graph1.DT_Begin.Value.Date;
-                        mon.AddDays(-mon.Day);
+                        mon = mon.AddDays(1 - mon.Day);
                         eDate2 = graph1.DT_End.Value.Date;
-                        eDate2.AddDays(-eDate2.Day);
-                        eDate2.AddMonths(1);
-                        eDate2.AddDays(-1);
+                        eDate2 = eDate2.AddDays(1 - eDate2.Day);
+                        eDate2 = eDate2.AddMonths(1);
+                        eDate2 = eDate2.AddDays(-1);
 
                         if (mon.Date <= eDate1.Date)
                         {
-                            if (eDate2.Date <= this.graph1.DT_End.Value.Date)
+                            if (eDate1.Date <= eDate2.Date)
                             {
                                 iCount4++;
                                 if (iCount4 == 1)
@@ -322,7 +321,7 @@ namespace DralaTix
                         anDMaxSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)(sp.MaxSpeed));
                         anDMinSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)(sp.MinSpeed));
                         float d1 = (float)((double)sp.TripDistance / 1000);
-                        anDDistance[day] = new Element(sp.StartDtae.ToString("yyyy/MM/dd"), d1);
+                        anDDistance[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), d1);
                         anDAltitude[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.TripClimb);
                         anDDCadence[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.AvgCadence);
                         anDMaxCadence[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.MaxCadence);
@@ -567,9 +566,9 @@ namespace DralaTix
                     for (day = 0; day < iCount3; day++)
                     {
                         SumData sp = MainForm.CyFile.WeekData[i3 + day];
-                        anWAvgTemp[day] = new Element(sp.StartDtae.ToString("yyyy\nMM"), (float)(sp.AvgTemperature));
-                        anWMaxTemp[day] = new Element(sp.StartDtae.ToString("yyyy\nMM"), (float)(sp.MaxTemperature));
-                        anWMinTemp[day] = new Element(sp.StartDtae.ToString("yyyy\nMM"), (float)(sp.MinTemperature));
+                        anWAvgTemp[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)(sp.AvgTemperature));
+                        anWMaxTemp[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)(sp.MaxTemperature));
+                        anWMinTemp[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)(sp.MinTemperature));
                     }
                 }
                 catch (Exception)
@@ -640,9 +639,9 @@ namespace DralaTix
                     for (day = 0; day < iCount3; day++)
                     {
                         SumData sp = MainForm.CyFile.WeekData[i3 + day];
-                        anWAvgTemp[day] = new Element(sp.StartDtae.ToString("yyyy\nMM"), (float)(sp.AvgTemperatureF));
-                        anWMaxTemp[day] = new Element(sp.StartDtae.ToString("yyyy\nMM"), (float)(sp.MaxTemperatureF));
-                        anWMinTemp[day] = new Element(sp.StartDtae.ToString("yyyy\nMM"), (float)(sp.MinTemperatureF));
+                        anWAvgTemp[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)(sp.AvgTemperatureF));
+                        anWMaxTemp[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)(sp.MaxTemperatureF));
+                        anWMinTemp[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)(sp.MinTemperatureF));
                     }
                 }
                 catch (Exception)

@@ -57,6 +57,7 @@ namespace DralaTix.Tests
                 Assert.Equal(new float[] { 1.0f, 0.25f }, Ys(graph.Chart_Distance.MonthAvg));
                 Assert.Equal(new float[] { 106 }, Ys(graph.Chart_HeartRate.YearAvg));
                 Assert.Equal(new float[] { 20 }, Ys(graph.Chart_Temperture.YearAvg));
+                Assert.Equal(new[] { 119, 119, 119 }, new[] { MainForm.CyFile.WeekData[0].MaxAltitude, MainForm.CyFile.MonthData[0].MaxAltitude, MainForm.CyFile.YearData[0].MaxAltitude });
 
                 graph.LB_TimeBas.SelectedIndex = 2;
                 Assert.Equal(AnlBas.Week, Graph.XBas);
@@ -65,6 +66,11 @@ namespace DralaTix.Tests
                 w.Paint();
                 Assert.Equal(Graph.XPos.Count - 1, graph.Chart_HeartRate.points.Length);
                 Assert.True(graph.Chart_HeartRate.points[0].Y < graph.Chart_HeartRate.Pos.Y);
+
+                // A range from mid-March to its end takes March's month and not April's.
+                graph.DT_Begin.Value = new DateTime(2025, 3, 10);
+                graph.DT_End.Value = new DateTime(2025, 3, 31);
+                Assert.Equal(new float[] { 107 }, Ys(graph.Chart_HeartRate.MonthAvg));
             }
         }
 
@@ -113,11 +119,11 @@ namespace DralaTix.Tests
                 Assert.Equal(2, MainForm.CyFile.WeekData.Count);
                 Assert.Equal(new DateTime(2025, 1, 26, 8, 0, 0), MainForm.CyFile.WeekData[0].StartDtae);
 
-                // Rides on the range's own ends are left out; their days are not.
+                // Rides on the range's own ends are taken, as their days are.
                 w.Click("pB_Analyze");
                 w.Graph.DT_Begin.Value = new DateTime(2025, 1, 30);
                 w.Graph.DT_End.Value = new DateTime(2025, 2, 1);
-                Assert.Empty(w.Graph.Chart_HeartRate.Anl);
+                Assert.Equal(2, w.Graph.Chart_HeartRate.Anl.Length);
                 Assert.Equal(2, w.Graph.Chart_HeartRate.DayAvg.Length);
             }
         }

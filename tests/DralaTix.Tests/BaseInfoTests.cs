@@ -13,6 +13,10 @@ namespace DralaTix.Tests
             Assert.Equal(new byte[] { 0x01, 0x02, 0x01, 0x04, 0x06 }, packet.AllByte);
             Assert.Equal(0x06, packet.getCheckSum());
             Assert.Equal(new byte[] { 0x5C, 0xAA, 0x00, 0xF6 }, new BaseInfo("").AllByte);
+            Assert.Equal(new byte[] { 0x01, 0x02, 0x03, 0x00 }, new BaseInfo("01020003").AllByte);
+            BaseInfo header = new BaseInfo();
+            header.AllByte = new byte[] { 0x01, 0x02, 0x00, 0x03 };
+            Assert.Equal(new byte[] { 0x01, 0x02, 0x00, 0x03 }, header.AllByte);
 
             byte[] frame = new byte[32];
             frame[0] = 0x10; frame[1] = 0x20; frame[2] = 28; frame[3] = 0x33; frame[30] = 0x44; frame[31] = 0x7F;

@@ -56,6 +56,12 @@ namespace DralaTix.Tests
                 Assert.Empty(Graph.GFile.Data);
                 Assert.Empty(w.Graph.Chart_HeartRate.CElement);
                 Assert.Equal("Add File 1", w.Get<Button>("bn_File1").Text);
+
+                // Away from the screen's left edge, the exit button stays inside the window.
+                w.Form.WindowState = FormWindowState.Normal;
+                w.Form.Location = new System.Drawing.Point(300, 0);
+                w.Form.Width = 800;
+                Assert.True(w.Get<PictureBox>("pBExit").Right <= w.Form.ClientSize.Width);
             }
         }
 
