@@ -60,8 +60,9 @@ namespace DralaTix
 								Graphic.DrawString("Date Time", this.Font,
 									new SolidBrush(Color.FromArgb(0,0,0)), (PointF)ChartRange);
 								// Labels are taken from hScroll.Value onward, so scrolling shifts
-								// which entries fill the visible ticks.
-								for (int i = 0 ; i < Chart_Speed.Anl.Length ; i++)
+								// which entries fill the visible ticks. Each case stops at the last
+								// tick position or the last entry, whichever comes first.
+								for (int i = 0 ; i < xPos.Count && hScroll.Value + i < Chart_Speed.Anl.Length ; i++)
 							{
 								// The label starts one step right of the tick and is pulled back
 								// by a multiple of the font size. With xPos 100, xS 60 and size 8,
@@ -81,7 +82,7 @@ namespace DralaTix
 							case "Day": 
 								Graphic.DrawString("Date", this.Font,
 									new SolidBrush(Color.FromArgb(0,0,0)), (PointF)ChartRange);
-								for (int i = 0 ; i < Chart_Speed.DayAvg.Length ; i++)
+								for (int i = 0 ; i < xPos.Count && hScroll.Value + i < Chart_Speed.DayAvg.Length ; i++)
 								{
 									xV = (int)(xPos[i] + xS - drawFont.Size*1.5);
 									yV = oPoint.Y+5;
@@ -96,7 +97,7 @@ namespace DralaTix
 							case "Week": 
 								Graphic.DrawString("Week", this.Font,
 									new SolidBrush(Color.FromArgb(0,0,0)), (PointF)ChartRange);
-								for (int i = 0 ; i < Chart_Speed.WeekAvg.Length ; i++)
+								for (int i = 0 ; i < xPos.Count && hScroll.Value + i < Chart_Speed.WeekAvg.Length ; i++)
 								{
 									xV = (int)(xPos[i] + xS - drawFont.Size*2);
 									yV = oPoint.Y+5;
@@ -117,7 +118,7 @@ namespace DralaTix
 							case "Month": 
 								Graphic.DrawString("Month", this.Font,
 									new SolidBrush(Color.FromArgb(0,0,0)), (PointF)ChartRange);
-								for (int i = 0 ; i < Chart_Speed.MonthAvg.Length ; i++)
+								for (int i = 0 ; i < xPos.Count && hScroll.Value + i < Chart_Speed.MonthAvg.Length ; i++)
 								{
 									xV = (int)(xPos[i] + xS - drawFont.Size*1.5);
 									yV = oPoint.Y+5;
@@ -132,7 +133,7 @@ namespace DralaTix
 							case "Year": 
 								Graphic.DrawString("Year", this.Font,
 									new SolidBrush(Color.FromArgb(0,0,0)), (PointF)ChartRange);
-								for (int i = 0 ; i < Chart_Speed.YearAvg.Length ; i++)
+								for (int i = 0 ; i < xPos.Count && hScroll.Value + i < Chart_Speed.YearAvg.Length ; i++)
 								{
 									xV = (int)(xPos[i] + xS - drawFont.Size*1.5);
 									yV = oPoint.Y+5;
@@ -696,7 +697,7 @@ namespace DralaTix
 											}
 											if(H_Line_Enable == true)
 											{
-												if(point.Altitude + 3 > HiLimit)
+												if(point.Altitude > HiLimit)
 												{
 													HiCount++;
 												}
@@ -1418,7 +1419,7 @@ namespace DralaTix
 						}
 						else
 						{
-							AvgIncDistance = TotalDistance / DistCount / 1000.0;
+							AvgIncDistance = TotalDistance / DistCount;
 
 							degreeTotal = HiCount+LoCount+TargetCount;
 							if(degreeTotal != 0)
@@ -2029,6 +2030,9 @@ namespace DralaTix
 				}
 			}
 			catch{}
+			// The smaller font made above for narrow steps is freed with this call.
+			if(drawFont != this.Font)
+				drawFont.Dispose();
 		}
 	}
 }

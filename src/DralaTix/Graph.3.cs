@@ -32,7 +32,7 @@ namespace DralaTix
 			DT_Begin.Location = new Point(this.Width / 5, 3);
 			DT_End.Location = new Point(this.Width * 3 / 5, 3);
 			l_Begin.Location = new Point(DT_Begin.Location.X - l_Begin.Width, DT_Begin.Location.Y);
-			l_End.Location = new Point(DT_End.Location.X - l_Begin.Width, DT_End.Location.Y);
+			l_End.Location = new Point(DT_End.Location.X - l_End.Width, DT_End.Location.Y);
 			StringFormat drawFormat = new StringFormat();
 			drawFormat.Alignment = StringAlignment.Center;
 			drawFormat.LineAlignment = StringAlignment.Center;
@@ -126,10 +126,6 @@ namespace DralaTix
 			}
 			Pen LinePen = new Pen(Color.FromArgb(158, 158, 162));
 			Point XAxisTitle = new Point(this.Margin.Left, this.Height - Bottom);
-			// ChartXSteps on this line still holds the value from the previous Draw call, because
-			// it is recomputed a few lines below.
-			xMagnification = EoB * ChartXSteps / (float)ChartWidth;
-
 			ChartCol = 0;
 			eachChartHeight = ChartHeight;
 			xPos = new List<float>();
@@ -139,16 +135,17 @@ namespace DralaTix
 			// divides by zero, and it sits outside the try.
 			ChartXSteps = (byte)(ChartWidth / (Font.Size * 9));
 			w = ChartWidth / ChartXSteps;
+			xMagnification = EoB * ChartXSteps / (float)ChartWidth;
 			for (int i = 0; i < ChartXSteps; i++)
 			{
 				xPos.Add((int)(ChartPos.X + i * w));
 			}
 			xLPos=new List<float>();
 			// xLPos has two layouts, and the measuring-line code indexes it accordingly. When EoB
-			// > w it holds every pixel column twice, 2 × ChartWidth entries, read later at index ×
+			// >= w it holds every pixel column twice, 2 × ChartWidth entries, read later at index ×
 			// 2. Otherwise it holds ChartXSteps × EoB + 1 entries spaced w / EoB apart. With w 97
 			// and EoB 10 that is 91 entries 9.7 px apart.
-			if(EoB>w){
+			if(EoB>=w){
 				for (int i = 0; i < ChartWidth; i++){
 					xLPos.Add(i);xLPos.Add(i);
 				}
@@ -1310,10 +1307,9 @@ namespace DralaTix
 							break;
 					}
 					#region  更新畫圖­畫圖表­海­拔 Y 軸
-					// YMax and YMin are not reset between the stacked series. Each later section
-					// starts from the bounds the earlier visible sections left. If Altitude ends
-					// with YMax 360, a line-style Calorie whose samples stay below 360 gets (36 +
-					// 2) × 10 = 380.
+					// Altitude starts from the bounds set above. Each later section that scans its
+					// own series first clears YMax and YMin to 0, so no band takes its axis from
+					// another series.
 					if (Chart_Altitude.Visible)
 					{
 						if (ChartStyle == ChartStyles.Line)
@@ -1466,6 +1462,7 @@ namespace DralaTix
 					#region  更新畫圖­畫圖表­卡­路­里 Y 軸
 					if (Chart_Calorie.Visible)
 					{
+						YMax = 0; YMin = 0;
 						if (ChartStyle == ChartStyles.Line)
 						{
 							if (Chart_Calorie.CElement.Length <= 0) { YMax = 50; YMin = 0; }
@@ -1473,6 +1470,15 @@ namespace DralaTix
 							{
 								if (YMax < Chart_Calorie.CElement[i].Y) { YMax = (int)Chart_Calorie.CElement[i].Y; }
 								if (YMin > Chart_Calorie.CElement[i].Y) { YMin = (int)Chart_Calorie.CElement[i].Y; }
+							}
+						}
+						else
+						{
+							// The bars of the selected period, the ones the strip draws.
+							Element[] Bars = (XBas == AnlBas.File) ? Chart_Calorie.Anl : (XBas == AnlBas.Day) ? Chart_Calorie.DayAvg : (XBas == AnlBas.Week) ? Chart_Calorie.WeekAvg : (XBas == AnlBas.Month) ? Chart_Calorie.MonthAvg : Chart_Calorie.YearAvg;
+							for (int i = 0; Bars != null && i < Bars.Length; i++)
+							{
+								if (YMax < Bars[i].Y) { YMax = (int)Bars[i].Y; }
 							}
 						}
 						// Same headroom as altitude, 432 giving 450. The calorie axis always
@@ -1509,6 +1515,7 @@ namespace DralaTix
 					#region  更新畫圖­畫圖表­溫­度 Y 軸
 					if (Chart_Temperture.Visible)
 					{
+						YMax = 0; YMin = 0;
 						if (ALMERO.MainForm.DevInfos.CorF == ALMERO.BaseInfo.Tempature.C)
 						{
 							unit = " ˚C";
@@ -1687,6 +1694,7 @@ namespace DralaTix
 					#region  Startof 更新畫圖­畫圖表­里­程 Y 軸
 					if (Chart_Distance.Visible)
 					{
+						YMax = 0; YMin = 0;
 						if (ChartStyle == ChartStyles.Line)
 						{
 							if (Chart_Distance.CElement.Length <= 0) { YMax = 50; YMin = 0; }
@@ -1752,14 +1760,15 @@ namespace DralaTix
 						YMax = (YMax / 10 + (YMax % 10 == 0 ? 0 : 1)) * 10;
 						if (YMax == 0) { YMax = 10; }
 						if (YMax < ChartYSteps) { ChartYSteps = 10; }
-						// Widens the maximum so each step has a round size. Div is floating, so
-						// YMax 250 over 4 steps gives Div 62.5, then 72.5, and YMax 290. When Div
-						// is 10 or less and not exactly 1 it becomes 5, or 10 if 5 × steps falls
-						// short. YMax 30 over 4 steps ends at 40.
+						// Widens the maximum so each step has a round size. Above 10, Div is
+						// rounded up to a multiple of 10, so YMax 250 over 4 steps gives Div 62.5,
+						// then 70, and YMax 280. When Div is 10 or less and not exactly 1 it
+						// becomes 5, or 10 if 5 × steps falls short. YMax 30 over 4 steps ends at
+						// 40.
 						float Div = (float)YMax / ChartYSteps;
 						if (Div > 10)
 						{
-							Div = (Div / 10 + (Div % 10 == 0 ? 0 : 1)) * 10;
+							Div = ((int)Div / 10 + (Div % 10 == 0 ? 0 : 1)) * 10;
 						}
 						else if (Div != 1)
 						{
@@ -1811,6 +1820,7 @@ namespace DralaTix
 					#region  Startof 更新畫圖­畫圖表­踏­頻 Y 軸
 					if (Chart_Cadence.Visible)
 					{
+						YMax = 0; YMin = 0;
 						if (ChartStyle == ChartStyles.Line)
 						{
 							if (Chart_Cadence.CElement.Length == 0) { YMax = 100; YMin = 0; }
@@ -2010,7 +2020,7 @@ namespace DralaTix
 							V_Line1.X = ChartPos.X + (int)(float)xLPos[V_Line1_Index];
 						}
 						else{
-							// This branch pairs with the doubled pixel list built when EoB > w.
+							// This branch pairs with the doubled pixel list built when EoB >= w.
 							// The index is a pixel offset and is read at index × 2.
 							V_Line1_Index = V_Line1.X - ChartPos.X;
 							if (V_Line1_Index < 0) { V_Line1_Index = 0; }

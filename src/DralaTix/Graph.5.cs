@@ -231,7 +231,7 @@ namespace DralaTix
                             { this.Cursor = Cursors.Hand; }
                             else if (e.Location.X > V_Line1.X - 4 & e.Location.X < V_Line1.X + 4)
                             { this.Cursor = Cursors.Hand; }
-                            else if (e.Location.X > V_Line2.X - 2 & e.Location.X < V_Line2.X + 2)
+                            else if (e.Location.X > V_Line2.X - 4 & e.Location.X < V_Line2.X + 4)
                             { this.Cursor = Cursors.Hand; }
                             else { this.Cursor = Cursors.Default; }
                         }
@@ -239,13 +239,12 @@ namespace DralaTix
                         {
                             // & binds tighter than ||, so this reads as inside the L1–R1 area or
                             // inside the L2–R2 area, with every bound strict. The marker bands
-                            // below are strict as well: within 3 px of the first line and within 1
-                            // px of the second.
+                            // below are strict as well: within 3 px of either line.
                             if (e.Location.X > L1.X & e.Location.X < R1.X & e.Location.Y > L1.Y & e.Location.Y < R1.Y || e.Location.X > L2.X & e.Location.X < R2.X & e.Location.Y > L2.Y & e.Location.Y < R2.Y)
                             { this.Cursor = Cursors.Hand; }
                             else if (e.Location.X > V_Line1.X - 4 & e.Location.X < V_Line1.X + 4)
                             { this.Cursor = Cursors.Hand; }
-                            else if (e.Location.X > V_Line2.X - 2 & e.Location.X < V_Line2.X + 2)
+                            else if (e.Location.X > V_Line2.X - 4 & e.Location.X < V_Line2.X + 4)
                             { this.Cursor = Cursors.Hand; }
                             else { this.Cursor = Cursors.Default; }
                         }
@@ -625,11 +624,8 @@ namespace DralaTix
                                                                 }
                                                             }
                                                         }
-                                                        // total is refreshed here only when a temperature
-                                                        // sample fell inside the zone. Otherwise it keeps
-                                                        // the value from an earlier block in this hover, or
-                                                        // 0.
-                                                        if (TargetCount > 0)
+                                                        // total is refreshed from the shared counters, as in
+                                                        // the distance and cadence blocks.
                                                         {
                                                             total = HiCount + LoCount + TargetCount;
                                                         }
@@ -700,8 +696,8 @@ namespace DralaTix
                                                         else { unit = " Mile"; }
                                                         AvgIncDistance = TotalDistance / DistCount;
                                                         {
-                                                            // Unlike the temperature block, distance and cadence
-                                                            // always refresh total from the shared counters.
+                                                            // Distance and cadence, like temperature, always
+                                                            // refresh total from the shared counters.
                                                             total = HiCount + LoCount + TargetCount;
                                                             if (total != 0)
                                                             { int HighPie = 360 * HiCount / total; int TargetPie = 360 * TargetCount / total; int LowPie = 360 * LoCount / total; }
@@ -850,7 +846,7 @@ namespace DralaTix
                                             case "Week":
                                                 {
                                                     H_Line_Enable = false;
-                                                    if ((hScroll.Value + LineIndex) < ALMERO.MainForm.CyFile.DayData.Count)
+                                                    if ((hScroll.Value + LineIndex) < ALMERO.MainForm.CyFile.WeekData.Count)
                                                     {
                                                         // The week number counts 7-day blocks from the first
                                                         // of the month, rounding up. Day 1 gives 1, day 8
@@ -933,7 +929,7 @@ namespace DralaTix
                                             case "Month":
                                                 {
                                                     H_Line_Enable = false;
-                                                    if ((hScroll.Value + LineIndex) < ALMERO.MainForm.CyFile.DayData.Count)
+                                                    if ((hScroll.Value + LineIndex) < ALMERO.MainForm.CyFile.MonthData.Count)
                                                     {
                                                         if (Chart_HeartRate.Visible == true)
                                                         {
@@ -1012,7 +1008,7 @@ namespace DralaTix
                                             case "Year":
                                                 {
                                                     H_Line_Enable = false;
-                                                    if ((hScroll.Value + LineIndex) < ALMERO.MainForm.CyFile.DayData.Count)
+                                                    if ((hScroll.Value + LineIndex) < ALMERO.MainForm.CyFile.YearData.Count)
                                                     {
                                                         if (Chart_HeartRate.Visible == true)
                                                         {

@@ -117,7 +117,7 @@ namespace DralaTix
                             V_L2_MouseDown = false;
                         }
                         else
-                            if (e.Location.X > V_Line2.X - 2 && e.Location.X < V_Line2.X + 2)
+                            if (e.Location.X > V_Line2.X - 4 && e.Location.X < V_Line2.X + 4)
                             {
                                 V_L1_MouseDown = false;
                                 V_L2_MouseDown = true;
@@ -207,8 +207,8 @@ namespace DralaTix
                     if (index + hScroll.Value * EoB > MaxIndex)
                     {
                         index = MaxIndex - (hScroll.Value * EoB);
-                        V_Line1.X = ChartPos.X + (int)xLPos[index];
                     }
+                    V_Line1.X = ChartPos.X + (int)xLPos[index];
                 }
                 else
                 {

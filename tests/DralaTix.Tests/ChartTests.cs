@@ -16,6 +16,8 @@ namespace DralaTix.Tests
             Graph.EoB = 1;
             Graph.xAxisBase = TimeBase.Second;
             Graph.V_Line_Enable = Graph.H_Line_Enable = false;
+            Graph.H_Line1_Index = 100;
+            Graph.H_Line2_Index = 50;
             w.Click("pB_Chart");
             w.Get<CheckBox>("cB_HR").Checked = true;
             return w;
@@ -136,8 +138,72 @@ namespace DralaTix.Tests
                 Assert.Equal(new TimeSpan(0, 0, 10), ((DateTime)w.Field("AboveTime")).TimeOfDay);
                 Assert.Equal(TimeSpan.Zero, ((DateTime)w.Field("BelowTime")).TimeOfDay);
 
+                // Altitudes 100, 101 and 102 against the same limits: the one on the high limit is in the zone.
+                w.Get<CheckBox>("cB_HR").Checked = false;
+                w.Get<CheckBox>("cB_Altitude").Checked = true;
+                w.Paint();
+                Assert.Equal(1, w.Field("TargetCount"));
+                Assert.Equal(2, w.Field("HiCount"));
+
                 graph.bu_Target.PerformClick();
                 Assert.False(Graph.V_Line_Enable || Graph.H_Line_Enable);
+            }
+        }
+
+        [Fact]
+        public void EachStackedBandScalesToItsOwnSeries()
+        {
+            using (Window w = ChartView(10))
+            {
+                Graph graph = w.Graph;
+                w.Get<CheckBox>("cB_HR").Checked = false;
+                w.Get<CheckBox>("cB_Altitude").Checked = true;
+                w.Get<CheckBox>("cB_Temperture").Checked = true;
+                graph.Chart_Calorie.CElement = graph.Chart_Cadence.CElement;
+                graph.Chart_Calorie.Visible = true;
+                w.Paint();
+                // Altitudes up to 109, calories up to 89 and temperatures of 20 each get headroom over their own maximum.
+                Assert.Equal(120, graph.Chart_Altitude.YAxisMaximum);
+                Assert.Equal(100, graph.Chart_Calorie.YAxisMaximum);
+                Assert.Equal(60, graph.Chart_Temperture.YAxisMaximum);
+
+                // The bars of the one ride: an average of 104 gives 120.
+                w.Click("pB_Analyze");
+                graph.DT_Begin.Value = new DateTime(2025, 5, 1);
+                graph.DT_End.Value = new DateTime(2025, 5, 31);
+                graph.Chart_Calorie.Anl = graph.Chart_HeartRate.Anl;
+                w.Paint();
+                Assert.Equal(120, graph.Chart_Calorie.YAxisMaximum);
+            }
+        }
+
+        [Fact]
+        public void AnalyzeFileBarsScrollPastTheTicksAndShareTheirZone()
+        {
+            CYFile[] rides = new CYFile[12];
+            for (int i = 0; i < rides.Length; i++)
+                rides[i] = Rides.Ride(new DateTime(2025, 3, 2 + i, 8, 0, 0), 10);
+            using (Window w = new Window(rides))
+            {
+                Graph graph = w.Graph;
+                w.Click("pB_Analyze");
+                graph.DT_Begin.Value = new DateTime(2025, 3, 1);
+                graph.DT_End.Value = new DateTime(2025, 3, 31);
+                w.Get<CheckBox>("cB_Temperture").Checked = true;
+                Graph.H_Line1_Index = 15;
+                Graph.H_Line2_Index = 5;
+                w.Paint();
+                Assert.True(Graph.XPos.Count < rides.Length);
+                Graph.hScroll.Value = 2;
+                w.Paint();
+                Assert.Equal(10 * Graph.EoB, w.Field("PointTime"));
+
+                // Hovering a bar turns the limit lines on; then every sample, at 20 degrees, is above the zone of 5 to 15.
+                Window.Raise(graph, "OnMouseMove", Window.At(new Point((int)Graph.XPos[1] - 2, graph.Height / 2)));
+                w.Paint();
+                Window.Raise(graph, "OnMouseMove", Window.At(new Point((int)Graph.XPos[1] - 1, graph.Height / 2)));
+                Assert.Contains("High Limit = 15 ˚C", w.Tip);
+                Assert.Contains("Above Target Zone = 100.0 %", w.Tip);
             }
         }
     }

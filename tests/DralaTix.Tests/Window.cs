@@ -96,6 +96,18 @@ namespace DralaTix.Tests
             return typeof(Graph).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Graph);
         }
 
+        /// <summary>
+        /// The text the chart's tooltip last showed, which Mono keeps on its tooltip window.
+        /// </summary>
+        public string Tip
+        {
+            get
+            {
+                object tip = Field("toolTip1");
+                return ((Control)typeof(ToolTip).GetField("tooltip_window", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tip)).Text;
+            }
+        }
+
         private void OnThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
         {
             thrown = thrown ?? e.Exception;
