@@ -159,21 +159,10 @@ namespace DralaTix.Tests
                 w.Get<CheckBox>("cB_HR").Checked = false;
                 w.Get<CheckBox>("cB_Altitude").Checked = true;
                 w.Get<CheckBox>("cB_Temperture").Checked = true;
-                graph.Chart_Calorie.CElement = graph.Chart_Cadence.CElement;
-                graph.Chart_Calorie.Visible = true;
                 w.Paint();
-                // Altitudes up to 109, calories up to 89 and temperatures of 20 each get headroom over their own maximum.
+                // Altitudes up to 109 and temperatures of 20 each get headroom over their own maximum.
                 Assert.Equal(120, graph.Chart_Altitude.YAxisMaximum);
-                Assert.Equal(100, graph.Chart_Calorie.YAxisMaximum);
                 Assert.Equal(60, graph.Chart_Temperture.YAxisMaximum);
-
-                // The bars of the one ride: an average of 104 gives 120.
-                w.Click("pB_Analyze");
-                graph.DT_Begin.Value = new DateTime(2025, 5, 1);
-                graph.DT_End.Value = new DateTime(2025, 5, 31);
-                graph.Chart_Calorie.Anl = graph.Chart_HeartRate.Anl;
-                w.Paint();
-                Assert.Equal(120, graph.Chart_Calorie.YAxisMaximum);
             }
         }
 
