@@ -679,6 +679,7 @@ namespace DralaTix
 
             // The charts receive freshly built arrays on every call, replacing the previous
             // series. Nothing here merges with earlier data.
+            Graph.AnlFirst = new int[] { i1, i2, i3, i4, m1 };
             graph1.Chart_HeartRate.Anl = anLHR;
             graph1.Chart_Cadence.Anl = anLCadence;
             graph1.Chart_Speed.Anl = anLSpeed;

@@ -103,7 +103,7 @@ namespace DralaTix
 									yV = oPoint.Y+5;
 									if (i < xPos.Count - 1)
 									{
-										rTime = ALMERO.MainForm.CyFile.WeekData[hScroll.Value + i].StartDtae;
+										rTime = ALMERO.MainForm.CyFile.WeekData[AnlFirst[(int)AnlBas.Week] + hScroll.Value + i].StartDtae;
 										// The week number is the day of the month divided by
 										// seven, rounded up: days 1 to 7 give 1, day 8 gives 2,
 										// day 29 gives 5. It counts from the 1st of the month, not

@@ -361,9 +361,9 @@ namespace DralaTix
                                         // no bar is taken at the left edge.
                                         LineIndex = (int)(MouseLocation / xSpacing) - 1;
                                         // Column bars scroll one per hScroll step, without the EoB
-                                        // factor used by the sample view. Negative indexes are
-                                        // pinned to 0.
-                                        Cindex = hScroll.Value + LineIndex;
+                                        // factor used by the sample view, from the range's first
+                                        // entry. Negative indexes are pinned to 0.
+                                        Cindex = AnlFirst[(int)XBas] + hScroll.Value + LineIndex;
                                         if (Cindex < 0) { Cindex = 0; }
                                         this.Cursor = Cursors.Hand;
                                         // The case labels must match the LB_TimeBas items exactly.
@@ -376,9 +376,9 @@ namespace DralaTix
                                                 // counts and limit text therefore appear only for
                                                 // files.
                                                 H_Line_Enable = true;
-                                                // Past the last file the tooltip is hidden and the
+                                                // Past the last bar the tooltip is hidden and the
                                                 // cursor reset before the switch is left.
-                                                if ((hScroll.Value + LineIndex) >= ALMERO.MainForm.CyFile.F.Count) { toolTip1.Hide(this); this.Cursor = Cursors.Default; break; }
+                                                if ((hScroll.Value + LineIndex) >= Chart_Speed.Anl.Length) { toolTip1.Hide(this); this.Cursor = Cursors.Default; break; }
                                                 else
                                                 {
                                                     CYData.CYFile CF = ALMERO.MainForm.CyFile.F[Cindex];
@@ -765,7 +765,7 @@ namespace DralaTix
                                             case "Day":
                                                 {
                                                     H_Line_Enable = false;
-                                                    if ((hScroll.Value + LineIndex) < ALMERO.MainForm.CyFile.DayData.Count)
+                                                    if ((hScroll.Value + LineIndex) < Chart_Speed.DayAvg.Length)
                                                     {
                                                         if (Chart_HeartRate.Visible == true)
                                                         {
@@ -846,7 +846,7 @@ namespace DralaTix
                                             case "Week":
                                                 {
                                                     H_Line_Enable = false;
-                                                    if ((hScroll.Value + LineIndex) < ALMERO.MainForm.CyFile.WeekData.Count)
+                                                    if ((hScroll.Value + LineIndex) < Chart_Speed.WeekAvg.Length)
                                                     {
                                                         // The week number counts 7-day blocks from the first
                                                         // of the month, rounding up. Day 1 gives 1, day 8
@@ -929,7 +929,7 @@ namespace DralaTix
                                             case "Month":
                                                 {
                                                     H_Line_Enable = false;
-                                                    if ((hScroll.Value + LineIndex) < ALMERO.MainForm.CyFile.MonthData.Count)
+                                                    if ((hScroll.Value + LineIndex) < Chart_Speed.MonthAvg.Length)
                                                     {
                                                         if (Chart_HeartRate.Visible == true)
                                                         {
@@ -1008,7 +1008,7 @@ namespace DralaTix
                                             case "Year":
                                                 {
                                                     H_Line_Enable = false;
-                                                    if ((hScroll.Value + LineIndex) < ALMERO.MainForm.CyFile.YearData.Count)
+                                                    if ((hScroll.Value + LineIndex) < Chart_Speed.YearAvg.Length)
                                                     {
                                                         if (Chart_HeartRate.Visible == true)
                                                         {

@@ -44,6 +44,10 @@ namespace DralaTix
         public static System.Drawing.Rectangle H_Line2;
         public static ChartStyles Style = ChartStyles.Line;
         public static AnlBas XBas = AnlBas.File;
+        /// <summary>
+        /// Where the bars of each base begin in the full ride, day, week, month and year lists.
+        /// </summary>
+        public static int[] AnlFirst = new int[5];
         public static bool V_Line_Enable = false;
         public static bool H_Line_Enable = false;
         /// <summary>

@@ -71,6 +71,12 @@ namespace DralaTix.Tests
                 graph.DT_Begin.Value = new DateTime(2025, 3, 10);
                 graph.DT_End.Value = new DateTime(2025, 3, 31);
                 Assert.Equal(new float[] { 107 }, Ys(graph.Chart_HeartRate.MonthAvg));
+
+                // The tooltip of the range's first ride bar tells of that ride.
+                graph.LB_TimeBas.SelectedIndex = 0;
+                w.Paint();
+                Window.Raise(graph, "OnMouseMove", Window.At(new System.Drawing.Point((int)Graph.XPos[1] - 1, graph.Height / 2)));
+                Assert.StartsWith("2025/03/12", w.Tip);
             }
         }
 
