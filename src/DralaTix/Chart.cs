@@ -13,6 +13,8 @@ namespace DralaTix
     {
         public int YAxis;
         public int YAxisMinimum;
+        // The gridlines of this chart, worked out by Resize from Graph.ChartYSteps.
+        public byte YSteps;
         private int yAxisMaximum=255;
         private List<int> yPos = new List<int>();
         public Point[] FillPoints;
@@ -78,8 +80,8 @@ namespace DralaTix
 
         public void Resize()
         {
-            // Any exception, such as a zero ChartYSteps, is swallowed and leaves yPos empty or
-            // partly filled.
+            // Any exception, such as a zero span, is swallowed and leaves yPos empty or partly
+            // filled.
             try
             {
                 // A new list is built each time, so a reference taken earlier from YPos keeps the
@@ -91,42 +93,43 @@ namespace DralaTix
                 Height = Graph.eachChartHeight;
                 Width = Graph.ChartWidth;
                 int Steps = 0;
+                YSteps = Graph.ChartYSteps;
                 
                 // Steps is the value per gridline. Above 5 it is rounded up to a multiple of 10
                 // and YAxis is stretched to match. A span of 255 with 10 lines gives 25, rounded
                 // to 30, so YAxis becomes 300.
-                Steps = YAxis / Graph.ChartYSteps;
+                Steps = YAxis / YSteps;
 
                 if (Steps > 5)
                 {
                     if (Steps % 10 > 0)
                     {
                         Steps = (Steps / 10 + 1) * 10;
-                        YAxis = Graph.ChartYSteps * Steps;
+                        YAxis = YSteps * Steps;
                     }
                 }
                 else
                 {
                     // Small spans get one unit per line and as many lines as units. Otherwise
                     // there are five units per line, so a span of 40 gives 8 lines. Both paths
-                    // overwrite the shared Graph.ChartYSteps, so charts resized afterwards start
-                    // from the changed count.
+                    // change only this chart's count, so charts resized afterwards still start
+                    // from the shared Graph.ChartYSteps.
                     if (Steps <= 1 && YAxis <= 15)
                     {
                         Steps = 1;
-                        Graph.ChartYSteps = (byte)YAxis;
+                        YSteps = (byte)YAxis;
                     }
                     else
                     {
                         Steps = 5;
-                        Graph.ChartYSteps = (byte)(YAxis / Steps);
+                        YSteps = (byte)(YAxis / Steps);
                     }
                 }
                 // Pixels per gridline: Steps 30, height 150 and YAxis 300 give 15.
                 H = (float)Steps * (float)Height / (float)YAxis;
                 // There is one entry per gridline including the baseline at pos.Y, so Pos must be
                 // set before Resize.
-                for (int i = 0; i < Graph.ChartYSteps + 1; i++)
+                for (int i = 0; i < YSteps + 1; i++)
                 {
                     yPos.Add(pos.Y - i * Steps * height / YAxis);
                 }
@@ -236,7 +239,7 @@ namespace DralaTix
                                         try
                                         {
                                             value = DayAvg[Graph.hScroll.Value + i].Y + YAxisMinimum;
-                                            if (Max != null)
+                                            if (DayMax != null)
                                             {
                                                 value2 = DayMax[Graph.hScroll.Value + i].Y + YAxisMinimum;
                                                 value1 = DayMin[Graph.hScroll.Value + i].Y + YAxisMinimum;
@@ -275,7 +278,7 @@ namespace DralaTix
                                         try
                                         {
                                             value = WeekAvg[Graph.hScroll.Value + i].Y + YAxisMinimum;
-                                            if (Max != null)
+                                            if (WeekMax != null)
                                             {
                                                 value2 = WeekMax[Graph.hScroll.Value + i].Y + YAxisMinimum;
                                                 value1 = WeekMin[Graph.hScroll.Value + i].Y + YAxisMinimum;
@@ -314,7 +317,7 @@ namespace DralaTix
                                         try
                                         {
                                             value = MonthAvg[Graph.hScroll.Value + i].Y + YAxisMinimum;
-                                            if (Max != null)
+                                            if (MonthMax != null)
                                             {
                                                 value2 = MonthMax[Graph.hScroll.Value + i].Y + YAxisMinimum;
                                                 value1 = MonthMin[Graph.hScroll.Value + i].Y + YAxisMinimum;
@@ -353,7 +356,7 @@ namespace DralaTix
                                         try
                                         {
                                             value = YearAvg[Graph.hScroll.Value + i].Y + YAxisMinimum;
-                                            if (Max != null)
+                                            if (YearMax != null)
                                             {
                                                 value2 = YearMax[Graph.hScroll.Value + i].Y + YAxisMinimum;
                                                 value1 = YearMin[Graph.hScroll.Value + i].Y + YAxisMinimum;
@@ -390,7 +393,7 @@ namespace DralaTix
                         // Two points per column, plus the start point.
                         points = new Point[(Width * 2) + 1];
                         FillPoints = new Point[points.Length + 2];
-                        points[0] = new Point(pos.X, pos.Y - (int)(((element[0].Y + YAxisMinimum) * height / YAxis)));
+                        points[0] = new Point(pos.X, pos.Y - (int)(((element[Graph.hScroll.Value * Graph.EoB].Y + YAxisMinimum) * height / YAxis)));
                         FillPoints[1] = points[0];
                         for (i = 0; i < points.Length - 1; i += 2)
                         {
@@ -481,16 +484,15 @@ namespace DralaTix
             float value=0;
             float value1=0;
             int i = 0;
-            // This scales by the raw span, not by the YAxis that Resize rounded up. Heights match
-            // the gridlines only when Resize left YAxis unchanged.
-            int YAx = YAxisMaximum + YAxisMinimum;
+            // This scales by the YAxis that Resize rounded up, as the gridlines do.
+            int YAx = YAxis;
             try
             {
                 if (Graph.EoB > Graph.w)
                 {
                     points = new Point[(Width * 2) + 1];
                     FillPoints = new Point[points.Length + 2];
-                    points[0] = new Point(pos.X, pos.Y - (int)(((DElement[0].Y + YAxisMinimum) * height / (yAxisMaximum + YAxisMinimum))));
+                    points[0] = new Point(pos.X, pos.Y - (int)(((DElement[Graph.hScroll.Value * Graph.EoB].Y + YAxisMinimum) * height / YAx)));
                     FillPoints[1] = points[0];
                     for (i = 0; i < points.Length - 1; i += 2)
                     {
@@ -511,9 +513,9 @@ namespace DralaTix
                                         if (DElement[index + j].Y + YAxisMinimum < value1) value1 = DElement[index + j].Y + YAxisMinimum;
                                     }
                                 }
-                                points[i + 1] = new Point(pos.X + (int)(Graph.XLPos[i + 1]), pos.Y - (int)((value1 * height / YAx)));
-                                points[i + 2] = new Point(pos.X + (int)(Graph.XLPos[i + 1]), pos.Y - (int)((value * height / YAx)));
                             }
+                            points[i + 1] = new Point(pos.X + (int)(Graph.XLPos[i + 1]), pos.Y - (int)((value1 * height / YAx)));
+                            points[i + 2] = new Point(pos.X + (int)(Graph.XLPos[i + 1]), pos.Y - (int)((value * height / YAx)));
                         }
                         else
                         {
@@ -535,15 +537,13 @@ namespace DralaTix
                     int j = Graph.hScroll.Value * Graph.EoB;
                     if (j < DElement.Length)
                     {
-                        points[0] = new Point(pos.X, pos.Y - (int)(((DElement[j].Y + YAxisMinimum) * height / (yAxisMaximum + YAxisMinimum))));
+                        points[0] = new Point(pos.X, pos.Y - (int)(((DElement[j].Y + YAxisMinimum) * height / YAx)));
                         FillPoints[1] = points[0];
                         for (i = 1; i < points.Length; i++)
                         {
-                            // This uses sample j+i-1, so points[1] repeats the sample already
-                            // drawn at points[0]. Invalidate uses j+i here.
-                            if (j + i - 1 < DElement.Length)
+                            if (j + i < DElement.Length)
                             {
-                                value = DElement[j + i - 1].Y + YAxisMinimum;
+                                value = DElement[j + i].Y + YAxisMinimum;
                                 points[i] = new Point(pos.X + (int)(i * Graph.w / Graph.EoB), pos.Y - (int)((value * height / YAx)));
                             }
                             else

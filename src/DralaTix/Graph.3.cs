@@ -771,6 +771,9 @@ namespace DralaTix
 					#region  畫格線圖表和
 
 					List<int> h = new List<int>();
+					// The shared axis has the line count that HeartRate, resized last on the same span,
+					// worked out for itself.
+					ChartYSteps = Chart_HeartRate.YSteps;
 					// Each Y step is ChartHeight / ChartYSteps less one pixel, 560 / 13 − 1 ≈
 					// 42.1. h holds the ChartYSteps + 1 gridline Y values from the bottom up,
 					// using integer division, for example 630, 587 and so on.

@@ -140,5 +140,61 @@ namespace DralaTix.Tests
                 Assert.False(Graph.V_Line_Enable || Graph.H_Line_Enable);
             }
         }
+
+        [Fact]
+        public void MixOnTheDistanceBaseDrawsOnTheScaleOfItsGrid()
+        {
+            using (Window w = ChartView(40))
+            {
+                Graph graph = w.Graph;
+                w.Get<CheckBox>("cB_HR").Checked = false;
+                w.Get<CheckBox>("cB_Speed").Checked = true;
+                w.Get<CheckBox>("cB_Cadence").Checked = true;
+                w.Get<CheckBox>("cB_Mix").Checked = true;
+                graph.bu_XBase.PerformClick();
+                w.Paint();
+                // Speeds from 20 and cadences to 119 span 99, which the grid stretches to 130.
+                Chart ca = graph.Chart_Cadence;
+                Assert.Equal(130, ca.YAxis);
+                Assert.Equal(ca.Pos.Y - (int)((ca.DElement[0].Y + ca.YAxisMinimum) * ca.Height / ca.YAxis), ca.points[0].Y);
+
+                // 100 hundredths a step are denser than the pixels. The first frame after the
+                // window is widened has fewer than one sample a column.
+                for (int i = 0; i < 7; i++)
+                    graph.bu_Dec.PerformClick();
+                w.Paint();
+                w.Form.Width += 400;
+                graph.Refresh();
+                Assert.True(Graph.EoB > Graph.w && Graph.xMagnification < 1);
+                Assert.Equal(ca.Pos.X + (int)Graph.XLPos[1], ca.points[1].X);
+                Graph.EoB = 1;
+            }
+        }
+
+        [Fact]
+        public void EachStackedBandKeepsItsOwnGridLines()
+        {
+            CYFile flat = Rides.Ride(new DateTime(2025, 1, 8, 8, 0, 0), 40);
+            for (int i = 0; i < flat.Data.Count; i++)
+            {
+                VData v = flat.Data[i];
+                v.Altitude = v.AltitudeFt = 0;
+                flat.Data[i] = v;
+            }
+            using (Window w = new Window(flat))
+            {
+                Graph.EoB = 1;
+                Graph.xAxisBase = TimeBase.Second;
+                Graph.V_Line_Enable = Graph.H_Line_Enable = false;
+                w.Click("pB_Chart");
+                w.Get<CheckBox>("cB_Altitude").Checked = true;
+                w.Get<CheckBox>("cB_HR").Checked = true;
+                w.Paint();
+                // Two bands get 13 / 2 = 6 lines each. Altitude 0 to 20 takes four lines of 5;
+                // heart rate still gets six lines of 40.
+                Assert.Equal(5, w.Graph.Chart_Altitude.YPos.Count);
+                Assert.Equal(7, w.Graph.Chart_HeartRate.YPos.Count);
+            }
+        }
     }
 }
