@@ -167,6 +167,25 @@ namespace DralaTix.Tests
         }
 
         [Fact]
+        public void MixOnTheDistanceBaseDrawsOnTheScaleOfItsGrid()
+        {
+            using (Window w = ChartView(40))
+            {
+                Graph graph = w.Graph;
+                w.Get<CheckBox>("cB_HR").Checked = false;
+                w.Get<CheckBox>("cB_Speed").Checked = true;
+                w.Get<CheckBox>("cB_Cadence").Checked = true;
+                w.Get<CheckBox>("cB_Mix").Checked = true;
+                graph.bu_XBase.PerformClick();
+                w.Paint();
+                // Speeds from 20 and cadences to 119 span 99, which the grid stretches to 130.
+                Chart ca = graph.Chart_Cadence;
+                Assert.Equal(130, ca.YAxis);
+                Assert.Equal(ca.Pos.Y - (int)((ca.DElement[0].Y + ca.YAxisMinimum) * ca.Height / ca.YAxis), ca.points[0].Y);
+            }
+        }
+
+        [Fact]
         public void AnalyzeFileBarsScrollPastTheTicksAndShareTheirZone()
         {
             CYFile[] rides = new CYFile[12];
@@ -193,6 +212,32 @@ namespace DralaTix.Tests
                 Window.Raise(graph, "OnMouseMove", Window.At(new Point((int)Graph.XPos[1] - 1, graph.Height / 2)));
                 Assert.Contains("High Limit = 15 ˚C", w.Tip);
                 Assert.Contains("Above Target Zone = 100.0 %", w.Tip);
+            }
+        }
+
+        [Fact]
+        public void EachStackedBandKeepsItsOwnGridLines()
+        {
+            CYFile flat = Rides.Ride(new DateTime(2025, 1, 8, 8, 0, 0), 40);
+            for (int i = 0; i < flat.Data.Count; i++)
+            {
+                VData v = flat.Data[i];
+                v.Altitude = v.AltitudeFt = 0;
+                flat.Data[i] = v;
+            }
+            using (Window w = new Window(flat))
+            {
+                Graph.EoB = 1;
+                Graph.xAxisBase = TimeBase.Second;
+                Graph.V_Line_Enable = Graph.H_Line_Enable = false;
+                w.Click("pB_Chart");
+                w.Get<CheckBox>("cB_Altitude").Checked = true;
+                w.Get<CheckBox>("cB_HR").Checked = true;
+                w.Paint();
+                // Two bands get 13 / 2 = 6 lines each. Altitude 0 to 20 takes four lines of 5;
+                // heart rate still gets six lines of 40.
+                Assert.Equal(5, w.Graph.Chart_Altitude.YPos.Count);
+                Assert.Equal(7, w.Graph.Chart_HeartRate.YPos.Count);
             }
         }
     }
