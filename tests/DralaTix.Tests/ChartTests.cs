@@ -12,7 +12,12 @@ namespace DralaTix.Tests
     {
         static Window ChartView(int samples)
         {
-            Window w = new Window(Rides.Ride(new DateTime(2025, 5, 6, 8, 0, 0), samples));
+            return ChartView(Rides.Ride(new DateTime(2025, 5, 6, 8, 0, 0), samples));
+        }
+
+        static Window ChartView(CYFile ride)
+        {
+            Window w = new Window(ride);
             Graph.EoB = 1;
             Graph.xAxisBase = TimeBase.Second;
             Graph.V_Line_Enable = Graph.H_Line_Enable = false;
@@ -225,14 +230,9 @@ namespace DralaTix.Tests
                 v.Altitude = v.AltitudeFt = 0;
                 flat.Data[i] = v;
             }
-            using (Window w = new Window(flat))
+            using (Window w = ChartView(flat))
             {
-                Graph.EoB = 1;
-                Graph.xAxisBase = TimeBase.Second;
-                Graph.V_Line_Enable = Graph.H_Line_Enable = false;
-                w.Click("pB_Chart");
                 w.Get<CheckBox>("cB_Altitude").Checked = true;
-                w.Get<CheckBox>("cB_HR").Checked = true;
                 w.Paint();
                 // Two bands get 13 / 2 = 6 lines each. Altitude 0 to 20 takes four lines of 5;
                 // heart rate still gets six lines of 40.
