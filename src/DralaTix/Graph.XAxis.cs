@@ -21,28 +21,28 @@ namespace DralaTix
 		/// </summary>
 		public void DrawX(Graphics Graphic , Pen darkLinePen, Point oPoint)
 		{
-			int xV = 0;
-			int yV = 0;
-			int xS = 0;
+			int labelX = 0;
+			int labelY = 0;
+			int stepWidth = 0;
 			String outString = "";
 			Font drawFont = this.Font;
 
 			DateTime rTime ;
-			DateTime pTime = new DateTime(1,1,1,0,0,0);
+			DateTime timeZero = new DateTime(1,1,1,0,0,0);
 			Point DrawPoint = new Point(0,0);
 			try
 			{
 				// If ChartXSteps is zero, the division below throws into the empty catch, leaving
-				// xS at 0 and drawFont at the control font.
+				// stepWidth at 0 and drawFont at the control font.
 				DrawPoint = new Point(ChartRange.X + 60, ChartPos.Y);
-				// xS is the pixel width of one tick step; integer division drops the remainder, so
+				// stepWidth is the pixel width of one tick step; integer division drops the remainder, so
 				// 605 / 10 gives 60.
-				xS = ChartWidth / ChartXSteps;
+				stepWidth = ChartWidth / ChartXSteps;
 				// The font shrinks when ten characters at the current size would not fit in one
-				// step. With xS 60 and size 9, 90 > 60, so the new size is 60 / 10.5, about 5.7.
-				if((drawFont.Size*10) > xS)
+				// step. With stepWidth 60 and size 9, 90 > 60, so the new size is 60 / 10.5, about 5.7.
+				if((drawFont.Size*10) > stepWidth)
 				{
-					drawFont = new Font(drawFont.FontFamily, (float)(xS/10.5));
+					drawFont = new Font(drawFont.FontFamily, (float)(stepWidth/10.5));
 				}
 			}
 			catch{}
@@ -65,16 +65,16 @@ namespace DralaTix
 								for (int i = 0 ; i < xPos.Count && hScroll.Value + i < Chart_Speed.Anl.Length ; i++)
 							{
 								// The label starts one step right of the tick and is pulled back
-								// by a multiple of the font size. With xPos 100, xS 60 and size 8,
+								// by a multiple of the font size. With xPos 100, stepWidth 60 and size 8,
 								// it lands at 76.
-								xV = (int)(xPos[i] + xS - drawFont.Size*3);
-								yV = oPoint.Y+5;
+								labelX = (int)(xPos[i] + stepWidth - drawFont.Size*3);
+								labelY = oPoint.Y+5;
 								// This check leaves the last tick position unlabelled; the Day,
 								// Week, Month and Year cases keep the same rule.
 								if (i < xPos.Count - 1)
 								{
 									Graphic.DrawString(Chart_Speed.Anl[hScroll.Value + i].X, drawFont,
-										new SolidBrush(Color.FromArgb(0,0,0)), new Point(xV, yV));
+										new SolidBrush(Color.FromArgb(0,0,0)), new Point(labelX, labelY));
 								}
 							}
 								break;
@@ -84,12 +84,12 @@ namespace DralaTix
 									new SolidBrush(Color.FromArgb(0,0,0)), (PointF)ChartRange);
 								for (int i = 0 ; i < xPos.Count && hScroll.Value + i < Chart_Speed.DayAvg.Length ; i++)
 								{
-									xV = (int)(xPos[i] + xS - drawFont.Size*1.5);
-									yV = oPoint.Y+5;
+									labelX = (int)(xPos[i] + stepWidth - drawFont.Size*1.5);
+									labelY = oPoint.Y+5;
 									if (i < xPos.Count - 1)
 									{
 										Graphic.DrawString(Chart_Speed.DayAvg[hScroll.Value + i].X, drawFont,
-											new SolidBrush(Color.FromArgb(0,0,0)), new Point(xV, yV));
+											new SolidBrush(Color.FromArgb(0,0,0)), new Point(labelX, labelY));
 									}
 								}
 								break;
@@ -99,8 +99,8 @@ namespace DralaTix
 									new SolidBrush(Color.FromArgb(0,0,0)), (PointF)ChartRange);
 								for (int i = 0 ; i < xPos.Count && hScroll.Value + i < Chart_Speed.WeekAvg.Length ; i++)
 								{
-									xV = (int)(xPos[i] + xS - drawFont.Size*2);
-									yV = oPoint.Y+5;
+									labelX = (int)(xPos[i] + stepWidth - drawFont.Size*2);
+									labelY = oPoint.Y+5;
 									if (i < xPos.Count - 1)
 									{
 										rTime = ALMERO.MainForm.CyFile.WeekData[AnlFirst[(int)AnlBas.Week] + hScroll.Value + i].StartDtae;
@@ -110,7 +110,7 @@ namespace DralaTix
 										// by calendar weeks.
 										outString = rTime.ToString("yyyy/MM\nWeek ")+((rTime.Day/7)+((rTime.Day%7)==0?0:1));
 										Graphic.DrawString(outString, drawFont,
-											new SolidBrush(Color.FromArgb(0,0,0)), new Point(xV, yV));
+											new SolidBrush(Color.FromArgb(0,0,0)), new Point(labelX, labelY));
 									}
 								}
 								break;
@@ -120,12 +120,12 @@ namespace DralaTix
 									new SolidBrush(Color.FromArgb(0,0,0)), (PointF)ChartRange);
 								for (int i = 0 ; i < xPos.Count && hScroll.Value + i < Chart_Speed.MonthAvg.Length ; i++)
 								{
-									xV = (int)(xPos[i] + xS - drawFont.Size*1.5);
-									yV = oPoint.Y+5;
+									labelX = (int)(xPos[i] + stepWidth - drawFont.Size*1.5);
+									labelY = oPoint.Y+5;
 									if (i < xPos.Count - 1)
 									{
 										Graphic.DrawString(Chart_Speed.MonthAvg[hScroll.Value + i].X, drawFont,
-											new SolidBrush(Color.FromArgb(0,0,0)), new Point(xV, yV));
+											new SolidBrush(Color.FromArgb(0,0,0)), new Point(labelX, labelY));
 									}
 								}
 								break;
@@ -135,12 +135,12 @@ namespace DralaTix
 									new SolidBrush(Color.FromArgb(0,0,0)), (PointF)ChartRange);
 								for (int i = 0 ; i < xPos.Count && hScroll.Value + i < Chart_Speed.YearAvg.Length ; i++)
 								{
-									xV = (int)(xPos[i] + xS - drawFont.Size*1.5);
-									yV = oPoint.Y+5;
+									labelX = (int)(xPos[i] + stepWidth - drawFont.Size*1.5);
+									labelY = oPoint.Y+5;
 									if (i < xPos.Count - 1)
 									{
 										Graphic.DrawString(Chart_Speed.YearAvg[hScroll.Value + i].X, drawFont,
-											new SolidBrush(Color.FromArgb(0,0,0)), new Point(xV, yV));
+											new SolidBrush(Color.FromArgb(0,0,0)), new Point(labelX, labelY));
 									}
 								}
 								break;
@@ -152,17 +152,17 @@ namespace DralaTix
 						// text.
 						for (int i = 1 ; i < xPos.Count ; i++)
 						{
-							xV = (int)xPos[i];
-							yV = oPoint.Y;
-							pTime = new DateTime(1,1,1,0,0,0);
+							labelX = (int)xPos[i];
+							labelY = oPoint.Y;
+							timeZero = new DateTime(1,1,1,0,0,0);
 							// Each step adds 5 * EoB seconds to a midnight base. With EoB 2,
 							// scroll 10 and i 3, that is 130 s, shown as 00:02:10; the HH:mm:ss
 							// format wraps after 24 hours.
-							rTime = pTime.AddSeconds(5 * EoB * (hScroll.Value + i));
+							rTime = timeZero.AddSeconds(5 * EoB * (hScroll.Value + i));
 							if (i < xPos.Count)
 							{
 								Graphic.DrawString(rTime.ToString("HH:mm:ss"), drawFont,
-									new SolidBrush(Color.FromArgb(0,0,0)), new Point(xV-15, yV+5));
+									new SolidBrush(Color.FromArgb(0,0,0)), new Point(labelX-15, labelY+5));
 							}
 						}
 						Graphic.DrawString("Time", this.Font,
@@ -178,8 +178,8 @@ namespace DralaTix
 					outString = "Km";
 					for (int i = 1; i < xPos.Count; i++)
 					{
-						xV = (int)xPos[i];
-						yV = oPoint.Y;
+						labelX = (int)xPos[i];
+						labelY = oPoint.Y;
 						// Tick values are hundredths of the step index. With EoB 4, scroll 5 and i
 						// 2, the value is 28 / 100 = 0.28. The unit setting changes only the
 						// caption, not this number.
@@ -189,7 +189,7 @@ namespace DralaTix
 						if (i < xPos.Count)
 						{
 							Graphic.DrawString(Dist.ToString("F2"), drawFont,
-								new SolidBrush(Color.FromArgb(0, 0, 0)), new Point(xV-15, yV+5));
+								new SolidBrush(Color.FromArgb(0, 0, 0)), new Point(labelX-15, labelY+5));
 						}
 					}
 					Graphic.DrawString(outString, this.Font,
@@ -344,16 +344,16 @@ namespace DralaTix
 								}
 							}
 							//Point Time length
-							pTime = new DateTime(1,1,1,0,0,0);
+							timeZero = new DateTime(1,1,1,0,0,0);
 							// Times count 5 s per sample index from midnight. Index 720 gives 3600
 							// s, shown as 01:00:00; TimeOfDay drops whole days.
-							st = pTime.AddSeconds(5 * StartIndex);
+							st = timeZero.AddSeconds(5 * StartIndex);
 							StartP =  st.TimeOfDay.ToString();
 							Graphic.DrawString("Start Time : " + StartP,drawFont,
 								new SolidBrush(Color.FromArgb(0,0,0)), 
 								new Point(ChartPos.X, ChartRange.Y + 50));
 
-							et = pTime.AddSeconds(5 * EndIndex);
+							et = timeZero.AddSeconds(5 * EndIndex);
 							EndP =  et.TimeOfDay.ToString();
 							Graphic.DrawString("End Time : " + EndP,drawFont,
 								new SolidBrush(Color.FromArgb(0,0,0)), 
@@ -361,7 +361,7 @@ namespace DralaTix
 
 							// Pass time is the sample span times 5 s: 1000 - 280 = 720 samples
 							// gives 01:00:00.
-							rTime = pTime.AddSeconds(5 * (EndIndex - StartIndex));
+							rTime = timeZero.AddSeconds(5 * (EndIndex - StartIndex));
 							Graphic.DrawString("Pass Time : " + rTime.TimeOfDay.ToString(),drawFont,
 								new SolidBrush(Color.FromArgb(0,0,0)), 
 								new Point(ChartPos.X + 360, ChartRange.Y + 50));
@@ -400,7 +400,7 @@ namespace DralaTix
 								new SolidBrush(Color.FromArgb(0,0,0)), 
 								new Point(ChartPos.X + 240, ChartRange.Y + 50));
 							// The pass time still assumes 5 s per index on the distance axis.
-							rTime = pTime.AddSeconds(5 * (EndIndex - StartIndex));
+							rTime = timeZero.AddSeconds(5 * (EndIndex - StartIndex));
 							Graphic.DrawString("Pass Time : " + rTime.TimeOfDay.ToString(), drawFont,
 								new SolidBrush(Color.FromArgb(0,0,0)), 
 								new Point(ChartPos.X + 360, ChartRange.Y + 50));
@@ -716,7 +716,7 @@ namespace DralaTix
 											if( i > StartIndex)
 											{
 												//Trip Clmb
-												int tempInt = 0;
+												int altitudeChange = 0;
 												if(BaseAlt == -99999)
 												{
 													BaseAlt = point.Altitude;
@@ -730,13 +730,13 @@ namespace DralaTix
 													// 6, for a total of 10.
 													if((point.Altitude - BaseAlt > 3) || (point.Altitude - BaseAlt < -3))
 													{
-														tempInt = point.Altitude - BaseAlt;
+														altitudeChange = point.Altitude - BaseAlt;
 														BaseAlt = point.Altitude;
 													}
 												}
-												if(tempInt > 0)
+												if(altitudeChange > 0)
 												{
-													TotalTripClmb += (ulong)tempInt;
+													TotalTripClmb += (ulong)altitudeChange;
 												}
 												// Both the metric and the feet branch use the same
 												// BaseAlt, which is safe only because the unit
@@ -774,7 +774,7 @@ namespace DralaTix
 											if( i > StartIndex)
 											{
 												//Trip Clmb
-												int tempInt = 0;
+												int altitudeChange = 0;
 												if(BaseAlt == -99999)
 												{
 													BaseAlt = point.AltitudeFt;
@@ -783,13 +783,13 @@ namespace DralaTix
 												{
 													if((point.AltitudeFt - BaseAlt > 3) || (point.AltitudeFt - BaseAlt < -3))
 													{
-														tempInt = point.AltitudeFt - BaseAlt;
+														altitudeChange = point.AltitudeFt - BaseAlt;
 														BaseAlt = point.AltitudeFt;
 													}
 												}
-												if(tempInt > 0)
+												if(altitudeChange > 0)
 												{
-													TotalTripClmb += (ulong)tempInt;
+													TotalTripClmb += (ulong)altitudeChange;
 												}
 												TripClmbCount++;
 											}
@@ -1111,7 +1111,7 @@ namespace DralaTix
 											if( i > StartIndex)
 											{
 												//Trip Clmb
-												int tempInt = 0;
+												int altitudeChange = 0;
 												if(BaseAlt2 == -99999)
 												{
 													BaseAlt2 = point2.Altitude;
@@ -1120,13 +1120,13 @@ namespace DralaTix
 												{
 													if((point2.Altitude - BaseAlt2 > 3) || (point2.Altitude - BaseAlt2 < -3))
 													{
-														tempInt = point2.Altitude - BaseAlt2;
+														altitudeChange = point2.Altitude - BaseAlt2;
 														BaseAlt2 = point2.Altitude;
 													}
 												}
-												if(tempInt > 0)
+												if(altitudeChange > 0)
 												{
-													TotalTripClmb2 += (ulong)tempInt;
+													TotalTripClmb2 += (ulong)altitudeChange;
 												}
 												TripClmbCount2++;
 											}
@@ -1165,7 +1165,7 @@ namespace DralaTix
 											if( i > StartIndex)
 											{
 												//Trip Clmb
-												int tempInt = 0;
+												int altitudeChange = 0;
 												if(BaseAlt2 == -99999)
 												{
 													BaseAlt2 = BufAlt2_ft_int;
@@ -1174,13 +1174,13 @@ namespace DralaTix
 												{
 													if((BufAlt2_ft_int - BaseAlt2 > 3) || (BufAlt2_ft_int - BaseAlt2 < -3))
 													{
-														tempInt = BufAlt2_ft_int - BaseAlt2;
+														altitudeChange = BufAlt2_ft_int - BaseAlt2;
 														BaseAlt2 = BufAlt2_ft_int;
 													}
 												}
-												if(tempInt > 0)
+												if(altitudeChange > 0)
 												{
-													TotalTripClmb2 += (ulong)tempInt;
+													TotalTripClmb2 += (ulong)altitudeChange;
 												}
 												TripClmbCount2++;
 											}
@@ -1264,47 +1264,47 @@ namespace DralaTix
 			try
 			{
 				// Far alignment with a point origin right-aligns each value column so it ends at
-				// P.X.
-				StringFormat sF = new StringFormat();
-				sF.Alignment = StringAlignment.Far;
-				Point P = new Point();
+				// textPoint.X.
+				StringFormat rightAlign = new StringFormat();
+				rightAlign.Alignment = StringAlignment.Far;
+				Point textPoint = new Point();
 				// The zone panel appears only when the limit lines are on and the style is not
 				// Normal. Otherwise, with the cursors enabled, the panel lists ride 1 and ride 2
 				// side by side.
 				if(H_Line_Enable == true && Style != ChartStyles.Bar)
 				{
-					float Hp = 0;
-					float Tp = 0;
-					float Lp = 0;
-					int degreeTotal = 0;
+					float hiAngle = 0;
+					float targetAngle = 0;
+					float loAngle = 0;
+					int zoneTotal = 0;
 
 					// High Limit Graph
 					if(Chart_HeartRate.Visible == true)
 					{
 						Graphic.DrawString("Avg HR\nMax HR\nMin HR\nHigh Limit\nLow Limit", drawFont,
 							new SolidBrush(Color.FromArgb(0,0,0)), DrawPoint);
-						P = new Point(DrawPoint.X + 140, DrawPoint.Y);
+						textPoint = new Point(DrawPoint.X + 140, DrawPoint.Y);
 						
 						// A zero count prints zeros instead of dividing by zero.
 						if(HRCount == 0)
 						{
 							Graphic.DrawString(" 0 BPM\n 0 BPM\n 0 BPM\n" + HiLimit + "BPM\n" + LoLimit + "BPM",
-								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 						}
 						else
 						{
 							// The average is an integer quotient cast to byte: 1450 / 10 gives
 							// 145.
 							AvgHR = (byte)(TotalHR / HRCount);
-							degreeTotal = HiCount+LoCount+TargetCount;
-							if(degreeTotal != 0)
+							zoneTotal = HiCount+LoCount+TargetCount;
+							if(zoneTotal != 0)
 							{
 								// Pie angles come from integer division, so the slices can fall
 								// short of 360. High 1, target 2 and low 4 give 51, 102 and 205
 								// degrees, which is 358 in all.
-								Hp = 360*HiCount/degreeTotal;
-								Tp = 360*TargetCount/degreeTotal;
-								Lp = 360*LoCount/degreeTotal;
+								hiAngle = 360*HiCount/zoneTotal;
+								targetAngle = 360*TargetCount/zoneTotal;
+								loAngle = 360*LoCount/zoneTotal;
 							}
 							// TargetTime, BelowTime and AboveTime are printed below, after this
 							// call.
@@ -1316,7 +1316,7 @@ namespace DralaTix
 							Graphic.DrawString(AvgHR + " BPM\n" + MaxHR + " BPM\n" + MinHR + " BPM\n" + HiLimit + " BPM\n" + 
 								LoLimit + " BPM\n\n\n "+TargetTime.TimeOfDay+"\n\n "+BelowTime.TimeOfDay + "\n\n " +
 								AboveTime.TimeOfDay , drawFont,
-								new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+								new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 						}
 					}
 
@@ -1324,21 +1324,21 @@ namespace DralaTix
 					{
 						Graphic.DrawString("Avg Speed\nMax Speed\nMin Speed\nHigh Limit\nLow Limit", drawFont,
 							new SolidBrush(Color.FromArgb(0,0,0)), (PointF)DrawPoint);
-						P = new Point(DrawPoint.X + 140, DrawPoint.Y);
-						string str;
+						textPoint = new Point(DrawPoint.X + 140, DrawPoint.Y);
+						string unitText;
 						if(ALMERO.MainForm.DevInfos.KmorMile == ALMERO.BaseInfo.DiatanceType.Km)
 						{
-							str = " Km/h";
+							unitText = " Km/h";
 						}
 						else
 						{
-							str = " Mile/h";
+							unitText = " Mile/h";
 						}
 						if(SPCount == 0)
 						{
-							Graphic.DrawString("    0 " + str + "\n    0 " + str + "\n    0 " + str + "\n" + HiLimit + str + 
-								"\n" + LoLimit + str, drawFont,
-								new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+							Graphic.DrawString("    0 " + unitText + "\n    0 " + unitText + "\n    0 " + unitText + "\n" + HiLimit + unitText + 
+								"\n" + LoLimit + unitText, drawFont,
+								new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 
 						}
 						else
@@ -1346,22 +1346,22 @@ namespace DralaTix
 							// The float cast keeps the fraction: 250 over 10 samples gives 25.0.
 							AvgSpeed = TotalSP / (float)SPCount;
 
-							degreeTotal = HiCount+LoCount+TargetCount;
-							if(degreeTotal != 0)
+							zoneTotal = HiCount+LoCount+TargetCount;
+							if(zoneTotal != 0)
 							{
-								Hp = 360*HiCount/degreeTotal;
-								Tp = 360*TargetCount/degreeTotal;
-								Lp = 360*LoCount/degreeTotal;
+								hiAngle = 360*HiCount/zoneTotal;
+								targetAngle = 360*TargetCount/zoneTotal;
+								loAngle = 360*LoCount/zoneTotal;
 							}
 							CA_TargetTime();
 							Graphic.DrawString("\n\n\n\n\n\nTime in Target Zone\n\nTime below Target Zone" +
 								"\n\nTime above Target Zone" , drawFont,
 								new SolidBrush(Color.FromArgb(0,0,0)), (PointF)DrawPoint);
-							Graphic.DrawString(AvgSpeed.ToString("F1") + str + "\n" + MaxSpeed.ToString("F1") + str + "\n" +
-								MinSpeed.ToString("F1") + str + "\n" + HiLimit + str + "\n" + LoLimit + str +
+							Graphic.DrawString(AvgSpeed.ToString("F1") + unitText + "\n" + MaxSpeed.ToString("F1") + unitText + "\n" +
+								MinSpeed.ToString("F1") + unitText + "\n" + HiLimit + unitText + "\n" + LoLimit + unitText +
 								"\n\n\n"+TargetTime.TimeOfDay+"\n\n "+BelowTime.TimeOfDay + "\n\n " +
 								AboveTime.TimeOfDay, drawFont,
-								new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+								new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 						}
 					}
 
@@ -1369,22 +1369,22 @@ namespace DralaTix
 					{
 						Graphic.DrawString("Avg Cadence\nMax Cadence\nMin Cadence\nHigh Limit\nLow Limit", drawFont,
 							new SolidBrush(Color.FromArgb(0,0,0)), (PointF)DrawPoint);
-						P = new Point(DrawPoint.X + 140, DrawPoint.Y);
+						textPoint = new Point(DrawPoint.X + 140, DrawPoint.Y);
 						if(CadCount == 0)
 						{
 							Graphic.DrawString("= 0 RPM\n =   0 RPM\n =   0 RPM\n" + HiLimit + " RPM\n" + LoLimit + " RPM",
-								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 						}
 						else
 						{
 							AvgCadence = TotalCadence / CadCount;
 
-							degreeTotal = HiCount+LoCount+TargetCount;
-							if(degreeTotal != 0)
+							zoneTotal = HiCount+LoCount+TargetCount;
+							if(zoneTotal != 0)
 							{
-								Hp = 360*HiCount/degreeTotal;
-								Tp = 360*TargetCount/degreeTotal;
-								Lp = 360*LoCount/degreeTotal;
+								hiAngle = 360*HiCount/zoneTotal;
+								targetAngle = 360*TargetCount/zoneTotal;
+								loAngle = 360*LoCount/zoneTotal;
 							}
 							CA_TargetTime();
 							Graphic.DrawString("\n\n\n\n\n\nTime in Target Zone\n\nTime below Target Zone" +
@@ -1394,84 +1394,84 @@ namespace DralaTix
 							Graphic.DrawString(AvgCadence + " RPM\n" + MaxCadence + " RPM\n" + MinCadence + " RPM\n"+
 								HiLimit + " RPM\n" + LoLimit + " RPM\n\n\n"+TargetTime.TimeOfDay+"\n\n"+
 								BelowTime.TimeOfDay + "\n\n " + AboveTime.TimeOfDay, drawFont,
-								new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+								new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 						}
 					}
 
 					if(Chart_Distance.Visible == true)
 					{
-						string str;
+						string unitText;
 						if(ALMERO.MainForm.DevInfos.KmorMile == ALMERO.BaseInfo.DiatanceType.Km)
 						{
-							str = " Km";
+							unitText = " Km";
 						}
 						else
 						{
-							str = " Mile";
+							unitText = " Mile";
 						}
 						Graphic.DrawString("Trip Distance\nHigh Limit\nLow Limit", drawFont,
 							new SolidBrush(Color.FromArgb(0,0,0)), (PointF)DrawPoint);
-						P = new Point(DrawPoint.X + 140, DrawPoint.Y);
+						textPoint = new Point(DrawPoint.X + 140, DrawPoint.Y);
 						if(DistCount == 0)
 						{
-							Graphic.DrawString(" 0 " + str, drawFont,
-								new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+							Graphic.DrawString(" 0 " + unitText, drawFont,
+								new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 						}
 						else
 						{
 							AvgIncDistance = TotalDistance / DistCount;
 
-							degreeTotal = HiCount+LoCount+TargetCount;
-							if(degreeTotal != 0)
+							zoneTotal = HiCount+LoCount+TargetCount;
+							if(zoneTotal != 0)
 							{
-								Hp = 360*HiCount/degreeTotal;
-								Tp = 360*TargetCount/degreeTotal;
-								Lp = 360*LoCount/degreeTotal;
+								hiAngle = 360*HiCount/zoneTotal;
+								targetAngle = 360*TargetCount/zoneTotal;
+								loAngle = 360*LoCount/zoneTotal;
 							}
 							CA_TargetTime();
 							Graphic.DrawString("\n\n\n\n\nTime in Target Zone\n\nTime below Target Zone" +
 								"\n\nTime above Target Zone" , drawFont,
 								new SolidBrush(Color.FromArgb(0,0,0)), (PointF)DrawPoint);
 
-							Graphic.DrawString(TotalDistance.ToString("F1") + str + "\n"+ HiLimit + str + "\n" +
-								LoLimit + str + "\n\n\n\n"+ TargetTime.TimeOfDay+"\n\n "+BelowTime.TimeOfDay + 
+							Graphic.DrawString(TotalDistance.ToString("F1") + unitText + "\n"+ HiLimit + unitText + "\n" +
+								LoLimit + unitText + "\n\n\n\n"+ TargetTime.TimeOfDay+"\n\n "+BelowTime.TimeOfDay + 
 								"\n\n " + AboveTime.TimeOfDay,
-								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 						}
 					}
 
 					if(Chart_Altitude.Visible == true)
 					{
-						string str;
+						string unitText;
 						if(ALMERO.MainForm.DevInfos.KmorMile == ALMERO.BaseInfo.DiatanceType.Km)
 						{
-							str = " M";
+							unitText = " M";
 						}
 						else
 						{
-							str = " Ft";
+							unitText = " Ft";
 						}
 						Graphic.DrawString("Avg Altitude\nMax Altitude\nMin Altitude\nAvg Clmb per minute\n" + 
 							"\nTrip Clmb\nHigh Limit\nLow Limit", drawFont,
 							new SolidBrush(Color.FromArgb(0,0,0)), (PointF)DrawPoint);
-						P = new Point(DrawPoint.X + 140, DrawPoint.Y);
+						textPoint = new Point(DrawPoint.X + 140, DrawPoint.Y);
 						if(AltitudeCount == 0)
 						{
-							Graphic.DrawString(" 0 " + str + "\n 0 " + str + "\n 0 " + str + "\n\n\n\n" + HiLimit + str  
-									+ "\n" + LoLimit + str
-									, drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+							Graphic.DrawString(" 0 " + unitText + "\n 0 " + unitText + "\n 0 " + unitText + "\n\n\n\n" + HiLimit + unitText  
+									+ "\n" + LoLimit + unitText
+									, drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 
 						}
 						else
 						{
 							AvgAltitude = TotalAltitude / AltitudeCount;
 
-							degreeTotal = HiCount+LoCount+TargetCount;
-							if(degreeTotal != 0)
+							zoneTotal = HiCount+LoCount+TargetCount;
+							if(zoneTotal != 0)
 							{
-								Hp = 360*HiCount/degreeTotal;
-								Tp = 360*TargetCount/degreeTotal;
-								Lp = 360*LoCount/degreeTotal;
+								hiAngle = 360*HiCount/zoneTotal;
+								targetAngle = 360*TargetCount/zoneTotal;
+								loAngle = 360*LoCount/zoneTotal;
 							}
 
 							CA_TargetTime();
@@ -1480,18 +1480,18 @@ namespace DralaTix
 								"\n\nTime above Target Zone" , drawFont,
 								new SolidBrush(Color.FromArgb(0,0,0)), (PointF)DrawPoint);
 
-							Graphic.DrawString(AvgAltitude + " " + str + "\n" + MaxAltitude + str + "\n" + MinAltitude + str
-								+ "\n\n\n\n" + HiLimit + str +
-								"\n" + LoLimit + str + "\n\n\n" + TargetTime.TimeOfDay + 
+							Graphic.DrawString(AvgAltitude + " " + unitText + "\n" + MaxAltitude + unitText + "\n" + MinAltitude + unitText
+								+ "\n\n\n\n" + HiLimit + unitText +
+								"\n" + LoLimit + unitText + "\n\n\n" + TargetTime.TimeOfDay + 
 								"\n\n" + BelowTime.TimeOfDay + "\n\n " + AboveTime.TimeOfDay, drawFont,
-								new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+								new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 						}
 						// The climb rows are pushed down by four line breaks so they line up with
 						// the "Avg Clmb per minute" and "Trip Clmb" captions.
 						if(TripClmbCount == 0)
 						{
-							Graphic.DrawString("\n\n\n\n 0 " + str + "/m\n 0 " + str, drawFont,
-								new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+							Graphic.DrawString("\n\n\n\n 0 " + unitText + "/m\n 0 " + unitText, drawFont,
+								new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 
 						}
 						else
@@ -1504,43 +1504,43 @@ namespace DralaTix
 								"\n\nTime above Target Zone" , drawFont,
 								new SolidBrush(Color.FromArgb(0,0,0)), (PointF)DrawPoint);
 
-							Graphic.DrawString("\n\n\n\n" + AvgTripClmb.ToString("F1") + str + "/m\n" +
-								TotalTripClmb + str, drawFont,
-								new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+							Graphic.DrawString("\n\n\n\n" + AvgTripClmb.ToString("F1") + unitText + "/m\n" +
+								TotalTripClmb + unitText, drawFont,
+								new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 						}
 					}
 
 					if(Chart_Temperture.Visible == true)
 					{
-						string str;
+						string unitText;
 						if(ALMERO.MainForm.DevInfos.CorF == ALMERO.BaseInfo.Tempature.C)
 						{
-							str = " ˚C";
+							unitText = " ˚C";
 						}
 						else
 						{
-							str = " ˚F";
+							unitText = " ˚F";
 						}
 						Graphic.DrawString("Avg Temperture\nMax Temperture\nMin Temperture\nHigh Limit\nLow Limit",
 							drawFont, new SolidBrush(Color.FromArgb(0,0,0)), (PointF)DrawPoint);
-						P = new Point(DrawPoint.X + 140, DrawPoint.Y);
+						textPoint = new Point(DrawPoint.X + 140, DrawPoint.Y);
 						if(TempertureCount == 0)
 						{
-							Graphic.DrawString(" 0 " + str + "\n 0 " + str + "\n 0 " + str
-								+ "\nHigh Limit = " + HiLimit + str + "\nLow Limit = " + LoLimit + str
-								, drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+							Graphic.DrawString(" 0 " + unitText + "\n 0 " + unitText + "\n 0 " + unitText
+								+ "\nHigh Limit = " + HiLimit + unitText + "\nLow Limit = " + LoLimit + unitText
+								, drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 						}
 						else
 						{
-							degreeTotal = HiCount+LoCount+TargetCount;
+							zoneTotal = HiCount+LoCount+TargetCount;
 							AvgTemperture = TotalTemperture / TempertureCount;
 							AvgTripClmb = (float)TotalTripClmb * 60 / (float)TripClmbCount / 5;
 
-							if(degreeTotal != 0)
+							if(zoneTotal != 0)
 							{
-								Hp = 360*HiCount/degreeTotal;
-								Tp = 360*TargetCount/degreeTotal;
-								Lp = 360*LoCount/degreeTotal;
+								hiAngle = 360*HiCount/zoneTotal;
+								targetAngle = 360*TargetCount/zoneTotal;
+								loAngle = 360*LoCount/zoneTotal;
 							}
 
 							CA_TargetTime();
@@ -1549,49 +1549,49 @@ namespace DralaTix
 								"\n\nTime above Target Zone" , drawFont,
 								new SolidBrush(Color.FromArgb(0,0,0)), (PointF)DrawPoint);
 
-							Graphic.DrawString(AvgTemperture + str + "\n" + MaxTemperture + str 
-								+ "\n" + MinTemperture + str + "\n" 
-								+ HiLimit + str + "\n" + LoLimit + str + "\n\n\n" + TargetTime.TimeOfDay
+							Graphic.DrawString(AvgTemperture + unitText + "\n" + MaxTemperture + unitText 
+								+ "\n" + MinTemperture + unitText + "\n" 
+								+ HiLimit + unitText + "\n" + LoLimit + unitText + "\n\n\n" + TargetTime.TimeOfDay
 								+ "\n\n " + BelowTime.TimeOfDay + "\n\n " + AboveTime.TimeOfDay,
-								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 						}
 					}
-					// degreeTotal, Hp, Tp and Lp keep the values from the last visible channel
+					// zoneTotal, hiAngle, targetAngle and loAngle keep the values from the last visible channel
 					// block that set them.
-					if(degreeTotal != 0)
+					if(zoneTotal != 0)
 					{
 
-						P = new Point(DrawPoint.X , DrawPoint.Y + 250);
-						Graphic.DrawString("Above Target Zone" , drawFont, new SolidBrush(Color.Red) , P);
-						Graphic.DrawString("\nTarget Zone" , drawFont, new SolidBrush(Color.Green) , P);
-						Graphic.DrawString("\n\nBelow Target Zone" , drawFont, new SolidBrush(Color.Blue) , P);
+						textPoint = new Point(DrawPoint.X , DrawPoint.Y + 250);
+						Graphic.DrawString("Above Target Zone" , drawFont, new SolidBrush(Color.Red) , textPoint);
+						Graphic.DrawString("\nTarget Zone" , drawFont, new SolidBrush(Color.Green) , textPoint);
+						Graphic.DrawString("\n\nBelow Target Zone" , drawFont, new SolidBrush(Color.Blue) , textPoint);
 
-						P = new Point(DrawPoint.X + 160 , DrawPoint.Y + 250);
+						textPoint = new Point(DrawPoint.X + 160 , DrawPoint.Y + 250);
 						// Each share is computed as a double: 10 high out of 40 prints as 25.0 %.
-						Graphic.DrawString(((100.0 * HiCount / degreeTotal)).ToString("F1") + " %" , drawFont, new SolidBrush(Color.Red) , P,sF );
-						Graphic.DrawString("\n" + (100.0 * TargetCount / degreeTotal).ToString("F1") + " %" , drawFont, new SolidBrush(Color.Green) , P,sF);
-						Graphic.DrawString("\n\n" + (100.0 * LoCount / degreeTotal).ToString("F1") + 
-							" %" , drawFont, new SolidBrush(Color.Blue) , P,sF);
+						Graphic.DrawString(((100.0 * HiCount / zoneTotal)).ToString("F1") + " %" , drawFont, new SolidBrush(Color.Red) , textPoint,rightAlign );
+						Graphic.DrawString("\n" + (100.0 * TargetCount / zoneTotal).ToString("F1") + " %" , drawFont, new SolidBrush(Color.Green) , textPoint,rightAlign);
+						Graphic.DrawString("\n\n" + (100.0 * LoCount / zoneTotal).ToString("F1") + 
+							" %" , drawFont, new SolidBrush(Color.Blue) , textPoint,rightAlign);
 
 						// The slices are laid end to end from 0 degrees, clockwise in GDI+: red
-						// first, then green from Hp, then blue from Hp + Tp. A zero slice is not
+						// first, then green from hiAngle, then blue from hiAngle + targetAngle. A zero slice is not
 						// drawn.
-						if(Hp != 0)
+						if(hiAngle != 0)
 						{
-							Graphic.FillPie(new SolidBrush(Color.Red) , DrawPoint.X + 10 , P.Y + 50 , 150 ,100 , 0 
-								, Hp);
+							Graphic.FillPie(new SolidBrush(Color.Red) , DrawPoint.X + 10 , textPoint.Y + 50 , 150 ,100 , 0 
+								, hiAngle);
 						}
-						if(Tp != 0)
+						if(targetAngle != 0)
 						{
-							Graphic.FillPie(new SolidBrush(Color.LawnGreen) , DrawPoint.X + 10 , P.Y + 50 , 150 ,100 , Hp
-								, Tp);
+							Graphic.FillPie(new SolidBrush(Color.LawnGreen) , DrawPoint.X + 10 , textPoint.Y + 50 , 150 ,100 , hiAngle
+								, targetAngle);
 						}
-						if(Lp != 0)
+						if(loAngle != 0)
 						{
 							// The last slice is drawn one degree wider, covering up to one degree
 							// of the shortfall left by the integer angle division.
-							Graphic.FillPie(new SolidBrush(Color.Blue) , DrawPoint.X + 10 , P.Y + 50 , 150 ,100 , Hp+Tp
-								, Lp + 1);
+							Graphic.FillPie(new SolidBrush(Color.Blue) , DrawPoint.X + 10 , textPoint.Y + 50 , 150 ,100 , hiAngle+targetAngle
+								, loAngle + 1);
 						}
 					}
 				}
@@ -1604,13 +1604,13 @@ namespace DralaTix
 					// The column headers are drawn only when ride 2 is shown.
 					if(File2Visable == true)
 					{
-						P = new Point(DrawPoint.X + 140, DrawPoint.Y);
+						textPoint = new Point(DrawPoint.X + 140, DrawPoint.Y);
 						Graphic.DrawString("File 1",
-							drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+							drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 
-						P = new Point(DrawPoint.X + 200, DrawPoint.Y);
+						textPoint = new Point(DrawPoint.X + 200, DrawPoint.Y);
 						Graphic.DrawString("File 2",
-							drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+							drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 					}
 
 					if(Chart_HeartRate.Visible == true)
@@ -1618,130 +1618,130 @@ namespace DralaTix
 						// Both branches give the same position for heart rate.
 						if(Mix == true)
 						{
-							P = new Point(DrawPoint.X, DrawPoint.Y );
+							textPoint = new Point(DrawPoint.X, DrawPoint.Y );
 						}
 						else
 						{
-							P = new Point(DrawPoint.X, DrawPoint.Y );
+							textPoint = new Point(DrawPoint.X, DrawPoint.Y );
 						}
 						// The leading line break keeps the heart rate rows below the File 1 and
 						// File 2 headers, which share this Y position.
 						Graphic.DrawString("\nAvg HR\nMax HR\nMin HR",
-							drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P);
+							drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint);
 
 						if(Mix == true)
 						{
-							P = new Point(DrawPoint.X + 140, DrawPoint.Y );
+							textPoint = new Point(DrawPoint.X + 140, DrawPoint.Y );
 						}
 						else
 						{
-							P = new Point(DrawPoint.X + 140, DrawPoint.Y );
+							textPoint = new Point(DrawPoint.X + 140, DrawPoint.Y );
 						}
 
 						if(HRCount == 0)
 						{
 							Graphic.DrawString("\n0 BPM\n0 BPM\n0 BPM",
-								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 						}
 						else
 						{
 							AvgHR = (byte)(TotalHR / HRCount);
 							Graphic.DrawString("\n" + AvgHR + " BPM\n" + MaxHR + " BPM\n" + MinHR + " BPM",
-								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 						}
 						if(File2Visable == true)
 						{
 							if(Mix == true)
 							{
-								P = new Point(DrawPoint.X + 200, DrawPoint.Y );
+								textPoint = new Point(DrawPoint.X + 200, DrawPoint.Y );
 							}
 							else
 							{
-								P = new Point(DrawPoint.X + 200, DrawPoint.Y );
+								textPoint = new Point(DrawPoint.X + 200, DrawPoint.Y );
 							}
 							
 							if(HRCount2 == 0)
 							{
 								Graphic.DrawString("\n 0 BPM\n 0 BPM\n 0 BPM",
-									drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+									drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 							}
 							else
 							{
 								AvgHR2 = (byte)(TotalHR2 / HRCount2);
 								Graphic.DrawString("\n" + AvgHR2 + " BPM\n" + MaxHR2 + " BPM\n" + MinHR2 + " BPM",
-									drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+									drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 							}
 						}
 					}
 
 					if(Chart_Speed.Visible == true)
 					{
-						string str;
+						string unitText;
 						if(ALMERO.MainForm.DevInfos.KmorMile == ALMERO.BaseInfo.DiatanceType.Km)
 						{
-							str = " Km/h";
+							unitText = " Km/h";
 						}
 						else
 						{
-							str = " Mile/h";
+							unitText = " Mile/h";
 						}
 
 						// With Mix set, each channel's rows go at a fixed offset from DrawPoint.
 						// Otherwise they sit beside that channel's chart at Pos.Y - Height.
 						if(Mix == true)
 						{
-							P = new Point(DrawPoint.X, DrawPoint.Y + 65);
+							textPoint = new Point(DrawPoint.X, DrawPoint.Y + 65);
 						}
 						else
 						{
-							P = new Point(DrawPoint.X, Chart_Speed.Pos.Y - Chart_Speed.Height );
+							textPoint = new Point(DrawPoint.X, Chart_Speed.Pos.Y - Chart_Speed.Height );
 						}
 						Graphic.DrawString("Avg Speed\nMax Speed\nMin Speed",
-							drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P);
+							drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint);
 
 						if(Mix == true)
 						{
-							P = new Point(DrawPoint.X + 140, DrawPoint.Y + 65);
+							textPoint = new Point(DrawPoint.X + 140, DrawPoint.Y + 65);
 						}
 						else
 						{
-							P = new Point(DrawPoint.X + 140, Chart_Speed.Pos.Y - Chart_Speed.Height );
+							textPoint = new Point(DrawPoint.X + 140, Chart_Speed.Pos.Y - Chart_Speed.Height );
 						}
 						if(SPCount == 0)
 						{
-							Graphic.DrawString(" 0 " + str + "\n 0 " + str + "\n 0 " + str,
-								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+							Graphic.DrawString(" 0 " + unitText + "\n 0 " + unitText + "\n 0 " + unitText,
+								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 						}
 						else
 						{
 							AvgSpeed = TotalSP / (float)SPCount;
 							
-							Graphic.DrawString(AvgSpeed.ToString("F1") + str + "\n" + MaxSpeed.ToString("F1") + str + "\n" +
-								MinSpeed.ToString("F1") + str ,
-								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+							Graphic.DrawString(AvgSpeed.ToString("F1") + unitText + "\n" + MaxSpeed.ToString("F1") + unitText + "\n" +
+								MinSpeed.ToString("F1") + unitText ,
+								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 						}
 						if(File2Visable == true)
 						{
 							if(Mix == true)
 							{
-								P = new Point(DrawPoint.X + 200, DrawPoint.Y + 65);
+								textPoint = new Point(DrawPoint.X + 200, DrawPoint.Y + 65);
 							}
 							else
 							{
-								P = new Point(DrawPoint.X + 200, Chart_Speed.Pos.Y - Chart_Speed.Height );
+								textPoint = new Point(DrawPoint.X + 200, Chart_Speed.Pos.Y - Chart_Speed.Height );
 							}
 							if(SPCount2 == 0)
 							{
-								Graphic.DrawString(" 0 " + str + "\n 0 " + str + "\n 0 " + str,
-									drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+								Graphic.DrawString(" 0 " + unitText + "\n 0 " + unitText + "\n 0 " + unitText,
+									drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 							}
 							else
 							{
 								AvgSpeed2 = TotalSP2 / (float)SPCount2;
 								
-								Graphic.DrawString(AvgSpeed2.ToString("F1") + str + "\n" + MaxSpeed2.ToString("F1") + str + "\n" +
-									MinSpeed2.ToString("F1") + str ,
-									drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+								Graphic.DrawString(AvgSpeed2.ToString("F1") + unitText + "\n" + MaxSpeed2.ToString("F1") + unitText + "\n" +
+									MinSpeed2.ToString("F1") + unitText ,
+									drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 							}
 						}
 					}
@@ -1750,280 +1750,280 @@ namespace DralaTix
 					{
 						if(Mix == true)
 						{
-							P = new Point(DrawPoint.X, DrawPoint.Y + 130);
+							textPoint = new Point(DrawPoint.X, DrawPoint.Y + 130);
 						}
 						else
 						{
-							P = new Point(DrawPoint.X, Chart_Cadence.Pos.Y - Chart_Cadence.Height);
+							textPoint = new Point(DrawPoint.X, Chart_Cadence.Pos.Y - Chart_Cadence.Height);
 						}
 						Graphic.DrawString("Avg Cadence\nMax Cadence\nMin Cadence",
-							drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P);
+							drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint);
 
 						if(Mix == true)
 						{
-							P = new Point(DrawPoint.X + 140 , DrawPoint.Y + 130);
+							textPoint = new Point(DrawPoint.X + 140 , DrawPoint.Y + 130);
 						}
 						else
 						{
-							P = new Point(DrawPoint.X + 140 , Chart_Cadence.Pos.Y - Chart_Cadence.Height);
+							textPoint = new Point(DrawPoint.X + 140 , Chart_Cadence.Pos.Y - Chart_Cadence.Height);
 						}
 						if(CadCount == 0)
 						{
 							Graphic.DrawString(" 0 RPM\n 0 RPM\n 0 RPM",
-								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 						}
 						else
 						{
 							AvgCadence = TotalCadence / CadCount;
 							Graphic.DrawString(AvgCadence + " RPM\n" + MaxCadence + " RPM\n" + MinCadence + " RPM",
-								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 						}
 						if(File2Visable == true)
 						{
 							if(Mix == true)
 							{
-								P = new Point(DrawPoint.X + 200 , DrawPoint.Y + 130);
+								textPoint = new Point(DrawPoint.X + 200 , DrawPoint.Y + 130);
 							}
 							else
 							{
-								P = new Point(DrawPoint.X + 200 , Chart_Cadence.Pos.Y - Chart_Cadence.Height);
+								textPoint = new Point(DrawPoint.X + 200 , Chart_Cadence.Pos.Y - Chart_Cadence.Height);
 							}
 							if(CadCount2 == 0)
 							{
 								Graphic.DrawString(" 0 RPM\n 0 RPM\n 0 RPM",
-									drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+									drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 							}
 							else
 							{
 								AvgCadence2 = TotalCadence2 / CadCount2;
 								Graphic.DrawString(AvgCadence2 + " RPM\n" + MaxCadence2 + " RPM\n" + MinCadence2 + " RPM",
-									drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+									drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 							}
 						}
 					}
 					
 					if(Chart_Distance.Visible == true)
 					{
-						string str;
+						string unitText;
 						if(ALMERO.MainForm.DevInfos.KmorMile == ALMERO.BaseInfo.DiatanceType.Km)
 						{
-							str = " Km";
+							unitText = " Km";
 						}
 						else
 						{
-							str = " Mile";
+							unitText = " Mile";
 						}
 						if(Mix == true)
 						{
-							P = new Point(DrawPoint.X, DrawPoint.Y + 400);
+							textPoint = new Point(DrawPoint.X, DrawPoint.Y + 400);
 						}
 						else
 						{
-							P = new Point(DrawPoint.X, Chart_Distance.Pos.Y - Chart_Distance.Height);
+							textPoint = new Point(DrawPoint.X, Chart_Distance.Pos.Y - Chart_Distance.Height);
 						}
 						Graphic.DrawString("Trip Distance",
-							drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P);
+							drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint);
 
 						if(Mix == true)
 						{
-							P = new Point(DrawPoint.X + 140 , DrawPoint.Y + 400);
+							textPoint = new Point(DrawPoint.X + 140 , DrawPoint.Y + 400);
 						}
 						else
 						{
-							P = new Point(DrawPoint.X + 140 , Chart_Distance.Pos.Y - Chart_Distance.Height);
+							textPoint = new Point(DrawPoint.X + 140 , Chart_Distance.Pos.Y - Chart_Distance.Height);
 						}
 						if(DistCount == 0)
 						{
-							Graphic.DrawString(" 0 " + str,
-								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+							Graphic.DrawString(" 0 " + unitText,
+								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 
 						}
 						else
 						{
 							AvgIncDistance = TotalDistance / DistCount;
-							Graphic.DrawString(TotalDistance.ToString("F1") + str,
-								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+							Graphic.DrawString(TotalDistance.ToString("F1") + unitText,
+								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 						}
 						if(File2Visable == true)
 						{
 							if(Mix == true)
 							{
-								P = new Point(DrawPoint.X + 200 , DrawPoint.Y + 400);
+								textPoint = new Point(DrawPoint.X + 200 , DrawPoint.Y + 400);
 							}
 							else
 							{
-								P = new Point(DrawPoint.X + 200 , Chart_Distance.Pos.Y - Chart_Distance.Height);
+								textPoint = new Point(DrawPoint.X + 200 , Chart_Distance.Pos.Y - Chart_Distance.Height);
 							}
 							if(DistCount2 == 0)
 							{
-								Graphic.DrawString(" 0 " + str,
-									drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+								Graphic.DrawString(" 0 " + unitText,
+									drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 
 							}
 							else
 							{
 								AvgIncDistance2 = TotalDistance2 / DistCount2;
-								Graphic.DrawString(TotalDistance2.ToString("F1") + str,
-									drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+								Graphic.DrawString(TotalDistance2.ToString("F1") + unitText,
+									drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 							}
 						}
 					}
 					if(Chart_Altitude.Visible == true)
 					{
-						string str;
+						string unitText;
 						if(ALMERO.MainForm.DevInfos.KmorMile == ALMERO.BaseInfo.DiatanceType.Km)
 						{
-							str = " M";
+							unitText = " M";
 						}
 						else
 						{
-							str = " Ft";
+							unitText = " Ft";
 						}
 						if(Mix == true)
 						{
-							P = new Point(DrawPoint.X, DrawPoint.Y + 200);
+							textPoint = new Point(DrawPoint.X, DrawPoint.Y + 200);
 						}
 						else
 						{
-							P = new Point(DrawPoint.X, Chart_Altitude.Pos.Y - Chart_Altitude.Height);
+							textPoint = new Point(DrawPoint.X, Chart_Altitude.Pos.Y - Chart_Altitude.Height);
 						}
 						Graphic.DrawString("Avg Altitude\nMax Altitude\nMin Altitude\nAvg Clmb per minute\n" + 
 							"\nTrip Clmb",
-							drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P);
+							drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint);
 
 						if(Mix == true)
 						{
-							P = new Point(DrawPoint.X + 140, DrawPoint.Y + 200);
+							textPoint = new Point(DrawPoint.X + 140, DrawPoint.Y + 200);
 						}
 						else
 						{
-							P = new Point(DrawPoint.X + 140, Chart_Altitude.Pos.Y - Chart_Altitude.Height );
+							textPoint = new Point(DrawPoint.X + 140, Chart_Altitude.Pos.Y - Chart_Altitude.Height );
 						}
 						if(AltitudeCount == 0)
 						{
-							Graphic.DrawString(" 0 " + str + "\n 0 " + str + "\n 0 " + str,
-								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+							Graphic.DrawString(" 0 " + unitText + "\n 0 " + unitText + "\n 0 " + unitText,
+								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 						}
 						else
 						{
 							// The average is cast to int, so the fraction is dropped before
 							// printing.
 							AvgAltitude = (int)(TotalAltitude / AltitudeCount);
-							Graphic.DrawString(AvgAltitude + str + "\n" + MaxAltitude + str + "\n" + MinAltitude + str,
-								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+							Graphic.DrawString(AvgAltitude + unitText + "\n" + MaxAltitude + unitText + "\n" + MinAltitude + unitText,
+								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 						}
 						if(TripClmbCount == 0)
 						{
-							Graphic.DrawString("\n\n\n\n 0 " + str + "/m\n 0 " + str,
-								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+							Graphic.DrawString("\n\n\n\n 0 " + unitText + "/m\n 0 " + unitText,
+								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 
 						}
 						else
 						{
 							AvgTripClmb = (float)TotalTripClmb * 60 / (float)TripClmbCount / 5;
-							Graphic.DrawString("\n\n\n\n" + AvgTripClmb.ToString("F1") + str + "/m\n" +
-								TotalTripClmb + str, drawFont,
-								new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+							Graphic.DrawString("\n\n\n\n" + AvgTripClmb.ToString("F1") + unitText + "/m\n" +
+								TotalTripClmb + unitText, drawFont,
+								new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 						}
 						if(File2Visable == true)
 						{
 							if(Mix == true)
 							{
-								P = new Point(DrawPoint.X + 200, DrawPoint.Y + 200);
+								textPoint = new Point(DrawPoint.X + 200, DrawPoint.Y + 200);
 							}
 							else
 							{
-								P = new Point(DrawPoint.X + 200, Chart_Altitude.Pos.Y - Chart_Altitude.Height );
+								textPoint = new Point(DrawPoint.X + 200, Chart_Altitude.Pos.Y - Chart_Altitude.Height );
 							}
 							if(AltitudeCount2 == 0)
 							{
-								Graphic.DrawString(" 0 " + str + "\n 0 " + str + "\n 0 " + str,
-									drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+								Graphic.DrawString(" 0 " + unitText + "\n 0 " + unitText + "\n 0 " + unitText,
+									drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 							}
 							else
 							{
 								AvgAltitude2 = (int)(TotalAltitude2 / AltitudeCount2);
-								Graphic.DrawString(AvgAltitude2 + str + "\n " + MaxAltitude2 + str + "\n" + MinAltitude2 + str,
-									drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+								Graphic.DrawString(AvgAltitude2 + unitText + "\n " + MaxAltitude2 + unitText + "\n" + MinAltitude2 + unitText,
+									drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 							}
 							if(TripClmbCount2 == 0)
 							{
-								Graphic.DrawString("\n\n\n\n 0 " + str + "/m\n 0 " + str,
-									drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+								Graphic.DrawString("\n\n\n\n 0 " + unitText + "/m\n 0 " + unitText,
+									drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 
 							}
 							else
 							{
 								AvgTripClmb2 = (float)TotalTripClmb2 * 60 / (float)TripClmbCount2 / 5;
-								Graphic.DrawString("\n\n\n\n" + AvgTripClmb2.ToString("F1") + str + "/m\n " +
-									TotalTripClmb2 + str, drawFont,
-									new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+								Graphic.DrawString("\n\n\n\n" + AvgTripClmb2.ToString("F1") + unitText + "/m\n " +
+									TotalTripClmb2 + unitText, drawFont,
+									new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 							}
 						}
 					}
 
 					if(Chart_Temperture.Visible == true)
 					{
-						string str;
+						string unitText;
 						if(ALMERO.MainForm.DevInfos.CorF == ALMERO.BaseInfo.Tempature.C)
 						{
-							str = " ˚C";
+							unitText = " ˚C";
 						}
 						else
 						{
-							str = " ˚F";
+							unitText = " ˚F";
 						}
 						
 						if(Mix == true)
 						{
-							P = new Point(DrawPoint.X, DrawPoint.Y + 300);
+							textPoint = new Point(DrawPoint.X, DrawPoint.Y + 300);
 						}
 						else
 						{
-							P = new Point(DrawPoint.X, Chart_Temperture.Pos.Y - Chart_Temperture.Height);
+							textPoint = new Point(DrawPoint.X, Chart_Temperture.Pos.Y - Chart_Temperture.Height);
 						}
 						Graphic.DrawString("Avg Temperture\nMax Temperture\nMin Temperture",
-							drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P);
+							drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint);
 
 						if(Mix == true)
 						{
-							P = new Point(DrawPoint.X + 140, DrawPoint.Y + 300);
+							textPoint = new Point(DrawPoint.X + 140, DrawPoint.Y + 300);
 						}
 						else
 						{
-							P = new Point(DrawPoint.X + 140, Chart_Temperture.Pos.Y - Chart_Temperture.Height);
+							textPoint = new Point(DrawPoint.X + 140, Chart_Temperture.Pos.Y - Chart_Temperture.Height);
 						}
 						if(TempertureCount == 0)
 						{
-							Graphic.DrawString(" 0 " + str + "\n 0 " + str + "\n 0 " + str,
-								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+							Graphic.DrawString(" 0 " + unitText + "\n 0 " + unitText + "\n 0 " + unitText,
+								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 						}
 						else
 						{
 							AvgTemperture = TotalTemperture / TempertureCount;
-							Graphic.DrawString(AvgTemperture + str + "\n" + MaxTemperture + str + "\n" + MinTemperture + str,
-								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+							Graphic.DrawString(AvgTemperture + unitText + "\n" + MaxTemperture + unitText + "\n" + MinTemperture + unitText,
+								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 						}
 						if(File2Visable == true)
 						{
 							if(Mix == true)
 							{
-								P = new Point(DrawPoint.X + 200, DrawPoint.Y + 300);
+								textPoint = new Point(DrawPoint.X + 200, DrawPoint.Y + 300);
 							}
 							else
 							{
-								P = new Point(DrawPoint.X + 200, Chart_Temperture.Pos.Y - Chart_Temperture.Height);
+								textPoint = new Point(DrawPoint.X + 200, Chart_Temperture.Pos.Y - Chart_Temperture.Height);
 							}
 							if(TempertureCount2 == 0)
 							{
-								Graphic.DrawString(" 0 " + str + "\n 0 " + str + "\n 0 " + str,
-									drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+								Graphic.DrawString(" 0 " + unitText + "\n 0 " + unitText + "\n 0 " + unitText,
+									drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 							}
 							else
 							{
 								AvgTemperture2 = TotalTemperture2/ TempertureCount2;
-								Graphic.DrawString(AvgTemperture2 + str + "\n " + MaxTemperture2 + str + "\n" + MinTemperture2 + str,
-									drawFont, new SolidBrush(Color.FromArgb(0,0,0)), P, sF);
+								Graphic.DrawString(AvgTemperture2 + unitText + "\n " + MaxTemperture2 + unitText + "\n" + MinTemperture2 + unitText,
+									drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 							}
 						}
 					}
