@@ -294,15 +294,15 @@ namespace DralaTix
 					}
 					else
 					{
-						StartIndex = (int)(EoB * hScroll.Value + V_Line1_Index * EoB / w);
-						EndIndex = (int)(EoB * hScroll.Value + V_Line2_Index * EoB / w);
+						StartIndex = EoB * hScroll.Value + V_Line1_Index * EoB / w;
+						EndIndex = EoB * hScroll.Value + V_Line2_Index * EoB / w;
 
 						// The swap keeps StartIndex <= EndIndex whichever cursor lies further
 						// left.
 						if(EndIndex < StartIndex)
 						{
-							EndIndex = (int)(EoB * hScroll.Value + V_Line1_Index * EoB / w);
-							StartIndex = (int)(EoB * hScroll.Value + V_Line2_Index * EoB / w);
+							EndIndex = EoB * hScroll.Value + V_Line1_Index * EoB / w;
+							StartIndex = EoB * hScroll.Value + V_Line2_Index * EoB / w;
 						}
 					}
 					// Only the start is clamped here; the end is clamped against the point counts
@@ -1498,7 +1498,7 @@ namespace DralaTix
 						{
 							// Samples are 5 s apart, so this gives climb per minute. A climb of
 							// 120 over 720 samples gives 120 * 60 / 720 / 5 = 2.0.
-							AvgTripClmb = (float)TotalTripClmb * 60 / (float)TripClmbCount / 5;
+							AvgTripClmb = (float)TotalTripClmb * 60 / TripClmbCount / 5;
 
 							Graphic.DrawString("\n\n\n\n\n\n\n\n\nTime in Target Zone\n\nTime below Target Zone" +
 								"\n\nTime above Target Zone" , drawFont,
@@ -1534,7 +1534,7 @@ namespace DralaTix
 						{
 							zoneTotal = HiCount+LoCount+TargetCount;
 							AvgTemperture = TotalTemperture / TempertureCount;
-							AvgTripClmb = (float)TotalTripClmb * 60 / (float)TripClmbCount / 5;
+							AvgTripClmb = (float)TotalTripClmb * 60 / TripClmbCount / 5;
 
 							if(zoneTotal != 0)
 							{
@@ -1714,7 +1714,7 @@ namespace DralaTix
 						}
 						else
 						{
-							AvgSpeed = TotalSP / (float)SPCount;
+							AvgSpeed = TotalSP / SPCount;
 							
 							Graphic.DrawString(AvgSpeed.ToString("F1") + unitText + "\n" + MaxSpeed.ToString("F1") + unitText + "\n" +
 								MinSpeed.ToString("F1") + unitText ,
@@ -1737,7 +1737,7 @@ namespace DralaTix
 							}
 							else
 							{
-								AvgSpeed2 = TotalSP2 / (float)SPCount2;
+								AvgSpeed2 = TotalSP2 / SPCount2;
 								
 								Graphic.DrawString(AvgSpeed2.ToString("F1") + unitText + "\n" + MaxSpeed2.ToString("F1") + unitText + "\n" +
 									MinSpeed2.ToString("F1") + unitText ,
@@ -1920,7 +1920,7 @@ namespace DralaTix
 						}
 						else
 						{
-							AvgTripClmb = (float)TotalTripClmb * 60 / (float)TripClmbCount / 5;
+							AvgTripClmb = (float)TotalTripClmb * 60 / TripClmbCount / 5;
 							Graphic.DrawString("\n\n\n\n" + AvgTripClmb.ToString("F1") + unitText + "/m\n" +
 								TotalTripClmb + unitText, drawFont,
 								new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
@@ -1942,7 +1942,7 @@ namespace DralaTix
 							}
 							else
 							{
-								AvgAltitude2 = (int)(TotalAltitude2 / AltitudeCount2);
+								AvgAltitude2 = TotalAltitude2 / AltitudeCount2;
 								Graphic.DrawString(AvgAltitude2 + unitText + "\n " + MaxAltitude2 + unitText + "\n" + MinAltitude2 + unitText,
 									drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 							}
@@ -1954,7 +1954,7 @@ namespace DralaTix
 							}
 							else
 							{
-								AvgTripClmb2 = (float)TotalTripClmb2 * 60 / (float)TripClmbCount2 / 5;
+								AvgTripClmb2 = (float)TotalTripClmb2 * 60 / TripClmbCount2 / 5;
 								Graphic.DrawString("\n\n\n\n" + AvgTripClmb2.ToString("F1") + unitText + "/m\n " +
 									TotalTripClmb2 + unitText, drawFont,
 									new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
