@@ -2066,26 +2066,26 @@ namespace DralaTix
 
 					// Label offsets scale with the font. At size 10 the flag is 55 px wide and the
 					// text sits 18 px above the line top.
-					int SVSS = (int)(Font.Size*5.5);
-					float SVSSS = (float)(Font.Size*1.8);
+					int FlagWidth = (int)(Font.Size*5.5);
+					float LabelRise = (float)(Font.Size*1.8);
 					// Whichever line is further left gets the PoL marker and the StartP label, and
 					// the right one gets EndP. Labels follow screen order, not which line is
 					// which.
 					if (V_Line1.Location.X < V_Line2.Location.X)
 					{
-						Graphic.FillPolygon(new SolidBrush(Color.Green), PoL(V_Line1.Location, SVSS));
-						Graphic.FillPolygon(new SolidBrush(Color.Green), PoR(V_Line2.Location, SVSS));
+						Graphic.FillPolygon(new SolidBrush(Color.Green), PoL(V_Line1.Location, FlagWidth));
+						Graphic.FillPolygon(new SolidBrush(Color.Green), PoR(V_Line2.Location, FlagWidth));
 
-						Graphic.DrawString(StartP, Font, new SolidBrush(Color.White), new PointF(V_Line1.X - SVSS, V_Line1.Y - SVSSS));
-						Graphic.DrawString(EndP, Font, new SolidBrush(Color.White), new PointF(V_Line2.X + 4, V_Line2.Y - SVSSS));
+						Graphic.DrawString(StartP, Font, new SolidBrush(Color.White), new PointF(V_Line1.X - FlagWidth, V_Line1.Y - LabelRise));
+						Graphic.DrawString(EndP, Font, new SolidBrush(Color.White), new PointF(V_Line2.X + 4, V_Line2.Y - LabelRise));
 					}
 					else
 					{
-						Graphic.FillPolygon(new SolidBrush(Color.Green), PoR(V_Line1.Location, SVSS));
-						Graphic.FillPolygon(new SolidBrush(Color.Green), PoL(V_Line2.Location, SVSS));
+						Graphic.FillPolygon(new SolidBrush(Color.Green), PoR(V_Line1.Location, FlagWidth));
+						Graphic.FillPolygon(new SolidBrush(Color.Green), PoL(V_Line2.Location, FlagWidth));
 
-						Graphic.DrawString(EndP, Font, new SolidBrush(Color.White), new PointF(V_Line1.X + 4, V_Line1.Y - SVSSS));
-						Graphic.DrawString(StartP, Font, new SolidBrush(Color.White), new PointF(V_Line2.X - SVSS, V_Line2.Y - SVSSS));
+						Graphic.DrawString(EndP, Font, new SolidBrush(Color.White), new PointF(V_Line1.X + 4, V_Line1.Y - LabelRise));
+						Graphic.DrawString(StartP, Font, new SolidBrush(Color.White), new PointF(V_Line2.X - FlagWidth, V_Line2.Y - LabelRise));
 					}
 				}
 				#endregion
