@@ -68,7 +68,7 @@ namespace DralaTix
 					this.Font = new System.Drawing.Font(this.Font.FontFamily, 10);
 			}
 
-			int Legend, Left, Right, Bottom, x;
+			int Legend, Left, Right, Bottom, RawYMax;
 			// The measuring lines need a wide right margin for their labels: 25 × font size, or
 			// 225 px at size 9, against 6 × font size otherwise. The bottom margin also grows from
 			// a tenth to a sixth of the height.
@@ -99,8 +99,8 @@ namespace DralaTix
 
 			// Step buttons are square and a twenty-fifth of the control height, 28 px at a height
 			// of 700.
-			int InterMargin = Height / 25;
-			bu_Dec.Size = new Size(InterMargin, InterMargin);
+			int StepButtonSide = Height / 25;
+			bu_Dec.Size = new Size(StepButtonSide, StepButtonSide);
 			bu_Inc.Size = bu_Dec.Size;
 
 			// The line markers have zero width or height. Only their position and length are used
@@ -125,7 +125,7 @@ namespace DralaTix
 				}
 			}
 			Pen LinePen = new Pen(Color.FromArgb(158, 158, 162));
-			Point XAxisTitle = new Point(this.Margin.Left, this.Height - Bottom);
+			Point AxisOrigin = new Point(this.Margin.Left, this.Height - Bottom);
 			ChartCol = 0;
 			eachChartHeight = ChartHeight;
 			xPos = new List<float>();
@@ -191,10 +191,10 @@ namespace DralaTix
 								// A position derived from PointTime is kept only when it is
 								// positive and left of the current position. PointTime 600 with
 								// EoB 10 gives 12. Anything else scrolls back to 0.
-								int V_Value = PointTime / 5 / EoB;
-								if (V_Value > 0&& V_Value < hScroll.Value)
+								int ScrollFromPoint = PointTime / 5 / EoB;
+								if (ScrollFromPoint > 0&& ScrollFromPoint < hScroll.Value)
 								{
-									hScroll.Value = V_Value;
+									hScroll.Value = ScrollFromPoint;
 								}
 								else
 								{
@@ -216,10 +216,10 @@ namespace DralaTix
 							hScroll.Maximum = MaxIndex / EoB + 6;
 							if (OldMax != hScroll.Maximum && MaxIndex>0)
 							{
-								int V_Value = PointTime / 5 / EoB;
-								if (V_Value > 0 && V_Value < hScroll.Value)
+								int ScrollFromPoint = PointTime / 5 / EoB;
+								if (ScrollFromPoint > 0 && ScrollFromPoint < hScroll.Value)
 								{
-									hScroll.Value = V_Value;
+									hScroll.Value = ScrollFromPoint;
 								}
 								else
 								{
@@ -240,10 +240,10 @@ namespace DralaTix
 						hScroll.Maximum = MaxIndex / EoB + 6;
 						if (OldMax != hScroll.Maximum && MaxIndex > 0)
 						{
-							int V_Value = PointTime / 5 / EoB;
-							if (V_Value > 0 && V_Value < hScroll.Value)
+							int ScrollFromPoint = PointTime / 5 / EoB;
+							if (ScrollFromPoint > 0 && ScrollFromPoint < hScroll.Value)
 							{
-								hScroll.Value = V_Value;
+								hScroll.Value = ScrollFromPoint;
 							}
 							else
 							{
@@ -265,9 +265,9 @@ namespace DralaTix
 				hScroll.Visible = true;
 			}
 
-			// temp starts at the bottom edge of the plot. Stacked mode walks it upward band by
+			// BandBottom starts at the bottom edge of the plot. Stacked mode walks it upward band by
 			// band.
-			int temp = Height - Bottom;
+			int BandBottom = Height - Bottom;
 			// Any exception inside this try ends the paint silently. Everything after the failing
 			// step is left undrawn for this frame. That includes a null DElement or CElement, an
 			// index past a points array, a null LB_TimeBas.SelectedItem, or DrawLines given fewer
@@ -281,7 +281,7 @@ namespace DralaTix
 				int YMin = 999999;
 				if (Mix)
 				{
-					Point DrawPoint = new Point(Left, temp);
+					Point DrawPoint = new Point(Left, BandBottom);
 					#region  圖表數值最大最小值
 					if (ChartXBase == XBase.Time)
 					{
@@ -767,20 +767,20 @@ namespace DralaTix
 
 					#region  畫格線圖表和
 
-					List<int> h = new List<int>();
+					List<int> GridYs = new List<int>();
 					// The shared axis has the line count that HeartRate, resized last on the same span,
 					// worked out for itself.
 					ChartYSteps = Chart_HeartRate.YSteps;
 					// Each Y step is ChartHeight / ChartYSteps less one pixel, 560 / 13 − 1 ≈
-					// 42.1. h holds the ChartYSteps + 1 gridline Y values from the bottom up,
+					// 42.1. GridYs holds the ChartYSteps + 1 gridline Y values from the bottom up,
 					// using integer division, for example 630, 587 and so on.
-					float C_ChartHeight = (float)ChartHeight / ChartYSteps - 1;
+					float YStepHeight = (float)ChartHeight / ChartYSteps - 1;
 					for (int i = 0; i < ChartYSteps + 1; i++){
-						h.Add(ChartRange.Y - (int)(i * ChartHeight / ChartYSteps));
+						GridYs.Add(ChartRange.Y - (int)(i * ChartHeight / ChartYSteps));
 					}
-					XAxisTitle = new Point(Left, temp);
-					DrawGrid(Graphic, LinePen, XAxisTitle, ChartWidth, ChartHeight, C_ChartHeight, xPos, h, Chart_HeartRate.YAxisMaximum, Chart_HeartRate.YAxisMinimum, "");
-					DrawX(Graphic, LinePen, XAxisTitle);
+					AxisOrigin = new Point(Left, BandBottom);
+					DrawGrid(Graphic, LinePen, AxisOrigin, ChartWidth, ChartHeight, YStepHeight, xPos, GridYs, Chart_HeartRate.YAxisMaximum, Chart_HeartRate.YAxisMinimum, "");
+					DrawX(Graphic, LinePen, AxisOrigin);
 
 					#region  畫圖­畫圖表­海­拔
 					// Altitude is filled as a polygon and drawn first, so the line series drawn
@@ -1231,44 +1231,44 @@ namespace DralaTix
 				{
 					///C1. 計算各 Chart Y Asis 最大值
 					Chart_Map.YAxisMaximum = 255;
-					Chart_Map.Pos = new Point(Left, temp);
+					Chart_Map.Pos = new Point(Left, BandBottom);
 
-					temp -= eachChartHeight * (Chart_Map.Visible ?  1 : 0);
+					BandBottom -= eachChartHeight * (Chart_Map.Visible ?  1 : 0);
 					// Time and Speed keep these preset maxima, 240 and 100, because their sections
 					// below set only the minimum. HeartRate's 260 is replaced by 240 in its own
 					// section.
 					Chart_Altitude.YAxisMaximum = 255;
-					Chart_Altitude.Pos = new Point(Left, temp);
+					Chart_Altitude.Pos = new Point(Left, BandBottom);
 
-					temp -= eachChartHeight * (Chart_Altitude.Visible ?  1 : 0);
+					BandBottom -= eachChartHeight * (Chart_Altitude.Visible ?  1 : 0);
 					Chart_Temperture.YAxisMaximum = 255;
-					Chart_Temperture.Pos = new Point(Left, temp);
+					Chart_Temperture.Pos = new Point(Left, BandBottom);
 
-					temp -= eachChartHeight * (Chart_Temperture.Visible ?  1 : 0);
+					BandBottom -= eachChartHeight * (Chart_Temperture.Visible ?  1 : 0);
 					Chart_Calorie.YAxisMaximum = 255;
-					Chart_Calorie.Pos = new Point(Left, temp);
+					Chart_Calorie.Pos = new Point(Left, BandBottom);
 
-					temp -= eachChartHeight * (Chart_Calorie.Visible ?  1 : 0);
+					BandBottom -= eachChartHeight * (Chart_Calorie.Visible ?  1 : 0);
 					Chart_Distance.YAxisMaximum = 240;
-					Chart_Distance.Pos = new Point(Left, temp);
+					Chart_Distance.Pos = new Point(Left, BandBottom);
 
-					temp -= eachChartHeight * (Chart_Distance.Visible ?  1 : 0);
+					BandBottom -= eachChartHeight * (Chart_Distance.Visible ?  1 : 0);
 					Chart_Time.YAxisMaximum = 240;
-					Chart_Time.Pos = new Point(Left, temp);
+					Chart_Time.Pos = new Point(Left, BandBottom);
 
-					temp -= eachChartHeight * (Chart_Time.Visible ?  1 : 0);
+					BandBottom -= eachChartHeight * (Chart_Time.Visible ?  1 : 0);
 					Chart_Cadence.YAxisMaximum = 250;
-					Chart_Cadence.Pos = new Point(Left, temp);
+					Chart_Cadence.Pos = new Point(Left, BandBottom);
 
-					temp -= eachChartHeight * (Chart_Cadence.Visible ?  1 : 0);
+					BandBottom -= eachChartHeight * (Chart_Cadence.Visible ?  1 : 0);
 					Chart_Speed.YAxisMaximum = 100;
-					Chart_Speed.Pos = new Point(Left, temp);
+					Chart_Speed.Pos = new Point(Left, BandBottom);
 
-					temp -= eachChartHeight * (Chart_Speed.Visible ?  1 : 0);
+					BandBottom -= eachChartHeight * (Chart_Speed.Visible ?  1 : 0);
 					Chart_HeartRate.YAxisMaximum = 260;
-					Chart_HeartRate.Pos = new Point(Left, temp);
+					Chart_HeartRate.Pos = new Point(Left, BandBottom);
 
-					temp -= eachChartHeight * (Chart_HeartRate.Visible ?  1 : 0);
+					BandBottom -= eachChartHeight * (Chart_HeartRate.Visible ?  1 : 0);
 					///C2.  離散顯示片段Buf 內容
 					if (EoB > w)
 					{
@@ -1649,9 +1649,9 @@ namespace DralaTix
 						// Rounds the maximum up to a multiple of 10 and adds a further 10 when it
 						// already was one: 31 gives 40, and 30 also gives 40. A non-positive
 						// result becomes 50, and a minimum above 50 is reset to 0.
-						x = YMax;
+						RawYMax = YMax;
 						YMax = (YMax / 10 + (YMax % 10 == 0 ? 0 : 1)) * 10;
-						if (x == YMax) { YMax += 10; }
+						if (RawYMax == YMax) { YMax += 10; }
 						if (YMax <= 0) { YMax = 50; }
 						if (YMin > 50) { YMin = 0; }
 						if (YMin != 0) { YMin = (YMin / 10 - (YMin % 10 == 0 ? 0 : 1)) * 10; }
@@ -1885,9 +1885,9 @@ namespace DralaTix
 						// Same rounding as temperature, with a zero maximum becoming 20. The
 						// rounded minimum is not used, because the cadence axis always starts at
 						// 0.
-						x = YMax;
+						RawYMax = YMax;
 						YMax = (YMax / 10 + (YMax % 10 == 0 ? 0 : 1)) * 10;
-						if (x == YMax) { YMax += 10; }
+						if (RawYMax == YMax) { YMax += 10; }
 						if (YMax == 0) { YMax = 20; }
 						if (YMin != 0) { YMin = (YMin / 10 - (YMin % 10 == 0 ? 0 : 1)) * 10; }
 						Chart_Cadence.YAxisMaximum = YMax;
@@ -1990,7 +1990,7 @@ namespace DralaTix
 					// The X axis is drawn only when at least one band exists.
 					if (ChartCol != 0)
 					{
-						DrawX(Graphic, LinePen, XAxisTitle);
+						DrawX(Graphic, LinePen, AxisOrigin);
 					}
 				}
 
