@@ -138,7 +138,7 @@ namespace DralaTix
 			xMagnification = EoB * ChartXSteps / (float)ChartWidth;
 			for (int i = 0; i < ChartXSteps; i++)
 			{
-				xPos.Add((int)(ChartPos.X + i * w));
+				xPos.Add(ChartPos.X + i * w);
 			}
 			xLPos=new List<float>();
 			// xLPos has two layouts, and the measuring-line code indexes it accordingly. When EoB
@@ -776,7 +776,7 @@ namespace DralaTix
 					// using integer division, for example 630, 587 and so on.
 					float YStepHeight = (float)ChartHeight / ChartYSteps - 1;
 					for (int i = 0; i < ChartYSteps + 1; i++){
-						GridYs.Add(ChartRange.Y - (int)(i * ChartHeight / ChartYSteps));
+						GridYs.Add(ChartRange.Y - i * ChartHeight / ChartYSteps);
 					}
 					AxisOrigin = new Point(Left, BandBottom);
 					DrawGrid(Graphic, LinePen, AxisOrigin, ChartWidth, ChartHeight, YStepHeight, xPos, GridYs, Chart_HeartRate.YAxisMaximum, Chart_HeartRate.YAxisMinimum, "");
@@ -2020,7 +2020,7 @@ namespace DralaTix
 							{
 								V_Line1_Index = MaxIndex - hScroll.Value * EoB;
 							}
-							V_Line1.X = ChartPos.X + (int)(float)xLPos[V_Line1_Index];
+							V_Line1.X = ChartPos.X + (int)xLPos[V_Line1_Index];
 						}
 						else{
 							// This branch pairs with the doubled pixel list built when EoB >= w.
@@ -2030,9 +2030,9 @@ namespace DralaTix
 							if (V_Line1_Index >= XLPos.Count - 1) { V_Line1_Index = XLPos.Count - 1; }
 							if (V_Line1_Index * EoB / w + hScroll.Value * EoB > MaxIndex)
 							{
-								V_Line1_Index = (int)((MaxIndex - hScroll.Value * EoB + 1) * w / EoB);
+								V_Line1_Index = (MaxIndex - hScroll.Value * EoB + 1) * w / EoB;
 							}
-							V_Line1.X = ChartPos.X + (int)(float)xLPos[V_Line1_Index*2];
+							V_Line1.X = ChartPos.X + (int)xLPos[V_Line1_Index*2];
 						}
 					}
 					Graphic.DrawLine(VLinePen, V_Line1.Location, new Point(V_Line1.Location.X, V_Line1.Location.Y + ChartHeight));
@@ -2049,7 +2049,7 @@ namespace DralaTix
 							{
 								V_Line2_Index = MaxIndex - hScroll.Value * EoB;
 							}
-							V_Line2.X = ChartPos.X + (int)(float)xLPos[V_Line2_Index];
+							V_Line2.X = ChartPos.X + (int)xLPos[V_Line2_Index];
 						}
 						else{
 							V_Line2_Index = V_Line2.X - ChartPos.X;
@@ -2057,9 +2057,9 @@ namespace DralaTix
 							if (V_Line2_Index >= XLPos.Count - 1) { V_Line2_Index = XLPos.Count - 1; }
 							if (V_Line2_Index * EoB / w + hScroll.Value * EoB > MaxIndex)
 							{
-								V_Line2_Index = (int)((MaxIndex - hScroll.Value * EoB + 1) * w / EoB);
+								V_Line2_Index = (MaxIndex - hScroll.Value * EoB + 1) * w / EoB;
 							}
-							V_Line2.X = ChartPos.X + (int)(float)xLPos[V_Line2_Index*2];
+							V_Line2.X = ChartPos.X + (int)xLPos[V_Line2_Index*2];
 						}
 					}
 					Graphic.DrawLine(VLinePen, V_Line2.Location, new Point(V_Line2.Location.X, V_Line2.Location.Y + ChartHeight));
