@@ -68,7 +68,7 @@ namespace DralaTix
 					this.Font = new System.Drawing.Font(this.Font.FontFamily, 10);
 			}
 
-			int Legend, Left, Right, Bottom, x;
+			int Legend, Left, Right, Bottom, RawYMax;
 			// The measuring lines need a wide right margin for their labels: 25 × font size, or
 			// 225 px at size 9, against 6 × font size otherwise. The bottom margin also grows from
 			// a tenth to a sixth of the height.
@@ -99,8 +99,8 @@ namespace DralaTix
 
 			// Step buttons are square and a twenty-fifth of the control height, 28 px at a height
 			// of 700.
-			int InterMargin = Height / 25;
-			bu_Dec.Size = new Size(InterMargin, InterMargin);
+			int StepButtonSide = Height / 25;
+			bu_Dec.Size = new Size(StepButtonSide, StepButtonSide);
 			bu_Inc.Size = bu_Dec.Size;
 
 			// The line markers have zero width or height. Only their position and length are used
@@ -125,7 +125,7 @@ namespace DralaTix
 				}
 			}
 			Pen LinePen = new Pen(Color.FromArgb(158, 158, 162));
-			Point XAxisTitle = new Point(this.Margin.Left, this.Height - Bottom);
+			Point AxisOrigin = new Point(this.Margin.Left, this.Height - Bottom);
 			ChartCol = 0;
 			eachChartHeight = ChartHeight;
 			xPos = new List<float>();
@@ -138,7 +138,7 @@ namespace DralaTix
 			xMagnification = EoB * ChartXSteps / (float)ChartWidth;
 			for (int i = 0; i < ChartXSteps; i++)
 			{
-				xPos.Add((int)(ChartPos.X + i * w));
+				xPos.Add(ChartPos.X + i * w);
 			}
 			xLPos=new List<float>();
 			// xLPos has two layouts, and the measuring-line code indexes it accordingly. When EoB
@@ -191,10 +191,10 @@ namespace DralaTix
 								// A position derived from PointTime is kept only when it is
 								// positive and left of the current position. PointTime 600 with
 								// EoB 10 gives 12. Anything else scrolls back to 0.
-								int V_Value = PointTime / 5 / EoB;
-								if (V_Value > 0&& V_Value < hScroll.Value)
+								int ScrollFromPoint = PointTime / 5 / EoB;
+								if (ScrollFromPoint > 0&& ScrollFromPoint < hScroll.Value)
 								{
-									hScroll.Value = V_Value;
+									hScroll.Value = ScrollFromPoint;
 								}
 								else
 								{
@@ -216,10 +216,10 @@ namespace DralaTix
 							hScroll.Maximum = MaxIndex / EoB + 6;
 							if (OldMax != hScroll.Maximum && MaxIndex>0)
 							{
-								int V_Value = PointTime / 5 / EoB;
-								if (V_Value > 0 && V_Value < hScroll.Value)
+								int ScrollFromPoint = PointTime / 5 / EoB;
+								if (ScrollFromPoint > 0 && ScrollFromPoint < hScroll.Value)
 								{
-									hScroll.Value = V_Value;
+									hScroll.Value = ScrollFromPoint;
 								}
 								else
 								{
@@ -240,10 +240,10 @@ namespace DralaTix
 						hScroll.Maximum = MaxIndex / EoB + 6;
 						if (OldMax != hScroll.Maximum && MaxIndex > 0)
 						{
-							int V_Value = PointTime / 5 / EoB;
-							if (V_Value > 0 && V_Value < hScroll.Value)
+							int ScrollFromPoint = PointTime / 5 / EoB;
+							if (ScrollFromPoint > 0 && ScrollFromPoint < hScroll.Value)
 							{
-								hScroll.Value = V_Value;
+								hScroll.Value = ScrollFromPoint;
 							}
 							else
 							{
@@ -767,20 +767,20 @@ namespace DralaTix
 
 					#region  畫格線圖表和
 
-					List<int> h = new List<int>();
+					List<int> GridYs = new List<int>();
 					// The shared axis has the line count that HeartRate, resized last on the same span,
 					// worked out for itself.
 					ChartYSteps = Chart_HeartRate.YSteps;
 					// Each Y step is ChartHeight / ChartYSteps less one pixel, 560 / 13 − 1 ≈
-					// 42.1. h holds the ChartYSteps + 1 gridline Y values from the bottom up,
+					// 42.1. GridYs holds the ChartYSteps + 1 gridline Y values from the bottom up,
 					// using integer division, for example 630, 587 and so on.
-					float C_ChartHeight = (float)ChartHeight / ChartYSteps - 1;
+					float YStepHeight = (float)ChartHeight / ChartYSteps - 1;
 					for (int i = 0; i < ChartYSteps + 1; i++){
-						h.Add(ChartRange.Y - (int)(i * ChartHeight / ChartYSteps));
+						GridYs.Add(ChartRange.Y - i * ChartHeight / ChartYSteps);
 					}
-					XAxisTitle = new Point(Left, temp);
-					DrawGrid(Graphic, LinePen, XAxisTitle, ChartWidth, ChartHeight, C_ChartHeight, xPos, h, Chart_HeartRate.YAxisMaximum, Chart_HeartRate.YAxisMinimum, "");
-					DrawX(Graphic, LinePen, XAxisTitle);
+					AxisOrigin = new Point(Left, temp);
+					DrawGrid(Graphic, LinePen, AxisOrigin, ChartWidth, ChartHeight, YStepHeight, xPos, GridYs, Chart_HeartRate.YAxisMaximum, Chart_HeartRate.YAxisMinimum, "");
+					DrawX(Graphic, LinePen, AxisOrigin);
 
 					#region  畫圖­畫圖表­海­拔
 					// Altitude is filled as a polygon and drawn first, so the line series drawn
@@ -1649,9 +1649,9 @@ namespace DralaTix
 						// Rounds the maximum up to a multiple of 10 and adds a further 10 when it
 						// already was one: 31 gives 40, and 30 also gives 40. A non-positive
 						// result becomes 50, and a minimum above 50 is reset to 0.
-						x = YMax;
+						RawYMax = YMax;
 						YMax = (YMax / 10 + (YMax % 10 == 0 ? 0 : 1)) * 10;
-						if (x == YMax) { YMax += 10; }
+						if (RawYMax == YMax) { YMax += 10; }
 						if (YMax <= 0) { YMax = 50; }
 						if (YMin > 50) { YMin = 0; }
 						if (YMin != 0) { YMin = (YMin / 10 - (YMin % 10 == 0 ? 0 : 1)) * 10; }
@@ -1885,9 +1885,9 @@ namespace DralaTix
 						// Same rounding as temperature, with a zero maximum becoming 20. The
 						// rounded minimum is not used, because the cadence axis always starts at
 						// 0.
-						x = YMax;
+						RawYMax = YMax;
 						YMax = (YMax / 10 + (YMax % 10 == 0 ? 0 : 1)) * 10;
-						if (x == YMax) { YMax += 10; }
+						if (RawYMax == YMax) { YMax += 10; }
 						if (YMax == 0) { YMax = 20; }
 						if (YMin != 0) { YMin = (YMin / 10 - (YMin % 10 == 0 ? 0 : 1)) * 10; }
 						Chart_Cadence.YAxisMaximum = YMax;
@@ -1990,7 +1990,7 @@ namespace DralaTix
 					// The X axis is drawn only when at least one band exists.
 					if (ChartCol != 0)
 					{
-						DrawX(Graphic, LinePen, XAxisTitle);
+						DrawX(Graphic, LinePen, AxisOrigin);
 					}
 				}
 
@@ -2020,7 +2020,7 @@ namespace DralaTix
 							{
 								V_Line1_Index = MaxIndex - hScroll.Value * EoB;
 							}
-							V_Line1.X = ChartPos.X + (int)(float)xLPos[V_Line1_Index];
+							V_Line1.X = ChartPos.X + (int)xLPos[V_Line1_Index];
 						}
 						else{
 							// This branch pairs with the doubled pixel list built when EoB >= w.
@@ -2030,9 +2030,9 @@ namespace DralaTix
 							if (V_Line1_Index >= XLPos.Count - 1) { V_Line1_Index = XLPos.Count - 1; }
 							if (V_Line1_Index * EoB / w + hScroll.Value * EoB > MaxIndex)
 							{
-								V_Line1_Index = (int)((MaxIndex - hScroll.Value * EoB + 1) * w / EoB);
+								V_Line1_Index = (MaxIndex - hScroll.Value * EoB + 1) * w / EoB;
 							}
-							V_Line1.X = ChartPos.X + (int)(float)xLPos[V_Line1_Index*2];
+							V_Line1.X = ChartPos.X + (int)xLPos[V_Line1_Index*2];
 						}
 					}
 					Graphic.DrawLine(VLinePen, V_Line1.Location, new Point(V_Line1.Location.X, V_Line1.Location.Y + ChartHeight));
@@ -2049,7 +2049,7 @@ namespace DralaTix
 							{
 								V_Line2_Index = MaxIndex - hScroll.Value * EoB;
 							}
-							V_Line2.X = ChartPos.X + (int)(float)xLPos[V_Line2_Index];
+							V_Line2.X = ChartPos.X + (int)xLPos[V_Line2_Index];
 						}
 						else{
 							V_Line2_Index = V_Line2.X - ChartPos.X;
@@ -2057,35 +2057,35 @@ namespace DralaTix
 							if (V_Line2_Index >= XLPos.Count - 1) { V_Line2_Index = XLPos.Count - 1; }
 							if (V_Line2_Index * EoB / w + hScroll.Value * EoB > MaxIndex)
 							{
-								V_Line2_Index = (int)((MaxIndex - hScroll.Value * EoB + 1) * w / EoB);
+								V_Line2_Index = (MaxIndex - hScroll.Value * EoB + 1) * w / EoB;
 							}
-							V_Line2.X = ChartPos.X + (int)(float)xLPos[V_Line2_Index*2];
+							V_Line2.X = ChartPos.X + (int)xLPos[V_Line2_Index*2];
 						}
 					}
 					Graphic.DrawLine(VLinePen, V_Line2.Location, new Point(V_Line2.Location.X, V_Line2.Location.Y + ChartHeight));
 
 					// Label offsets scale with the font. At size 10 the flag is 55 px wide and the
 					// text sits 18 px above the line top.
-					int SVSS = (int)(Font.Size*5.5);
-					float SVSSS = (float)(Font.Size*1.8);
+					int FlagWidth = (int)(Font.Size*5.5);
+					float LabelRise = (float)(Font.Size*1.8);
 					// Whichever line is further left gets the PoL marker and the StartP label, and
 					// the right one gets EndP. Labels follow screen order, not which line is
 					// which.
 					if (V_Line1.Location.X < V_Line2.Location.X)
 					{
-						Graphic.FillPolygon(new SolidBrush(Color.Green), PoL(V_Line1.Location, SVSS));
-						Graphic.FillPolygon(new SolidBrush(Color.Green), PoR(V_Line2.Location, SVSS));
+						Graphic.FillPolygon(new SolidBrush(Color.Green), PoL(V_Line1.Location, FlagWidth));
+						Graphic.FillPolygon(new SolidBrush(Color.Green), PoR(V_Line2.Location, FlagWidth));
 
-						Graphic.DrawString(StartP, Font, new SolidBrush(Color.White), new PointF(V_Line1.X - SVSS, V_Line1.Y - SVSSS));
-						Graphic.DrawString(EndP, Font, new SolidBrush(Color.White), new PointF(V_Line2.X + 4, V_Line2.Y - SVSSS));
+						Graphic.DrawString(StartP, Font, new SolidBrush(Color.White), new PointF(V_Line1.X - FlagWidth, V_Line1.Y - LabelRise));
+						Graphic.DrawString(EndP, Font, new SolidBrush(Color.White), new PointF(V_Line2.X + 4, V_Line2.Y - LabelRise));
 					}
 					else
 					{
-						Graphic.FillPolygon(new SolidBrush(Color.Green), PoR(V_Line1.Location, SVSS));
-						Graphic.FillPolygon(new SolidBrush(Color.Green), PoL(V_Line2.Location, SVSS));
+						Graphic.FillPolygon(new SolidBrush(Color.Green), PoR(V_Line1.Location, FlagWidth));
+						Graphic.FillPolygon(new SolidBrush(Color.Green), PoL(V_Line2.Location, FlagWidth));
 
-						Graphic.DrawString(EndP, Font, new SolidBrush(Color.White), new PointF(V_Line1.X + 4, V_Line1.Y - SVSSS));
-						Graphic.DrawString(StartP, Font, new SolidBrush(Color.White), new PointF(V_Line2.X - SVSS, V_Line2.Y - SVSSS));
+						Graphic.DrawString(EndP, Font, new SolidBrush(Color.White), new PointF(V_Line1.X + 4, V_Line1.Y - LabelRise));
+						Graphic.DrawString(StartP, Font, new SolidBrush(Color.White), new PointF(V_Line2.X - FlagWidth, V_Line2.Y - LabelRise));
 					}
 				}
 				#endregion
