@@ -118,7 +118,7 @@ namespace DralaTix
                                     // index instead of truncating. Example: an offset of 7 px with
                                     // EoB 2 and w 5 gives (14 + w / 2) / 5 = 3, where 14 / 5 alone
                                     // gives 2.
-                                    V_Line1_Index = (int)(((V_Line1.X - ChartPos.X) * EoB + w / 2) / w);
+                                    V_Line1_Index = ((V_Line1.X - ChartPos.X) * EoB + w / 2) / w;
                                 }
                                 else
                                 {
@@ -132,7 +132,7 @@ namespace DralaTix
                                 // onto the stored position for that index.
                                 if (EoB < w)
                                 {
-                                    V_Line1_Index = (int)(((V_Line1.X - ChartPos.X) * EoB + w / 2) / w);
+                                    V_Line1_Index = ((V_Line1.X - ChartPos.X) * EoB + w / 2) / w;
                                     // Passing the left edge pins the index to 0 and sets
                                     // Chart_MouseUp. Passing the right edge leaves the index from
                                     // the last in-plot position to the two caps below.
@@ -147,7 +147,7 @@ namespace DralaTix
                                     // The line is snapped to the x position stored for the clamped
                                     // index, so after leaving the plot it rests there rather than
                                     // where the pointer crossed the edge.
-                                    V_Line1.X = ChartPos.X + (int)(float)xLPos[V_Line1_Index];
+                                    V_Line1.X = ChartPos.X + (int)xLPos[V_Line1_Index];
                                 }
                                 else
                                 {
@@ -160,10 +160,10 @@ namespace DralaTix
                                     // hScroll.Value 2 and MaxIndex 30 give a cap of (30 - 20 + 1)
                                     // * 5 / 10 = 5, and 5 * 10 / 5 + 20 = 30 is no longer above
                                     // MaxIndex.
-                                    if ((V_Line1_Index * EoB / w) + (hScroll.Value * EoB) > MaxIndex) { V_Line1_Index = (int)(((MaxIndex - hScroll.Value * EoB) + 1) * w / EoB); }
+                                    if ((V_Line1_Index * EoB / w) + (hScroll.Value * EoB) > MaxIndex) { V_Line1_Index = ((MaxIndex - hScroll.Value * EoB) + 1) * w / EoB; }
                                     // In this mode xLPos is read at twice the pixel index. The EoB
                                     // < w branch reads it at the index itself.
-                                    V_Line1.X = ChartPos.X + (int)(float)xLPos[V_Line1_Index * 2];
+                                    V_Line1.X = ChartPos.X + (int)xLPos[V_Line1_Index * 2];
                                 }
                                 // Ends the drag only once hit testing has set Default. While the
                                 // cursor is still Hand, the line keeps being clamped on each move.
@@ -179,7 +179,7 @@ namespace DralaTix
                                 V_Line2.Location = new Point(e.Location.X, ChartPos.Y);
                                 if (EoB < w)
                                 {
-                                    V_Line2_Index = (int)(((V_Line2.X - ChartPos.X) * EoB + w / 2) / w);
+                                    V_Line2_Index = ((V_Line2.X - ChartPos.X) * EoB + w / 2) / w;
                                 }
                                 else
                                 {
@@ -190,22 +190,22 @@ namespace DralaTix
                             {
                                 if (EoB < w)
                                 {
-                                    V_Line2_Index = ((int)(((V_Line2.X - ChartPos.X) * EoB + w / 2) / w));
+                                    V_Line2_Index = ((V_Line2.X - ChartPos.X) * EoB + w / 2) / w;
                                     if (V_Line2_Index < 0 || ChartPos.X > e.X) { V_Line2_Index = 0; Chart_MouseUp = true; }
                                     if (V_Line2_Index > XLPos.Count - 1) { V_Line2_Index = XLPos.Count - 1; }
                                     // For the second line the MaxIndex cap also sets
                                     // Chart_MouseUp. In the other mode every one of its clamps
                                     // does.
                                     if ((V_Line2_Index + hScroll.Value * EoB) > MaxIndex) { V_Line2_Index = MaxIndex - hScroll.Value * EoB; Chart_MouseUp = true; }
-                                    V_Line2.X = ChartPos.X + (int)(float)xLPos[V_Line2_Index];
+                                    V_Line2.X = ChartPos.X + (int)xLPos[V_Line2_Index];
                                 }
                                 else
                                 {
                                     V_Line2_Index = ((V_Line2.X - ChartPos.X));
                                     if (V_Line2_Index < 0 || ChartPos.X > e.X) { V_Line2_Index = 0; Chart_MouseUp = true; }
                                     if (V_Line2_Index >= XLPos.Count - 1) { V_Line2_Index = XLPos.Count - 1; Chart_MouseUp = true; }
-                                    if ((V_Line2_Index * EoB / w) + (hScroll.Value * EoB) > MaxIndex) { V_Line2_Index = (int)(((MaxIndex - hScroll.Value * EoB) + 1) * w / EoB); Chart_MouseUp = true; }
-                                    V_Line2.X = ChartPos.X + (int)(float)xLPos[V_Line2_Index * 2];
+                                    if ((V_Line2_Index * EoB / w) + (hScroll.Value * EoB) > MaxIndex) { V_Line2_Index = ((MaxIndex - hScroll.Value * EoB) + 1) * w / EoB; Chart_MouseUp = true; }
+                                    V_Line2.X = ChartPos.X + (int)xLPos[V_Line2_Index * 2];
                                 }
                                 // The second line is released when the cursor is anything but
                                 // Hand. This handler only ever sets Hand or Default, so this
@@ -851,7 +851,7 @@ namespace DralaTix
                                                         // The week number counts 7-day blocks from the first
                                                         // of the month, rounding up. Day 1 gives 1, day 8
                                                         // gives 2, day 14 gives 2 and day 15 gives 3.
-                                                        string Toolstring = ALMERO.MainForm.CyFile.WeekData[Cindex].StartDtae.ToString("yyyy/MM  Week ") + ((int)ALMERO.MainForm.CyFile.WeekData[Cindex].StartDtae.Day / 7 + ((ALMERO.MainForm.CyFile.WeekData[Cindex].StartDtae.Day % 7 != 0) ? 1 : 0));
+                                                        string Toolstring = ALMERO.MainForm.CyFile.WeekData[Cindex].StartDtae.ToString("yyyy/MM  Week ") + (ALMERO.MainForm.CyFile.WeekData[Cindex].StartDtae.Day / 7 + ((ALMERO.MainForm.CyFile.WeekData[Cindex].StartDtae.Day % 7 != 0) ? 1 : 0));
                                                         if (Chart_HeartRate.Visible == true)
                                                         {
                                                             MaxHR = ALMERO.MainForm.CyFile.WeekData[Cindex].MaxHR;
