@@ -1146,9 +1146,7 @@ namespace DralaTix
                                             // midnight. Example: index 22 gives 110 s and prints
                                             // 00:01:50. TimeOfDay drops whole days, so index 17280
                                             // (86400 s) prints 00:00:00 again.
-                                            DateTime StartD = new DateTime(1, 1, 1, 0, 0, 0);
-                                            DateTime MD = StartD.AddSeconds(5 * (Cindex));
-                                            toolTarValueStr = MD.TimeOfDay.ToString();
+                                            toolTarValueStr = new DateTime(1, 1, 1, 0, 0, 0).AddSeconds(5 * (Cindex)).TimeOfDay.ToString();
                                             {
                                                 // When this test fails, every visible series is
                                                 // listed with a zero value instead of a sample.
