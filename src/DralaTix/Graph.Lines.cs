@@ -29,9 +29,9 @@ namespace DralaTix
             }
         }
         //计算左侧多边形参数
-        public Point[] PoL(Point Val, int PoWidth)
+        public Point[] PoL(Point anchor, int PoWidth)
         {
-            int a = Val.X, b = Val.Y;
+            int a = anchor.X, b = anchor.Y;
 
             Point[] point = {new Point(a + 1, b),new Point(a - 4, b - 3),
                            new Point(a - PoWidth , b - 3),new Point(a - PoWidth - 9 , b - 12),
@@ -42,11 +42,11 @@ namespace DralaTix
             return point;
         }
         //计算右侧多边形参数
-        public Point[] PoR(Point Val, int PoWidth)
+        public Point[] PoR(Point anchor, int PoWidth)
         {
-            int a = Val.X, b = Val.Y;
+            int a = anchor.X, b = anchor.Y;
 
-            Point[] point = {Val,new Point(a + 4, b - 3),
+            Point[] point = {anchor,new Point(a + 4, b - 3),
                            new Point(a + PoWidth , b - 3),new Point(a + PoWidth + 9 , b - 12),
                            new Point(a + PoWidth , b - 20),new Point(a , b - 20)};
             L2 = new Point(a, b - 20);
@@ -54,14 +54,14 @@ namespace DralaTix
             return point;
         }
         //计算右侧圆角方形
-        public Point[] Rol(Point Val)
+        public Point[] Rol(Point anchor)
         {
-            int a = Val.X, b = Val.Y;
+            int a = anchor.X, b = anchor.Y;
             // The label size scales with the font. Size 9 gives 54 by 6.
             RWidth = (int)(Font.Size * 6);
             RHeight = (int)(Font.Size / 1.5);
 
-            Point[] point = {Val,new Point(a + 4, b - RHeight),new Point(a + RWidth , b - RHeight),
+            Point[] point = {anchor,new Point(a + 4, b - RHeight),new Point(a + RWidth , b - RHeight),
                             new Point(a + RWidth , b + RHeight + 2), new Point(a + 4, b + RHeight + 2)};
             return point;
         }
@@ -86,7 +86,7 @@ namespace DralaTix
             }
         }
         //鼠标拖动水平标志线
-        private void CA_L1_Index(int Max, int Min, int YAxis, MouseEventArgs e)
+        private void CA_H_Line1_Index(int Max, int Min, int YAxis, MouseEventArgs e)
         {
             // This is the inverse of the placement formula. Integer division truncates, and the +1
             // offsets that. The result is clamped to the same -Min..Max range that CaHLinePos
@@ -95,7 +95,7 @@ namespace DralaTix
             if (H_Line1_Index < -Min) { H_Line1_Index = -Min; }
             else if (H_Line1_Index > Max) { H_Line1_Index = Max; }
         }
-        private void CA_L2_Index(int Max, int Min, int YAxis, MouseEventArgs e)
+        private void CA_H_Line2_Index(int Max, int Min, int YAxis, MouseEventArgs e)
         {
             H_Line2_Index = (ChartRange.Y - e.Y) * YAxis / ChartHeight - Min + 1;
             if (H_Line2_Index < -Min) { H_Line2_Index = -Min; }

@@ -46,26 +46,26 @@ namespace DralaTix
                                 if (this.Cursor == Cursors.Default) { H_L1_MouseDown = false; }
                                 this.Invalidate();
                             }
-                            // Every visible series gets CA_L1_Index with its own axis maximum,
+                            // Every visible series gets CA_H_Line1_Index with its own axis maximum,
                             // minimum and axis, in this fixed order ending with heart rate. The
                             // calls receive the pointer event rather than H_Line1, and they run
                             // even when the pointer is outside the plot and the line did not move.
                             if (Chart_Altitude.Visible == true)
-                            { CA_L1_Index(Chart_Altitude.YAxisMaximum, Chart_Altitude.YAxisMinimum, Chart_Altitude.YAxis, e); }
+                            { CA_H_Line1_Index(Chart_Altitude.YAxisMaximum, Chart_Altitude.YAxisMinimum, Chart_Altitude.YAxis, e); }
                             if (Chart_Calorie.Visible == true)
-                            { CA_L1_Index(Chart_Calorie.YAxisMaximum, Chart_Calorie.YAxisMinimum, Chart_Calorie.YAxis, e); }
+                            { CA_H_Line1_Index(Chart_Calorie.YAxisMaximum, Chart_Calorie.YAxisMinimum, Chart_Calorie.YAxis, e); }
                             if (Chart_Distance.Visible == true)
-                            { CA_L1_Index(Chart_Distance.YAxisMaximum, Chart_Distance.YAxisMinimum, Chart_Distance.YAxis, e); }
+                            { CA_H_Line1_Index(Chart_Distance.YAxisMaximum, Chart_Distance.YAxisMinimum, Chart_Distance.YAxis, e); }
                             if (Chart_Temperture.Visible == true)
-                            { CA_L1_Index(Chart_Temperture.YAxisMaximum, Chart_Temperture.YAxisMinimum, Chart_Temperture.YAxis, e); }
+                            { CA_H_Line1_Index(Chart_Temperture.YAxisMaximum, Chart_Temperture.YAxisMinimum, Chart_Temperture.YAxis, e); }
                             if (Chart_Cadence.Visible == true)
-                            { CA_L1_Index(Chart_Cadence.YAxisMaximum, Chart_Cadence.YAxisMinimum, Chart_Cadence.YAxis, e); }
+                            { CA_H_Line1_Index(Chart_Cadence.YAxisMaximum, Chart_Cadence.YAxisMinimum, Chart_Cadence.YAxis, e); }
                             if (Chart_Speed.Visible == true)
-                            { CA_L1_Index(Chart_Speed.YAxisMaximum, Chart_Speed.YAxisMinimum, Chart_Speed.YAxis, e); }
+                            { CA_H_Line1_Index(Chart_Speed.YAxisMaximum, Chart_Speed.YAxisMinimum, Chart_Speed.YAxis, e); }
                             if (Chart_HeartRate.Visible == true)
-                            { CA_L1_Index(Chart_HeartRate.YAxisMaximum, Chart_HeartRate.YAxisMinimum, Chart_HeartRate.YAxis, e); }
+                            { CA_H_Line1_Index(Chart_HeartRate.YAxisMaximum, Chart_HeartRate.YAxisMinimum, Chart_HeartRate.YAxis, e); }
                         }
-                        // The same steps apply to the second limit line, with CA_L2_Index.
+                        // The same steps apply to the second limit line, with CA_H_Line2_Index.
                         if (H_L2_MouseDown == true)
                         {
                             Chart_MouseUp = false;
@@ -80,19 +80,19 @@ namespace DralaTix
                                 this.Invalidate();
                             }
                             if (Chart_Altitude.Visible == true)
-                            { CA_L2_Index(Chart_Altitude.YAxisMaximum, Chart_Altitude.YAxisMinimum, Chart_Altitude.YAxis, e); }
+                            { CA_H_Line2_Index(Chart_Altitude.YAxisMaximum, Chart_Altitude.YAxisMinimum, Chart_Altitude.YAxis, e); }
                             if (Chart_Calorie.Visible == true)
-                            { CA_L2_Index(Chart_Calorie.YAxisMaximum, Chart_Calorie.YAxisMinimum, Chart_Calorie.YAxis, e); }
+                            { CA_H_Line2_Index(Chart_Calorie.YAxisMaximum, Chart_Calorie.YAxisMinimum, Chart_Calorie.YAxis, e); }
                             if (Chart_Distance.Visible == true)
-                            { CA_L2_Index(Chart_Distance.YAxisMaximum, Chart_Distance.YAxisMinimum, Chart_Distance.YAxis, e); }
+                            { CA_H_Line2_Index(Chart_Distance.YAxisMaximum, Chart_Distance.YAxisMinimum, Chart_Distance.YAxis, e); }
                             if (Chart_Temperture.Visible == true)
-                            { CA_L2_Index(Chart_Temperture.YAxisMaximum, Chart_Temperture.YAxisMinimum, Chart_Temperture.YAxis, e); }
+                            { CA_H_Line2_Index(Chart_Temperture.YAxisMaximum, Chart_Temperture.YAxisMinimum, Chart_Temperture.YAxis, e); }
                             if (Chart_Cadence.Visible == true)
-                            { CA_L2_Index(Chart_Cadence.YAxisMaximum, Chart_Cadence.YAxisMinimum, Chart_Cadence.YAxis, e); }
+                            { CA_H_Line2_Index(Chart_Cadence.YAxisMaximum, Chart_Cadence.YAxisMinimum, Chart_Cadence.YAxis, e); }
                             if (Chart_Speed.Visible == true)
-                            { CA_L2_Index(Chart_Speed.YAxisMaximum, Chart_Speed.YAxisMinimum, Chart_Speed.YAxis, e); }
+                            { CA_H_Line2_Index(Chart_Speed.YAxisMaximum, Chart_Speed.YAxisMinimum, Chart_Speed.YAxis, e); }
                             if (Chart_HeartRate.Visible == true)
-                            { CA_L2_Index(Chart_HeartRate.YAxisMaximum, Chart_HeartRate.YAxisMinimum, Chart_HeartRate.YAxis, e); }
+                            { CA_H_Line2_Index(Chart_HeartRate.YAxisMaximum, Chart_HeartRate.YAxisMinimum, Chart_HeartRate.YAxis, e); }
                         }
                     }
                     // CA_MaxXIndex runs on every move while marker lines are enabled, not only
@@ -287,19 +287,19 @@ namespace DralaTix
                                             this.Invalidate();
                                         }
                                         if (Chart_Altitude.Visible == true)
-                                        { CA_L1_Index(Chart_Altitude.YAxisMaximum, Chart_Altitude.YAxisMinimum, Chart_Altitude.YAxis, e); }
+                                        { CA_H_Line1_Index(Chart_Altitude.YAxisMaximum, Chart_Altitude.YAxisMinimum, Chart_Altitude.YAxis, e); }
                                         if (Chart_Calorie.Visible == true)
-                                        { CA_L1_Index(Chart_Calorie.YAxisMaximum, Chart_Calorie.YAxisMinimum, Chart_Calorie.YAxis, e); }
+                                        { CA_H_Line1_Index(Chart_Calorie.YAxisMaximum, Chart_Calorie.YAxisMinimum, Chart_Calorie.YAxis, e); }
                                         if (Chart_Distance.Visible == true)
-                                        { CA_L1_Index(Chart_Distance.YAxisMaximum, Chart_Distance.YAxisMinimum, Chart_Distance.YAxis, e); }
+                                        { CA_H_Line1_Index(Chart_Distance.YAxisMaximum, Chart_Distance.YAxisMinimum, Chart_Distance.YAxis, e); }
                                         if (Chart_Temperture.Visible == true)
-                                        { CA_L1_Index(Chart_Temperture.YAxisMaximum, Chart_Temperture.YAxisMinimum, Chart_Temperture.YAxis, e); }
+                                        { CA_H_Line1_Index(Chart_Temperture.YAxisMaximum, Chart_Temperture.YAxisMinimum, Chart_Temperture.YAxis, e); }
                                         if (Chart_Cadence.Visible == true)
-                                        { CA_L1_Index(Chart_Cadence.YAxisMaximum, Chart_Cadence.YAxisMinimum, Chart_Cadence.YAxis, e); }
+                                        { CA_H_Line1_Index(Chart_Cadence.YAxisMaximum, Chart_Cadence.YAxisMinimum, Chart_Cadence.YAxis, e); }
                                         if (Chart_Speed.Visible == true)
-                                        { CA_L1_Index(Chart_Speed.YAxisMaximum, Chart_Speed.YAxisMinimum, Chart_Speed.YAxis, e); }
+                                        { CA_H_Line1_Index(Chart_Speed.YAxisMaximum, Chart_Speed.YAxisMinimum, Chart_Speed.YAxis, e); }
                                         if (Chart_HeartRate.Visible == true)
-                                        { CA_L1_Index(Chart_HeartRate.YAxisMaximum, Chart_HeartRate.YAxisMinimum, Chart_HeartRate.YAxis, e); }
+                                        { CA_H_Line1_Index(Chart_HeartRate.YAxisMaximum, Chart_HeartRate.YAxisMinimum, Chart_HeartRate.YAxis, e); }
                                     }
                                     if (H_L2_MouseDown == true)
                                     {
@@ -315,19 +315,19 @@ namespace DralaTix
                                             this.Invalidate();
                                         }
                                         if (Chart_Altitude.Visible == true)
-                                        { CA_L2_Index(Chart_Altitude.YAxisMaximum, Chart_Altitude.YAxisMinimum, Chart_Altitude.YAxis, e); }
+                                        { CA_H_Line2_Index(Chart_Altitude.YAxisMaximum, Chart_Altitude.YAxisMinimum, Chart_Altitude.YAxis, e); }
                                         if (Chart_Calorie.Visible == true)
-                                        { CA_L2_Index(Chart_Calorie.YAxisMaximum, Chart_Calorie.YAxisMinimum, Chart_Calorie.YAxis, e); }
+                                        { CA_H_Line2_Index(Chart_Calorie.YAxisMaximum, Chart_Calorie.YAxisMinimum, Chart_Calorie.YAxis, e); }
                                         if (Chart_Distance.Visible == true)
-                                        { CA_L2_Index(Chart_Distance.YAxisMaximum, Chart_Distance.YAxisMinimum, Chart_Distance.YAxis, e); }
+                                        { CA_H_Line2_Index(Chart_Distance.YAxisMaximum, Chart_Distance.YAxisMinimum, Chart_Distance.YAxis, e); }
                                         if (Chart_Temperture.Visible == true)
-                                        { CA_L2_Index(Chart_Temperture.YAxisMaximum, Chart_Temperture.YAxisMinimum, Chart_Temperture.YAxis, e); }
+                                        { CA_H_Line2_Index(Chart_Temperture.YAxisMaximum, Chart_Temperture.YAxisMinimum, Chart_Temperture.YAxis, e); }
                                         if (Chart_Cadence.Visible == true)
-                                        { CA_L2_Index(Chart_Cadence.YAxisMaximum, Chart_Cadence.YAxisMinimum, Chart_Cadence.YAxis, e); }
+                                        { CA_H_Line2_Index(Chart_Cadence.YAxisMaximum, Chart_Cadence.YAxisMinimum, Chart_Cadence.YAxis, e); }
                                         if (Chart_Speed.Visible == true)
-                                        { CA_L2_Index(Chart_Speed.YAxisMaximum, Chart_Speed.YAxisMinimum, Chart_Speed.YAxis, e); }
+                                        { CA_H_Line2_Index(Chart_Speed.YAxisMaximum, Chart_Speed.YAxisMinimum, Chart_Speed.YAxis, e); }
                                         if (Chart_HeartRate.Visible == true)
-                                        { CA_L2_Index(Chart_HeartRate.YAxisMaximum, Chart_HeartRate.YAxisMinimum, Chart_HeartRate.YAxis, e); }
+                                        { CA_H_Line2_Index(Chart_HeartRate.YAxisMaximum, Chart_HeartRate.YAxisMinimum, Chart_HeartRate.YAxis, e); }
                                     }
                                 }
 
