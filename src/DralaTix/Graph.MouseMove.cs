@@ -381,7 +381,7 @@ namespace DralaTix
                                                 if ((hScroll.Value + LineIndex) >= Chart_Speed.Anl.Length) { toolTip1.Hide(this); this.Cursor = Cursors.Default; break; }
                                                 else
                                                 {
-                                                    CYData.CYFile CF = ALMERO.MainForm.CyFile.F[Cindex];
+                                                    CYData.CYFile barFile = ALMERO.MainForm.CyFile.F[Cindex];
                                                     // Each visible series block below overwrites
                                                     // toolTarValueStr. With several charts visible, only
                                                     // the last one in the order heart rate, altitude,
@@ -392,28 +392,28 @@ namespace DralaTix
                                                     if (Chart_HeartRate.Visible == true)
                                                     {
                                                         AvgHR = 0; MaxHR = 0; MinHR = 0; TotalHR = 0;
-                                                        for (int i = 0; i < CF.Data.Count; i++)
+                                                        for (int i = 0; i < barFile.Data.Count; i++)
                                                         {
-                                                            CYData.VData Dt = CF.Data[i];
+                                                            CYData.VData sampleData = barFile.Data[i];
                                                             if (Chart_HeartRate.Visible == true)
                                                             {
                                                                 // Samples with pulse 0 or 255 are left out of the
                                                                 // total, the extremes and the zone counts.
-                                                                if (CF.Data[i].Pulse != 0 && CF.Data[i].Pulse != 255)
+                                                                if (barFile.Data[i].Pulse != 0 && barFile.Data[i].Pulse != 255)
                                                                 {
-                                                                    TotalHR = TotalHR + CF.Data[i].Pulse; HRCount++;
-                                                                    if (MaxHR < Dt.Pulse) { MaxHR = Dt.Pulse; }
+                                                                    TotalHR = TotalHR + barFile.Data[i].Pulse; HRCount++;
+                                                                    if (MaxHR < sampleData.Pulse) { MaxHR = sampleData.Pulse; }
                                                                     // MinHR starts at 0, so the MinHR < 30 test lets the
                                                                     // first counted sample set it.
-                                                                    if (MinHR > Dt.Pulse || MinHR < 30) { MinHR = Dt.Pulse; }
+                                                                    if (MinHR > sampleData.Pulse || MinHR < 30) { MinHR = sampleData.Pulse; }
                                                                     if (H_Line_Enable == true)
                                                                     {
                                                                         // A value strictly above HiLimit counts as high and
                                                                         // strictly below LoLimit as low. A value equal to
                                                                         // either limit counts as inside the zone. Every
                                                                         // series below uses the same rule.
-                                                                        if (Dt.Pulse > HiLimit) { HiCount++; }
-                                                                        else if (Dt.Pulse < LoLimit) { LoCount++; }
+                                                                        if (sampleData.Pulse > HiLimit) { HiCount++; }
+                                                                        else if (sampleData.Pulse < LoLimit) { LoCount++; }
                                                                         else { TargetCount++; }
                                                                     }
                                                                 }
@@ -443,9 +443,9 @@ namespace DralaTix
                                                         // AboveTime is printed, which drops any date part
                                                         // they carry.
                                                         if (H_Line_Enable == true)
-                                                        { toolTarValueStr = CF.StartTime.ToString("yyyy/MM/dd  HH:mm") + "\nAvg Heart Rate : " + AvgHR + " BPM" + "\nMax Heart Rate : " + MaxHR + " BPM" + "\nMini Heart Rate : " + MinHR + " BPM" + "\n\nHigh Limit = " + HiLimit + " BPM" + "\nLow Limit = " + LoLimit + " BPM" + "\n\nTime in Target Zone = " + TargetTime.TimeOfDay + "\nTime Below Target Zone = " + BelowTime.TimeOfDay + "\nTime Above Target Zone = " + AboveTime.TimeOfDay; }
+                                                        { toolTarValueStr = barFile.StartTime.ToString("yyyy/MM/dd  HH:mm") + "\nAvg Heart Rate : " + AvgHR + " BPM" + "\nMax Heart Rate : " + MaxHR + " BPM" + "\nMini Heart Rate : " + MinHR + " BPM" + "\n\nHigh Limit = " + HiLimit + " BPM" + "\nLow Limit = " + LoLimit + " BPM" + "\n\nTime in Target Zone = " + TargetTime.TimeOfDay + "\nTime Below Target Zone = " + BelowTime.TimeOfDay + "\nTime Above Target Zone = " + AboveTime.TimeOfDay; }
                                                         else
-                                                        { toolTarValueStr = CF.StartTime.ToString("yyyy/MM/dd  HH:mm") + "\nAvg Heart Rate : " + AvgHR + " BPM" + "\nMax Heart Rate : " + MaxHR + " BPM" + "\nMini Heart Rate : " + MinHR + " BPM"; }
+                                                        { toolTarValueStr = barFile.StartTime.ToString("yyyy/MM/dd  HH:mm") + "\nAvg Heart Rate : " + AvgHR + " BPM" + "\nMax Heart Rate : " + MaxHR + " BPM" + "\nMini Heart Rate : " + MinHR + " BPM"; }
                                                     }
                                                     if (Chart_Altitude.Visible == true)
                                                     {
@@ -453,9 +453,9 @@ namespace DralaTix
                                                         // failure and goes on to the averages.
                                                         try
                                                         {
-                                                            for (int i = 0; i < CF.Data.Count; i++)
+                                                            for (int i = 0; i < barFile.Data.Count; i++)
                                                             {
-                                                                CYData.VData Dt = CF.Data[i];
+                                                                CYData.VData sampleData = barFile.Data[i];
                                                                 if (Chart_Altitude.Visible == true)
                                                                 {
                                                                     // KmorMile 0 selects the metric fields and labels,
@@ -466,42 +466,42 @@ namespace DralaTix
                                                                         // Altitude and cadence count every sample, zero
                                                                         // readings included. Heart rate, speed, temperature
                                                                         // and distance skip zero readings.
-                                                                        TotalAltitude = TotalAltitude + CF.Data[i].Altitude; AltitudeCount++;
-                                                                        if (MaxAltitude < Dt.Altitude) { MaxAltitude = Dt.Altitude; }
+                                                                        TotalAltitude = TotalAltitude + barFile.Data[i].Altitude; AltitudeCount++;
+                                                                        if (MaxAltitude < sampleData.Altitude) { MaxAltitude = sampleData.Altitude; }
                                                                         // A minimum of 0 is treated as not yet set, so a
                                                                         // zero reading is replaced by the next sample.
                                                                         // Example: readings 0, 12, 5 leave 5, not 0. Speed,
                                                                         // temperature, distance and cadence use the same
                                                                         // test.
-                                                                        if (MinAltitude > Dt.Altitude || MinAltitude == 0) { MinAltitude = Dt.Altitude; }
+                                                                        if (MinAltitude > sampleData.Altitude || MinAltitude == 0) { MinAltitude = sampleData.Altitude; }
                                                                         if (H_Line_Enable == true)
                                                                         {
-                                                                            if (Dt.Altitude > HiLimit) { HiCount++; }
-                                                                            else if (Dt.Altitude < LoLimit) { LoCount++; }
+                                                                            if (sampleData.Altitude > HiLimit) { HiCount++; }
+                                                                            else if (sampleData.Altitude < LoLimit) { LoCount++; }
                                                                             else { TargetCount++; }
                                                                         }
                                                                         // In metres the per-sample TripClimb values are
                                                                         // summed over non-zero samples only.
-                                                                        if (CF.Data[i].TripClimb != 0)
-                                                                        { TotalTripClmb = TotalTripClmb + CF.Data[i].TripClimb; TripClmbCount++; }
+                                                                        if (barFile.Data[i].TripClimb != 0)
+                                                                        { TotalTripClmb = TotalTripClmb + barFile.Data[i].TripClimb; TripClmbCount++; }
                                                                     }
                                                                     else
                                                                     {
-                                                                        TotalAltitude = TotalAltitude + CF.Data[i].AltitudeFt; AltitudeCount++;
-                                                                        if (MaxAltitude < Dt.AltitudeFt) { MaxAltitude = Dt.AltitudeFt; }
-                                                                        if (MinAltitude > Dt.AltitudeFt || MinAltitude == 0) { MinAltitude = Dt.AltitudeFt; }
+                                                                        TotalAltitude = TotalAltitude + barFile.Data[i].AltitudeFt; AltitudeCount++;
+                                                                        if (MaxAltitude < sampleData.AltitudeFt) { MaxAltitude = sampleData.AltitudeFt; }
+                                                                        if (MinAltitude > sampleData.AltitudeFt || MinAltitude == 0) { MinAltitude = sampleData.AltitudeFt; }
                                                                         if (H_Line_Enable == true)
                                                                         {
-                                                                            if (Dt.AltitudeFt > HiLimit) { HiCount++; }
-                                                                            else if (Dt.AltitudeFt < LoLimit) { LoCount++; }
+                                                                            if (sampleData.AltitudeFt > HiLimit) { HiCount++; }
+                                                                            else if (sampleData.AltitudeFt < LoLimit) { LoCount++; }
                                                                             else { TargetCount++; }
                                                                         }
                                                                         // In feet, the file-level TripClimbF is taken whole
                                                                         // instead of summing per-sample values, so the total
                                                                         // does not grow with the number of climbing samples.
                                                                         // TripClmbCount still counts them.
-                                                                        if (CF.Data[i].TripClimbFt != 0)
-                                                                        { TotalTripClmb = CF.TripClimbF; TripClmbCount++; }
+                                                                        if (barFile.Data[i].TripClimbFt != 0)
+                                                                        { TotalTripClmb = barFile.TripClimbF; TripClmbCount++; }
                                                                     }
                                                                 }
                                                             }
@@ -525,44 +525,44 @@ namespace DralaTix
                                                         if (ALMERO.MainForm.DevInfos.KmorMile == 0) { unit = " M"; }
                                                         else { unit = " Ft"; }
                                                         if (H_Line_Enable == true)
-                                                        { toolTarValueStr = CF.StartTime.ToString("yyyy/MM/dd  HH:mm") + "\nAvg Altitude = " + AvgAltitude + unit + "\nMax Altitude = " + MaxAltitude + unit + "\nMin Altitude = " + MinAltitude + unit + "\nTrip Clmb = " + TotalTripClmb + unit + "\n\nHigh Limit = " + HiLimit + unit + "\nLow Limit = " + LoLimit + unit + "\n\nTime in Target Zone = " + TargetTime.TimeOfDay + "\nTime below Target Zone = " + BelowTime.TimeOfDay + "\nTime above Target Zone = " + AboveTime.TimeOfDay; }
-                                                        else { toolTarValueStr = CF.StartTime.ToString("yyyy/MM/dd  HH:mm") + "\nAvg Altitude = " + AvgAltitude + unit + "\nMax Altitude = " + MaxAltitude + unit + "\nMin Altitude = " + MinAltitude + unit + "\nTrip Clmb = " + TotalTripClmb + unit; }
+                                                        { toolTarValueStr = barFile.StartTime.ToString("yyyy/MM/dd  HH:mm") + "\nAvg Altitude = " + AvgAltitude + unit + "\nMax Altitude = " + MaxAltitude + unit + "\nMin Altitude = " + MinAltitude + unit + "\nTrip Clmb = " + TotalTripClmb + unit + "\n\nHigh Limit = " + HiLimit + unit + "\nLow Limit = " + LoLimit + unit + "\n\nTime in Target Zone = " + TargetTime.TimeOfDay + "\nTime below Target Zone = " + BelowTime.TimeOfDay + "\nTime above Target Zone = " + AboveTime.TimeOfDay; }
+                                                        else { toolTarValueStr = barFile.StartTime.ToString("yyyy/MM/dd  HH:mm") + "\nAvg Altitude = " + AvgAltitude + unit + "\nMax Altitude = " + MaxAltitude + unit + "\nMin Altitude = " + MinAltitude + unit + "\nTrip Clmb = " + TotalTripClmb + unit; }
                                                     }
                                                     if (Chart_Speed.Visible == true)
                                                     {
-                                                        for (int i = 0; i < CF.Data.Count; i++)
+                                                        for (int i = 0; i < barFile.Data.Count; i++)
                                                         {
-                                                            CYData.VData Dt = CF.Data[i];
+                                                            CYData.VData sampleData = barFile.Data[i];
                                                             if (Chart_Speed.Visible == true)
                                                             {
                                                                 if (ALMERO.MainForm.DevInfos.KmorMile == 0)
                                                                 {
-                                                                    if (CF.Data[i].Speed != 0)
+                                                                    if (barFile.Data[i].Speed != 0)
                                                                     {
                                                                         // Zero speeds are left out, so readings of 0 do not
                                                                         // lower the average.
-                                                                        TotalSP = TotalSP + CF.Data[i].Speed; SPCount++;
-                                                                        if (MaxSpeed < Dt.Speed) { MaxSpeed = Dt.Speed; }
-                                                                        if (MinSpeed > Dt.Speed || MinSpeed == 0) { MinSpeed = Dt.Speed; }
+                                                                        TotalSP = TotalSP + barFile.Data[i].Speed; SPCount++;
+                                                                        if (MaxSpeed < sampleData.Speed) { MaxSpeed = sampleData.Speed; }
+                                                                        if (MinSpeed > sampleData.Speed || MinSpeed == 0) { MinSpeed = sampleData.Speed; }
                                                                         if (H_Line_Enable == true)
                                                                         {
-                                                                            if (Dt.Speed > HiLimit) { HiCount++; }
-                                                                            else if (Dt.Speed < LoLimit) { LoCount++; }
+                                                                            if (sampleData.Speed > HiLimit) { HiCount++; }
+                                                                            else if (sampleData.Speed < LoLimit) { LoCount++; }
                                                                             else { TargetCount++; }
                                                                         }
                                                                     }
                                                                 }
                                                                 else
                                                                 {
-                                                                    if (CF.Data[i].SpeedML != 0)
+                                                                    if (barFile.Data[i].SpeedML != 0)
                                                                     {
-                                                                        TotalSP = TotalSP + CF.Data[i].SpeedML; SPCount++;
-                                                                        if (MaxSpeed < Dt.SpeedML) { MaxSpeed = Dt.SpeedML; }
-                                                                        if (MinSpeed > Dt.SpeedML || MinSpeed == 0) { MinSpeed = Dt.SpeedML; }
+                                                                        TotalSP = TotalSP + barFile.Data[i].SpeedML; SPCount++;
+                                                                        if (MaxSpeed < sampleData.SpeedML) { MaxSpeed = sampleData.SpeedML; }
+                                                                        if (MinSpeed > sampleData.SpeedML || MinSpeed == 0) { MinSpeed = sampleData.SpeedML; }
                                                                         if (H_Line_Enable == true)
                                                                         {
-                                                                            if (Dt.SpeedML > HiLimit) { HiCount++; }
-                                                                            else if (Dt.SpeedML < LoLimit) { LoCount++; }
+                                                                            if (sampleData.SpeedML > HiLimit) { HiCount++; }
+                                                                            else if (sampleData.SpeedML < LoLimit) { LoCount++; }
                                                                             else { TargetCount++; }
                                                                         }
                                                                     }
@@ -581,43 +581,43 @@ namespace DralaTix
                                                         if (ALMERO.MainForm.DevInfos.KmorMile == 0) { unit = " Km/h"; }
                                                         else { unit = " Mile/h"; }
                                                         if (H_Line_Enable == true)
-                                                        { toolTarValueStr = CF.StartTime.ToString("yyyy/MM/dd  HH:mm") + "\nAvg Speed = " + AvgSpeed.ToString("F1") + unit + "\nMax Speed = " + MaxSpeed.ToString("F1") + unit + "\nMin Speed = " + MinSpeed.ToString("F1") + unit + "\n\nHigh Limit = " + HiLimit + unit + "\nLow Limit = " + LoLimit + unit + "\n\nTime in Target Zone = " + TargetTime.TimeOfDay + "\nTime below Target Zone = " + BelowTime.TimeOfDay + "\nTime above Target Zone = " + AboveTime.TimeOfDay; }
+                                                        { toolTarValueStr = barFile.StartTime.ToString("yyyy/MM/dd  HH:mm") + "\nAvg Speed = " + AvgSpeed.ToString("F1") + unit + "\nMax Speed = " + MaxSpeed.ToString("F1") + unit + "\nMin Speed = " + MinSpeed.ToString("F1") + unit + "\n\nHigh Limit = " + HiLimit + unit + "\nLow Limit = " + LoLimit + unit + "\n\nTime in Target Zone = " + TargetTime.TimeOfDay + "\nTime below Target Zone = " + BelowTime.TimeOfDay + "\nTime above Target Zone = " + AboveTime.TimeOfDay; }
                                                         else
-                                                        { toolTarValueStr = CF.StartTime.ToString("yyyy/MM/dd  HH:mm") + "\nAvg Speed = " + AvgSpeed.ToString("F1") + unit + "\nMax Speed = " + MaxSpeed.ToString("F1") + unit + "\nMin Speed = " + MinSpeed.ToString("F1") + unit; }
+                                                        { toolTarValueStr = barFile.StartTime.ToString("yyyy/MM/dd  HH:mm") + "\nAvg Speed = " + AvgSpeed.ToString("F1") + unit + "\nMax Speed = " + MaxSpeed.ToString("F1") + unit + "\nMin Speed = " + MinSpeed.ToString("F1") + unit; }
                                                     }
                                                     if (Chart_Temperture.Visible == true)
                                                     {
-                                                        for (int i = 0; i < CF.Data.Count; i++)
+                                                        for (int i = 0; i < barFile.Data.Count; i++)
                                                         {
-                                                            CYData.VData Dt = CF.Data[i];
+                                                            CYData.VData sampleData = barFile.Data[i];
                                                             if (Chart_Temperture.Visible == true)
                                                             {
                                                                 if (ALMERO.MainForm.DevInfos.CorF == 0)
                                                                 {
-                                                                    if (CF.Data[i].Temperature != 0)
+                                                                    if (barFile.Data[i].Temperature != 0)
                                                                     {
-                                                                        TotalTemperture = TotalTemperture + CF.Data[i].Temperature; TempertureCount++;
-                                                                        if (MaxTemperture < Dt.Temperature) { MaxTemperture = Dt.Temperature; }
-                                                                        if (MinTemperture > Dt.Temperature || MinTemperture == 0) { MinTemperture = Dt.Temperature; }
+                                                                        TotalTemperture = TotalTemperture + barFile.Data[i].Temperature; TempertureCount++;
+                                                                        if (MaxTemperture < sampleData.Temperature) { MaxTemperture = sampleData.Temperature; }
+                                                                        if (MinTemperture > sampleData.Temperature || MinTemperture == 0) { MinTemperture = sampleData.Temperature; }
                                                                         if (H_Line_Enable == true)
                                                                         {
-                                                                            if (Dt.Temperature > HiLimit) { HiCount++; }
-                                                                            else if (Dt.Temperature < LoLimit) { LoCount++; }
+                                                                            if (sampleData.Temperature > HiLimit) { HiCount++; }
+                                                                            else if (sampleData.Temperature < LoLimit) { LoCount++; }
                                                                             else { TargetCount++; }
                                                                         }
                                                                     }
                                                                 }
                                                                 else
                                                                 {
-                                                                    if (Dt.TemperatureF != 0)
+                                                                    if (sampleData.TemperatureF != 0)
                                                                     {
-                                                                        TotalTemperture = TotalTemperture + Dt.TemperatureF; TempertureCount++;
-                                                                        if (MaxTemperture < Dt.TemperatureF) { MaxTemperture = Dt.TemperatureF; }
-                                                                        if (MinTemperture > Dt.TemperatureF || MinTemperture == 0) { MinTemperture = Dt.TemperatureF; }
+                                                                        TotalTemperture = TotalTemperture + sampleData.TemperatureF; TempertureCount++;
+                                                                        if (MaxTemperture < sampleData.TemperatureF) { MaxTemperture = sampleData.TemperatureF; }
+                                                                        if (MinTemperture > sampleData.TemperatureF || MinTemperture == 0) { MinTemperture = sampleData.TemperatureF; }
                                                                         if (H_Line_Enable == true)
                                                                         {
-                                                                            if (Dt.TemperatureF > HiLimit) { HiCount++; }
-                                                                            else if (Dt.TemperatureF < LoLimit) { LoCount++; }
+                                                                            if (sampleData.TemperatureF > HiLimit) { HiCount++; }
+                                                                            else if (sampleData.TemperatureF < LoLimit) { LoCount++; }
                                                                             else { TargetCount++; }
                                                                         }
                                                                     }
@@ -644,15 +644,15 @@ namespace DralaTix
                                                         if (ALMERO.MainForm.DevInfos.CorF == 0) { unit = " ˚C"; }
                                                         else { unit = " ˚F"; }
                                                         if (H_Line_Enable == true)
-                                                        { toolTarValueStr = CF.StartTime.ToString("yyyy/MM/dd  HH:mm") + "\nAvg Temperture = " + AvgTemperture + unit + "\nMax Temperture = " + MaxTemperture + unit + "\nMin Temperture = " + MinTemperture + unit + "\n\nHigh Limit = " + HiLimit + unit + "\nLow Limit = " + LoLimit + unit + "\n\nTime in Target Zone = " + TargetTime.TimeOfDay + "\nTime below Target Zone = " + BelowTime.TimeOfDay + "\nTime above Target Zone = " + AboveTime.TimeOfDay; }
+                                                        { toolTarValueStr = barFile.StartTime.ToString("yyyy/MM/dd  HH:mm") + "\nAvg Temperture = " + AvgTemperture + unit + "\nMax Temperture = " + MaxTemperture + unit + "\nMin Temperture = " + MinTemperture + unit + "\n\nHigh Limit = " + HiLimit + unit + "\nLow Limit = " + LoLimit + unit + "\n\nTime in Target Zone = " + TargetTime.TimeOfDay + "\nTime below Target Zone = " + BelowTime.TimeOfDay + "\nTime above Target Zone = " + AboveTime.TimeOfDay; }
                                                         else
-                                                        { toolTarValueStr = CF.StartTime.ToString("yyyy/MM/dd  HH:mm") + "\nAvg Temperture = " + AvgTemperture + unit + "\nMax Temperture = " + MaxTemperture + unit + "\nMin Temperture = " + MinTemperture + unit; }
+                                                        { toolTarValueStr = barFile.StartTime.ToString("yyyy/MM/dd  HH:mm") + "\nAvg Temperture = " + AvgTemperture + unit + "\nMax Temperture = " + MaxTemperture + unit + "\nMin Temperture = " + MinTemperture + unit; }
                                                     }
                                                     if (Chart_Distance.Visible == true)
                                                     {
-                                                        for (int i = 0; i < CF.Data.Count; i++)
+                                                        for (int i = 0; i < barFile.Data.Count; i++)
                                                         {
-                                                            CYData.VData Dt = CF.Data[i];
+                                                            CYData.VData sampleData = barFile.Data[i];
                                                             // Data holds the per-sample distance in the unit
                                                             // chosen below. Zero values are skipped.
                                                             double Data = 0;
@@ -660,7 +660,7 @@ namespace DralaTix
                                                             {
                                                                 if (ALMERO.MainForm.DevInfos.KmorMile == 0)
                                                                 {
-                                                                    Data = Dt.Distance;
+                                                                    Data = sampleData.Distance;
                                                                     if (Data != 0)
                                                                     {
                                                                         TotalDistance = TotalDistance + Data; DistCount++;
@@ -676,7 +676,7 @@ namespace DralaTix
                                                                 }
                                                                 else
                                                                 {
-                                                                    Data = Dt.DistanceFt;
+                                                                    Data = sampleData.DistanceFt;
                                                                     if (Data != 0)
                                                                     {
                                                                         TotalDistance = TotalDistance + Data; DistCount++;
@@ -707,26 +707,26 @@ namespace DralaTix
                                                         // one decimal, for both unit settings. Example:
                                                         // 12360 gives "12.4".
                                                         if (H_Line_Enable == true)
-                                                        { toolTarValueStr = CF.StartTime.ToString("yyyy/MM/dd  HH:mm") + "\nTrip Distance = " + (TotalDistance / 1000).ToString("F1") + unit + "\n\nHigh Limit = " + HiLimit + unit + "\nLow Limit = " + LoLimit + unit + "\n\nTime in Target Zone = " + TargetTime.TimeOfDay + "\nTime below Target Zone = " + BelowTime.TimeOfDay + "\nTime above Target Zone = " + AboveTime.TimeOfDay; }
-                                                        else { toolTarValueStr = CF.StartTime.ToString("yyyy/MM/dd  HH:mm") + "\nTrip Distance = " + (TotalDistance / 1000).ToString("F1") + unit; }
+                                                        { toolTarValueStr = barFile.StartTime.ToString("yyyy/MM/dd  HH:mm") + "\nTrip Distance = " + (TotalDistance / 1000).ToString("F1") + unit + "\n\nHigh Limit = " + HiLimit + unit + "\nLow Limit = " + LoLimit + unit + "\n\nTime in Target Zone = " + TargetTime.TimeOfDay + "\nTime below Target Zone = " + BelowTime.TimeOfDay + "\nTime above Target Zone = " + AboveTime.TimeOfDay; }
+                                                        else { toolTarValueStr = barFile.StartTime.ToString("yyyy/MM/dd  HH:mm") + "\nTrip Distance = " + (TotalDistance / 1000).ToString("F1") + unit; }
                                                     }
                                                     if (Chart_Cadence.Visible == true)
                                                     {
-                                                        for (int i = 0; i < CF.Data.Count; i++)
+                                                        for (int i = 0; i < barFile.Data.Count; i++)
                                                         {
-                                                            CYData.VData Dt = CF.Data[i];
+                                                            CYData.VData sampleData = barFile.Data[i];
                                                             if (Chart_Cadence.Visible == true)
                                                             {
                                                                 // Cadence counts every sample, so zero readings
                                                                 // lower the average. Only the minimum treats 0 as
                                                                 // unset.
-                                                                TotalCadence = TotalCadence + CF.Data[i].Cadence; CadCount++;
-                                                                if (MaxCadence < Dt.Cadence) { MaxCadence = Dt.Cadence; }
-                                                                if (MinCadence > Dt.Cadence || MinCadence == 0) { MinCadence = Dt.Cadence; }
+                                                                TotalCadence = TotalCadence + barFile.Data[i].Cadence; CadCount++;
+                                                                if (MaxCadence < sampleData.Cadence) { MaxCadence = sampleData.Cadence; }
+                                                                if (MinCadence > sampleData.Cadence || MinCadence == 0) { MinCadence = sampleData.Cadence; }
                                                                 if (H_Line_Enable == true)
                                                                 {
-                                                                    if (Dt.Cadence > HiLimit) { HiCount++; }
-                                                                    else if (Dt.Cadence < LoLimit) { LoCount++; }
+                                                                    if (sampleData.Cadence > HiLimit) { HiCount++; }
+                                                                    else if (sampleData.Cadence < LoLimit) { LoCount++; }
                                                                     else { TargetCount++; }
                                                                 }
 
@@ -740,9 +740,9 @@ namespace DralaTix
                                                         }
                                                         CA_TargetTime();
                                                         if (H_Line_Enable == true)
-                                                        { toolTarValueStr = CF.StartTime.ToString("yyyy/MM/dd  HH:mm") + "\nAvg Cadence = " + AvgCadence + " RPM" + "\nMax Cadence = " + MaxCadence + " RPM" + "\nMin Cadence = " + MinCadence + " RPM" + "\n\nHigh Limit = " + HiLimit + " RPM" + "\nLow Limit = " + LoLimit + " RPM" + "\n\nTime in Target Zone = " + TargetTime.TimeOfDay + "\nTime below Target Zone = " + BelowTime.TimeOfDay + "\nTime above Target Zone = " + AboveTime.TimeOfDay; }
+                                                        { toolTarValueStr = barFile.StartTime.ToString("yyyy/MM/dd  HH:mm") + "\nAvg Cadence = " + AvgCadence + " RPM" + "\nMax Cadence = " + MaxCadence + " RPM" + "\nMin Cadence = " + MinCadence + " RPM" + "\n\nHigh Limit = " + HiLimit + " RPM" + "\nLow Limit = " + LoLimit + " RPM" + "\n\nTime in Target Zone = " + TargetTime.TimeOfDay + "\nTime below Target Zone = " + BelowTime.TimeOfDay + "\nTime above Target Zone = " + AboveTime.TimeOfDay; }
                                                         else
-                                                        { toolTarValueStr = CF.StartTime.ToString("yyyy/MM/dd  HH:mm") + "\nAvg Cadence = " + AvgCadence + " RPM" + "\nMax Cadence = " + MaxCadence + " RPM" + "\nMin Cadence = " + MinCadence + " RPM"; }
+                                                        { toolTarValueStr = barFile.StartTime.ToString("yyyy/MM/dd  HH:mm") + "\nAvg Cadence = " + AvgCadence + " RPM" + "\nMax Cadence = " + MaxCadence + " RPM" + "\nMin Cadence = " + MinCadence + " RPM"; }
                                                     }
                                                     // 100d makes the division floating point so each
                                                     // share keeps its decimal. Example: Hi 3, Target 5
@@ -1090,11 +1090,11 @@ namespace DralaTix
                                         // the pointer is within 200 px of ChartRange's right or
                                         // bottom edge. Example: ChartRange.X 800 and a pointer at
                                         // 650 put it at 450.
-                                        int PW = e.X + 10;
-                                        int PH = e.Y + this.Cursor.Size.Height;
-                                        if (e.X + 200 > ChartRange.X) { PW = e.X - 200; }
-                                        if (e.Y + 200 > ChartRange.Y) { PH = e.Y - 200; }
-                                        toolTip1.Show(toolTarValueStr, this, new Point(PW, PH));
+                                        int tipX = e.X + 10;
+                                        int tipY = e.Y + this.Cursor.Size.Height;
+                                        if (e.X + 200 > ChartRange.X) { tipX = e.X - 200; }
+                                        if (e.Y + 200 > ChartRange.Y) { tipY = e.Y - 200; }
+                                        toolTip1.Show(toolTarValueStr, this, new Point(tipX, tipY));
                                     }
                                     else { toolTip1.Hide(this); }
                                 }
@@ -1209,17 +1209,17 @@ namespace DralaTix
                                                 }
                                             }
                                         }
-                                        int PW = e.X + 10;
-                                        int PH = e.Y + this.Cursor.Size.Height;
+                                        int tipX = e.X + 10;
+                                        int tipY = e.Y + this.Cursor.Size.Height;
                                         // The flip margins are smaller than in the column view.
                                         // The tooltip moves 60 px left within 160 px of the right
                                         // edge and 90 px up within 100 px of the bottom edge.
-                                        if (e.X + 160 > ChartRange.X) { PW = e.X - 60; }
-                                        if (e.Y + 100 > ChartRange.Y) { PH = e.Y - 90; }
+                                        if (e.X + 160 > ChartRange.X) { tipX = e.X - 60; }
+                                        if (e.Y + 100 > ChartRange.Y) { tipY = e.Y - 90; }
                                         // Repaints on every hover here, as well as at the end of
                                         // the handler.
                                         this.Invalidate();
-                                        toolTip1.Show(toolTarValueStr, this, new Point(PW, PH));
+                                        toolTip1.Show(toolTarValueStr, this, new Point(tipX, tipY));
                                     }
                                     else { toolTip1.Hide(this); }
                                     // In the sample view the whole plot area shows the hand
