@@ -225,7 +225,7 @@ namespace DralaTix
             this.LB_TimeBas.Size = new Size(75, 70);
             this.LB_TimeBas.Visible = false;
             this.LB_TimeBas.SelectedIndexChanged += new EventHandler(this.LB_TimeBas_SelectedIndexChanged);
-            this.LB_TimeBas.MouseClick += new MouseEventHandler(this.listBoxTimeBase_MouseClick);
+            this.LB_TimeBas.MouseClick += new MouseEventHandler(this.LB_TimeBas_MouseClick);
             // 
             // DT_Begin
             // 

@@ -65,7 +65,7 @@ namespace DralaTix
         private static System.Collections.Generic.List<float> xLPos = new System.Collections.Generic.List<float>();
         /// <summary>
         /// Seconds per unit of the selected time base (1, 60 or 3600), set in
-        /// listBoxTimeBase_MouseClick.
+        /// LB_TimeBas_MouseClick.
         /// </summary>
         private static int BaseTime = 1;
         /// <summary>
@@ -361,7 +361,7 @@ namespace DralaTix
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void listBoxTimeBase_MouseClick(object sender, MouseEventArgs e)
+        private void LB_TimeBas_MouseClick(object sender, MouseEventArgs e)
         {
             // Recomputes the scale from the current xAxisBase, not from the clicked item. Second
             // leaves EoB untouched. Minument sets EoB to 60 / 5 = 12 and Hour to 3600 / 5 = 720,
