@@ -159,8 +159,8 @@ namespace DralaTix
         public void Invalidate() 
         {
             float value=0;
-            float value1 = 0;
-            float value2 = 0;
+            float minValue = 0;
+            float maxValue = 0;
             int i = 0;
             // Only the three line arrays are cleared, so after a failure they are null rather than
             // stale. FillPoints keeps whatever the last trace run left.
@@ -200,28 +200,28 @@ namespace DralaTix
                                             value = Anl[Graph.hScroll.Value + i].Y + YAxisMinimum;
                                             if (Max != null)
                                             {
-                                                value2 = Max[Graph.hScroll.Value + i].Y + YAxisMinimum;
-                                                value1 = Min[Graph.hScroll.Value + i].Y + YAxisMinimum;
+                                                maxValue = Max[Graph.hScroll.Value + i].Y + YAxisMinimum;
+                                                minValue = Min[Graph.hScroll.Value + i].Y + YAxisMinimum;
                                             }
                                         }
                                         catch 
                                         { 
                                             value = YAxisMinimum;
-                                            value2 = YAxisMinimum;
-                                            value1 = YAxisMinimum;
+                                            maxValue = YAxisMinimum;
+                                            minValue = YAxisMinimum;
                                         }
                                     }
                                     else
                                     {
                                         value = 0;
-                                        value2 = 0;
-                                        value1 = 0;
+                                        maxValue = 0;
+                                        minValue = 0;
                                     }
                                     // A value of 150 with height 150 and YAxis 300 lands 75 px
                                     // above pos.Y.
                                     points[i] = new Point((int)(pos.X + xStep + (i * xStep)), pos.Y - (int)((value * height / YAxis)));
-                                    Maxpoints[i] = new Point((int)(pos.X + xStep + (i * xStep)), pos.Y - (int)((value2 * height / YAxis)));
-                                    Minpoints[i] = new Point((int)(pos.X + xStep + (i * xStep)), pos.Y - (int)((value1 * height / YAxis)));
+                                    Maxpoints[i] = new Point((int)(pos.X + xStep + (i * xStep)), pos.Y - (int)((maxValue * height / YAxis)));
+                                    Minpoints[i] = new Point((int)(pos.X + xStep + (i * xStep)), pos.Y - (int)((minValue * height / YAxis)));
                                 }
                             }
                             break;
@@ -241,26 +241,26 @@ namespace DralaTix
                                             value = DayAvg[Graph.hScroll.Value + i].Y + YAxisMinimum;
                                             if (DayMax != null)
                                             {
-                                                value2 = DayMax[Graph.hScroll.Value + i].Y + YAxisMinimum;
-                                                value1 = DayMin[Graph.hScroll.Value + i].Y + YAxisMinimum;
+                                                maxValue = DayMax[Graph.hScroll.Value + i].Y + YAxisMinimum;
+                                                minValue = DayMin[Graph.hScroll.Value + i].Y + YAxisMinimum;
                                             }
                                         }
                                         catch
                                         {
                                             value = YAxisMinimum;
-                                            value2 = YAxisMinimum;
-                                            value1 = YAxisMinimum;
+                                            maxValue = YAxisMinimum;
+                                            minValue = YAxisMinimum;
                                         }
                                     }
                                     else
                                     {
                                         value = 0;
-                                        value2 = 0;
-                                        value1 = 0;
+                                        maxValue = 0;
+                                        minValue = 0;
                                     }
                                     points[i] = new Point((int)(pos.X + xStep + (i * xStep)), pos.Y - (int)((value * height / YAxis)));
-                                    Maxpoints[i] = new Point((int)(pos.X + xStep + (i * xStep)), pos.Y - (int)((value2 * height / YAxis)));
-                                    Minpoints[i] = new Point((int)(pos.X + xStep + (i * xStep)), pos.Y - (int)((value1 * height / YAxis)));
+                                    Maxpoints[i] = new Point((int)(pos.X + xStep + (i * xStep)), pos.Y - (int)((maxValue * height / YAxis)));
+                                    Minpoints[i] = new Point((int)(pos.X + xStep + (i * xStep)), pos.Y - (int)((minValue * height / YAxis)));
                                 }
                             }
                             break;
@@ -280,26 +280,26 @@ namespace DralaTix
                                             value = WeekAvg[Graph.hScroll.Value + i].Y + YAxisMinimum;
                                             if (WeekMax != null)
                                             {
-                                                value2 = WeekMax[Graph.hScroll.Value + i].Y + YAxisMinimum;
-                                                value1 = WeekMin[Graph.hScroll.Value + i].Y + YAxisMinimum;
+                                                maxValue = WeekMax[Graph.hScroll.Value + i].Y + YAxisMinimum;
+                                                minValue = WeekMin[Graph.hScroll.Value + i].Y + YAxisMinimum;
                                             }
                                         }
                                         catch
                                         {
                                             value = YAxisMinimum;
-                                            value2 = YAxisMinimum;
-                                            value1 = YAxisMinimum;
+                                            maxValue = YAxisMinimum;
+                                            minValue = YAxisMinimum;
                                         }
                                     }
                                     else
                                     {
                                         value = 0;
-                                        value2 = 0;
-                                        value1 = 0;
+                                        maxValue = 0;
+                                        minValue = 0;
                                     }
                                     points[i] = new Point((int)(pos.X + xStep + (i * xStep)), pos.Y - (int)((value * height / YAxis)));
-                                    Maxpoints[i] = new Point((int)(pos.X + xStep + (i * xStep)), pos.Y - (int)((value2 * height / YAxis)));
-                                    Minpoints[i] = new Point((int)(pos.X + xStep + (i * xStep)), pos.Y - (int)((value1 * height / YAxis)));
+                                    Maxpoints[i] = new Point((int)(pos.X + xStep + (i * xStep)), pos.Y - (int)((maxValue * height / YAxis)));
+                                    Minpoints[i] = new Point((int)(pos.X + xStep + (i * xStep)), pos.Y - (int)((minValue * height / YAxis)));
                                 }
                             }
                             break;
@@ -319,26 +319,26 @@ namespace DralaTix
                                             value = MonthAvg[Graph.hScroll.Value + i].Y + YAxisMinimum;
                                             if (MonthMax != null)
                                             {
-                                                value2 = MonthMax[Graph.hScroll.Value + i].Y + YAxisMinimum;
-                                                value1 = MonthMin[Graph.hScroll.Value + i].Y + YAxisMinimum;
+                                                maxValue = MonthMax[Graph.hScroll.Value + i].Y + YAxisMinimum;
+                                                minValue = MonthMin[Graph.hScroll.Value + i].Y + YAxisMinimum;
                                             }
                                         }
                                         catch
                                         {
                                             value =  YAxisMinimum;
-                                            value2 = YAxisMinimum;
-                                            value1 = YAxisMinimum;
+                                            maxValue = YAxisMinimum;
+                                            minValue = YAxisMinimum;
                                         }
                                     }
                                     else
                                     {
                                         value = 0;
-                                        value2 = 0;
-                                        value1 = 0; 
+                                        maxValue = 0;
+                                        minValue = 0; 
                                     }
                                     points[i] = new Point((int)(pos.X + xStep + (i * xStep)), pos.Y - (int)((value * height / YAxis)));
-                                    Maxpoints[i] = new Point((int)(pos.X + xStep + (i * xStep)), pos.Y - (int)((value2 * height / YAxis)));
-                                    Minpoints[i] = new Point((int)(pos.X + xStep + (i * xStep)), pos.Y - (int)((value1 * height / YAxis)));
+                                    Maxpoints[i] = new Point((int)(pos.X + xStep + (i * xStep)), pos.Y - (int)((maxValue * height / YAxis)));
+                                    Minpoints[i] = new Point((int)(pos.X + xStep + (i * xStep)), pos.Y - (int)((minValue * height / YAxis)));
                                 }                                    
                             }
                             break;
@@ -358,26 +358,26 @@ namespace DralaTix
                                             value = YearAvg[Graph.hScroll.Value + i].Y + YAxisMinimum;
                                             if (YearMax != null)
                                             {
-                                                value2 = YearMax[Graph.hScroll.Value + i].Y + YAxisMinimum;
-                                                value1 = YearMin[Graph.hScroll.Value + i].Y + YAxisMinimum;
+                                                maxValue = YearMax[Graph.hScroll.Value + i].Y + YAxisMinimum;
+                                                minValue = YearMin[Graph.hScroll.Value + i].Y + YAxisMinimum;
                                             }
                                         }
                                         catch
                                         {
                                             value = YAxisMinimum;
-                                            value2 = YAxisMinimum;
-                                            value1 = YAxisMinimum;
+                                            maxValue = YAxisMinimum;
+                                            minValue = YAxisMinimum;
                                         }
                                     }
                                     else
                                     {
                                         value = 0;
-                                        value2 = 0;
-                                        value1 = 0; 
+                                        maxValue = 0;
+                                        minValue = 0; 
                                     }
                                     points[i] = new Point((int)(pos.X + xStep + (i * xStep)), pos.Y - (int)((value * height / YAxis)));
-                                    Maxpoints[i] = new Point((int)(pos.X + xStep + (i * xStep)), pos.Y - (int)((value2 * height / YAxis)));
-                                    Minpoints[i] = new Point((int)(pos.X + xStep + (i * xStep)), pos.Y - (int)((value1 * height / YAxis)));
+                                    Maxpoints[i] = new Point((int)(pos.X + xStep + (i * xStep)), pos.Y - (int)((maxValue * height / YAxis)));
+                                    Minpoints[i] = new Point((int)(pos.X + xStep + (i * xStep)), pos.Y - (int)((minValue * height / YAxis)));
                                 }                                    
                             }
                             break;
@@ -404,7 +404,7 @@ namespace DralaTix
                             if (element.Length > index)
                             {
                                 value = element[index].Y + YAxisMinimum;
-                                value1 = element[index].Y + YAxisMinimum;
+                                minValue = element[index].Y + YAxisMinimum;
                                 // Below 1 the column shows only its first sample.
                                 if (Graph.xMagnification >= 1)
                                 {
@@ -413,12 +413,12 @@ namespace DralaTix
                                         if (element.Length > index + j)
                                         {
                                             if (element[index + j].Y + YAxisMinimum > value) value = element[index + j].Y + YAxisMinimum;
-                                            if (element[index + j].Y + YAxisMinimum < value1) value1 = element[index + j].Y + YAxisMinimum;
+                                            if (element[index + j].Y + YAxisMinimum < minValue) minValue = element[index + j].Y + YAxisMinimum;
                                         }
                                     }
                                 }
                                 // XLPos needs at least one entry per point index.
-                                points[i + 1] = new Point(pos.X + (int)(Graph.XLPos[i + 1]), pos.Y - (int)((value1 * height / YAxis)));
+                                points[i + 1] = new Point(pos.X + (int)(Graph.XLPos[i + 1]), pos.Y - (int)((minValue * height / YAxis)));
                                 points[i + 2] = new Point(pos.X + (int)(Graph.XLPos[i + 1]), pos.Y - (int)((value * height / YAxis)));
                             }
                             else
@@ -482,7 +482,7 @@ namespace DralaTix
         public void Reload_DBase()
         {
             float value=0;
-            float value1=0;
+            float minValue=0;
             int i = 0;
             // This scales by the YAxis that Resize rounded up, as the gridlines do.
             int YAx = YAxis;
@@ -502,7 +502,7 @@ namespace DralaTix
                         if (Graph.hScroll.Value * Graph.EoB + ((i / 2) + 1) * Graph.xMagnification < DElement.Length)
                         {
                             value = DElement[index].Y + YAxisMinimum;
-                            value1 = DElement[index].Y + YAxisMinimum;
+                            minValue = DElement[index].Y + YAxisMinimum;
                             if (Graph.xMagnification >= 1)
                             {
                                 for (int j = 0; j < Graph.xMagnification; j++)
@@ -510,11 +510,11 @@ namespace DralaTix
                                     if (DElement.Length > index + j)
                                     {
                                         if (DElement[index + j].Y + YAxisMinimum > value) value = DElement[index + j].Y + YAxisMinimum;
-                                        if (DElement[index + j].Y + YAxisMinimum < value1) value1 = DElement[index + j].Y + YAxisMinimum;
+                                        if (DElement[index + j].Y + YAxisMinimum < minValue) minValue = DElement[index + j].Y + YAxisMinimum;
                                     }
                                 }
                             }
-                            points[i + 1] = new Point(pos.X + (int)(Graph.XLPos[i + 1]), pos.Y - (int)((value1 * height / YAx)));
+                            points[i + 1] = new Point(pos.X + (int)(Graph.XLPos[i + 1]), pos.Y - (int)((minValue * height / YAx)));
                             points[i + 2] = new Point(pos.X + (int)(Graph.XLPos[i + 1]), pos.Y - (int)((value * height / YAx)));
                         }
                         else
