@@ -454,7 +454,7 @@ namespace DralaTix
 
                                     // Each sample advances w/EoB pixels, so w 10 and EoB 5 give 2
                                     // px.
-                                    points[i] = new Point(pos.X + (int)(i * Graph.w / Graph.EoB), pos.Y - (int)((value * height / YAxis)));
+                                    points[i] = new Point(pos.X + i * Graph.w / Graph.EoB, pos.Y - (int)((value * height / YAxis)));
                                 }
                                 else
                                 {
@@ -544,7 +544,7 @@ namespace DralaTix
                             if (j + i < DElement.Length)
                             {
                                 value = DElement[j + i].Y + YAxisMinimum;
-                                points[i] = new Point(pos.X + (int)(i * Graph.w / Graph.EoB), pos.Y - (int)((value * height / YAx)));
+                                points[i] = new Point(pos.X + i * Graph.w / Graph.EoB, pos.Y - (int)((value * height / YAx)));
                             }
                             else
                             {

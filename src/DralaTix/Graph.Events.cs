@@ -224,7 +224,7 @@ namespace DralaTix
                     // 40, scroll 2, EoB 10, w 5 gives (40 - 20 + 1) * 5 / 10 = 10.
                     if (((index * EoB / w)) + (hScroll.Value * EoB) > MaxIndex)
                     {
-                        index = (int)((MaxIndex - (hScroll.Value * EoB) + 1) * w / EoB);
+                        index = (MaxIndex - (hScroll.Value * EoB) + 1) * w / EoB;
                     }
                     // In this branch xLPos is read at twice the pixel offset.
                     V_Line1.X = ChartPos.X + (int)xLPos[index * 2];
@@ -260,7 +260,7 @@ namespace DralaTix
                         if (index >= (XLPos.Count - 1)) index = (XLPos.Count - 1);
                         if (((index * EoB / w)) + (hScroll.Value * EoB) > MaxIndex)
                         {
-                            index = (int)((MaxIndex - (hScroll.Value * EoB) + 1) * w / EoB);
+                            index = (MaxIndex - (hScroll.Value * EoB) + 1) * w / EoB;
                         }
                         V_Line2.X = ChartPos.X + (int)xLPos[index * 2];
                     }
