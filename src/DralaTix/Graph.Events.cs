@@ -400,8 +400,7 @@ namespace DralaTix
             switch (ChartXBase)
             {
                 case XBase.Time:
-                    TimeBase xTimeBase = Graph.xAxisBase;
-                    switch (xTimeBase)
+                    switch (Graph.xAxisBase)
                     {
                         // Hour drops to Minument at 360, the top of the minute ladder.
                         case TimeBase.Hour:
@@ -510,8 +509,7 @@ namespace DralaTix
             switch (ChartXBase)
             {
                 case XBase.Time:
-                    TimeBase xTimeBase = Graph.xAxisBase;
-                    switch (xTimeBase)
+                    switch (Graph.xAxisBase)
                     {
                         // Hour is the widest base, so further zoom-out changes nothing.
                         case TimeBase.Hour:
