@@ -65,7 +65,7 @@ namespace DralaTix
         private static System.Collections.Generic.List<float> xLPos = new System.Collections.Generic.List<float>();
         /// <summary>
         /// Seconds per unit of the selected time base (1, 60 or 3600), set in
-        /// listBoxTimeBase_MouseClick.
+        /// LB_TimeBas_MouseClick.
         /// </summary>
         private static int BaseTime = 1;
         /// <summary>
@@ -224,7 +224,7 @@ namespace DralaTix
                     // 40, scroll 2, EoB 10, w 5 gives (40 - 20 + 1) * 5 / 10 = 10.
                     if (((index * EoB / w)) + (hScroll.Value * EoB) > MaxIndex)
                     {
-                        index = (int)((MaxIndex - (hScroll.Value * EoB) + 1) * w / EoB);
+                        index = (MaxIndex - (hScroll.Value * EoB) + 1) * w / EoB;
                     }
                     // In this branch xLPos is read at twice the pixel offset.
                     V_Line1.X = ChartPos.X + (int)xLPos[index * 2];
@@ -260,7 +260,7 @@ namespace DralaTix
                         if (index >= (XLPos.Count - 1)) index = (XLPos.Count - 1);
                         if (((index * EoB / w)) + (hScroll.Value * EoB) > MaxIndex)
                         {
-                            index = (int)((MaxIndex - (hScroll.Value * EoB) + 1) * w / EoB);
+                            index = (MaxIndex - (hScroll.Value * EoB) + 1) * w / EoB;
                         }
                         V_Line2.X = ChartPos.X + (int)xLPos[index * 2];
                     }
@@ -361,7 +361,7 @@ namespace DralaTix
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void listBoxTimeBase_MouseClick(object sender, MouseEventArgs e)
+        private void LB_TimeBas_MouseClick(object sender, MouseEventArgs e)
         {
             // Recomputes the scale from the current xAxisBase, not from the clicked item. Second
             // leaves EoB untouched. Minument sets EoB to 60 / 5 = 12 and Hour to 3600 / 5 = 720,
@@ -400,8 +400,7 @@ namespace DralaTix
             switch (ChartXBase)
             {
                 case XBase.Time:
-                    TimeBase xTimeBase = Graph.xAxisBase;
-                    switch (xTimeBase)
+                    switch (Graph.xAxisBase)
                     {
                         // Hour drops to Minument at 360, the top of the minute ladder.
                         case TimeBase.Hour:
@@ -510,8 +509,7 @@ namespace DralaTix
             switch (ChartXBase)
             {
                 case XBase.Time:
-                    TimeBase xTimeBase = Graph.xAxisBase;
-                    switch (xTimeBase)
+                    switch (Graph.xAxisBase)
                     {
                         // Hour is the widest base, so further zoom-out changes nothing.
                         case TimeBase.Hour:
