@@ -23,63 +23,63 @@ namespace DralaTix
             long totalTemp = 0;
             long totalTempF = 0;
             long countTemp = 0;
-            long totalTempEN = 0;
-            long countTempEN = 0;
+            long dayTempSum = 0;
+            long dayTempCount = 0;
 
-            long totalTempWKEN = 0;
-            long countTempWKEN = 0;
+            long weekTempSum = 0;
+            long weekTempCount = 0;
 
-            long totalTempMHEN = 0;
-            long countTempMHEN = 0;
+            long monthTempSum = 0;
+            long monthTempCount = 0;
 
-            long totalTempYREN = 0;
-            long countTempYREN = 0;
+            long yearTempSum = 0;
+            long yearTempCount = 0;
 
-            ulong totalAvgHr = 0;
+            ulong countHr = 0;
             ulong totalHr = 0;
 
-            ulong totalAvgHrEN = 0;
-            ulong totalHrEN = 0;
+            ulong dayHrSum = 0;
+            ulong dayHrCount = 0;
 
-            ulong totalAvgHrWK = 0;
-            ulong totalHrWKEN = 0;
+            ulong weekHrSum = 0;
+            ulong weekHrCount = 0;
 
-            ulong totalAvgHrMH = 0;
-            ulong totalHrMHEN = 0;
+            ulong monthHrSum = 0;
+            ulong monthHrCount = 0;
 
-            ulong totalAvgHrYR = 0;
-            ulong totalHrYREN = 0;
+            ulong yearHrSum = 0;
+            ulong yearHrCount = 0;
 
             //計算數值
             double totalAvgSpeed = 0;
             double totalAvgSpeedML = 0;
             int countAvgSpeed = 0;
-            double tempMaxSpeed = 0;
-            int countAvgSpeedEN = 0;
+            double daySpeedSum = 0;
+            int daySpeedCount = 0;
 
-            double tempMaxSpeedWK = 0;
-            int countAvgSpeedWKEN = 0;
+            double weekSpeedSum = 0;
+            int weekSpeedCount = 0;
 
-            double tempMaxSpeedMH = 0;
-            int countAvgSpeedMHEN = 0;
+            double monthSpeedSum = 0;
+            int monthSpeedCount = 0;
 
-            double tempMaxSpeedYR = 0;
-            int countAvgSpeedYREN = 0;
+            double yearSpeedSum = 0;
+            int yearSpeedCount = 0;
 
-            double totalAvgDistance = 0;
-            int countAvgDistance = 0;
+            double totalDistance = 0;
+            int countDistance = 0;
             ulong totalCadence = 0;
             ulong countCadence = 0;
-            ulong totalCadenceEN = 0;
-            ulong countCadenceEN = 0;
-            ulong totalCadenceWK = 0;
-            ulong countCadenceWKEN = 0;
-            ulong totalCadenceMH = 0;
-            ulong countCadenceMHEN = 0;
-            ulong totalCadenceYR = 0;
-            ulong countCadenceYREN = 0;
-            ulong totalAltitude = 0;
-            ulong countAltitude = 0;
+            ulong dayCadenceSum = 0;
+            ulong dayCadenceCount = 0;
+            ulong weekCadenceSum = 0;
+            ulong weekCadenceCount = 0;
+            ulong monthCadenceSum = 0;
+            ulong monthCadenceCount = 0;
+            ulong yearCadenceSum = 0;
+            ulong yearCadenceCount = 0;
+            ulong totalClimb = 0;
+            ulong countClimb = 0;
             // Every period entry starts as a default SumData, which is what reaches the lists when
             // there are no rides.
             SumData tempFileDay = new SumData();
@@ -100,15 +100,15 @@ namespace DralaTix
                     // Per-ride sums and counts restart for each ride, while the period
                     // accumulators declared above carry across rides.
                     totalHr = 0;
-                    totalAvgHr = 0;
+                    countHr = 0;
                     countTemp = 0;
                     totalAvgSpeed = 0;
                     countAvgSpeed = 0;
                     totalAvgSpeedML = 0;
-                    totalAvgDistance = 0;
-                    countAvgDistance = 0;
-                    totalAltitude = 0;
-                    countAltitude = 0;
+                    totalDistance = 0;
+                    countDistance = 0;
+                    totalClimb = 0;
+                    countClimb = 0;
                     totalCadence = 0;
                     countCadence = 0;
                     totalTemp = 0;
@@ -127,7 +127,7 @@ namespace DralaTix
                             if (MainForm.CyFile.F[j].Data[i].Pulse > 0)
                             {
                                 totalHr += MainForm.CyFile.F[j].Data[i].Pulse;
-                                totalAvgHr++;
+                                countHr++;
                                 if (MainForm.CyFile.F[j].MaxHR < MainForm.CyFile.F[j].Data[i].Pulse)
                                 {
                                     MainForm.CyFile.F[j].MaxHR = MainForm.CyFile.F[j].Data[i].Pulse;
@@ -167,16 +167,16 @@ namespace DralaTix
                             // a running reading.
                             if (MainForm.CyFile.F[j].Data[i].Distance > 0)
                             {
-                                totalAvgDistance += (double)MainForm.CyFile.F[j].Data[i].Distance;
-                                countAvgDistance++;
+                                totalDistance += (double)MainForm.CyFile.F[j].Data[i].Distance;
+                                countDistance++;
                             }
 
                             // Only samples that show climb are counted, and the altitude extremes
                             // below are checked on those samples only.
                             if (MainForm.CyFile.F[j].Data[i].TripClimb > 0)
                             {
-                                totalAltitude += MainForm.CyFile.F[j].Data[i].TripClimb;
-                                countAltitude++;
+                                totalClimb += MainForm.CyFile.F[j].Data[i].TripClimb;
+                                countClimb++;
                                 if (MainForm.CyFile.F[j].MaxAltitude < MainForm.CyFile.F[j].Data[i].Altitude)
                                 {
                                     MainForm.CyFile.F[j].MaxAltitudeM = MainForm.CyFile.F[j].Data[i].Altitude;
@@ -222,7 +222,7 @@ namespace DralaTix
                             VData Vdata = MainForm.CyFile.F[j].Data[i];
                             // This is the running sum so far divided by 1000; a sum of 2500 gives
                             // 2.5. The sample is read, changed and stored back at index i.
-                            Vdata.TripDistanceM = totalAvgDistance / 1000;
+                            Vdata.TripDistanceM = totalDistance / 1000;
                             MainForm.CyFile.F[j].Data[i] = Vdata;
                         }
                     }
@@ -238,21 +238,21 @@ namespace DralaTix
                         MainForm.CyFile.F[j].AvgSpeed = (float)0;
                         MainForm.CyFile.F[j].AvgSpeedMl = (float)0;
                     }
-                    if (totalAvgHr > 0)
+                    if (countHr > 0)
                     {
                         // Integer division truncates: 12345 over 100 samples gives 123.
-                        MainForm.CyFile.F[j].AvgHR = (byte)(totalHr / totalAvgHr);
+                        MainForm.CyFile.F[j].AvgHR = (byte)(totalHr / countHr);
                     }
                     else
                     {
                         MainForm.CyFile.F[j].AvgHR = (byte)0;
                     }
-                    if (totalAvgDistance > 0)
+                    if (totalDistance > 0)
                     {
-                        MainForm.CyFile.F[j].TotalDistance = totalAvgDistance;
+                        MainForm.CyFile.F[j].TotalDistance = totalDistance;
                         // The sum is divided by 1.6 and truncated to uint: 32 gives 20, and 33
                         // also gives 20 (20.625).
-                        MainForm.CyFile.F[j].TotalDistanceF = (uint)(totalAvgDistance / 1.6);
+                        MainForm.CyFile.F[j].TotalDistanceF = (uint)(totalDistance / 1.6);
                     }
                     else
                     {
@@ -282,11 +282,11 @@ namespace DralaTix
                         MainForm.CyFile.F[j].AvgTempertureF = 0;
                     }
 
-                    if (countAltitude > 0)
+                    if (countClimb > 0)
                     {
-                        MainForm.CyFile.F[j].TripClimb = (uint)totalAltitude;
+                        MainForm.CyFile.F[j].TripClimb = (uint)totalClimb;
                         // Dividing metres by 0.3048 gives feet, truncated: 100 gives 328.
-                        MainForm.CyFile.F[j].TripClimbF = (uint)(totalAltitude / 0.3048);
+                        MainForm.CyFile.F[j].TripClimbF = (uint)(totalClimb / 0.3048);
                     }
                     else
                     {
@@ -301,14 +301,14 @@ namespace DralaTix
                         tempFileMonth = new SumData(MainForm.CyFile.F[0]);
                         tempFileYear = new SumData(MainForm.CyFile.F[0]);
                         // The period accumulators start from the first ride's sums and counts.
-                        totalAvgHrEN = totalAvgHrWK = totalAvgHrMH = totalAvgHrYR = totalHr;
-                        totalHrEN = totalHrWKEN = totalHrMHEN = totalHrYREN = totalAvgHr;
-                        tempMaxSpeed = tempMaxSpeedWK = tempMaxSpeedMH = tempMaxSpeedYR = totalAvgSpeed;
-                        countAvgSpeedEN = countAvgSpeedWKEN = countAvgSpeedMHEN = countAvgSpeedYREN = countAvgSpeed;
-                        totalCadenceEN = totalCadenceWK = totalCadenceMH = totalCadenceYR = totalCadence;
-                        countCadenceEN = countCadenceWKEN = countCadenceMHEN = countCadenceYREN = countCadence;
-                        totalTempEN = totalTempWKEN = totalTempMHEN = totalTempYREN = totalTemp;
-                        countTempEN = countTempWKEN = countTempMHEN = countTempYREN = countTemp;
+                        dayHrSum = weekHrSum = monthHrSum = yearHrSum = totalHr;
+                        dayHrCount = weekHrCount = monthHrCount = yearHrCount = countHr;
+                        daySpeedSum = weekSpeedSum = monthSpeedSum = yearSpeedSum = totalAvgSpeed;
+                        daySpeedCount = weekSpeedCount = monthSpeedCount = yearSpeedCount = countAvgSpeed;
+                        dayCadenceSum = weekCadenceSum = monthCadenceSum = yearCadenceSum = totalCadence;
+                        dayCadenceCount = weekCadenceCount = monthCadenceCount = yearCadenceCount = countCadence;
+                        dayTempSum = weekTempSum = monthTempSum = yearTempSum = totalTemp;
+                        dayTempCount = weekTempCount = monthTempCount = yearTempCount = countTemp;
                     }
                     else
                     {
@@ -319,20 +319,20 @@ namespace DralaTix
                         {
 
                             tempFileDay.EndDtae = MainForm.CyFile.F[j].StartTime;
-                            // totalHr is the ride's pulse sum and totalAvgHr its sample count, so
-                            // totalAvgHrEN collects pulses and totalHrEN counts samples. The
+                            // totalHr is the ride's pulse sum and countHr its sample count, so
+                            // dayHrSum collects pulses and dayHrCount counts samples. The
                             // period average pools samples rather than averaging ride averages. If
                             // the accumulators hold 100 samples averaging 120 and this ride adds
                             // 300 averaging 140, the result is 54000 / 400 = 135, not 130.
-                            totalAvgHrEN += totalHr;
-                            totalHrEN += totalAvgHr;
-                            if (totalHrEN == 0)
+                            dayHrSum += totalHr;
+                            dayHrCount += countHr;
+                            if (dayHrCount == 0)
                             {
                                 tempFileDay.AvgHR = 0;
                             }
                             else
                             {
-                                tempFileDay.AvgHR = (byte)(totalAvgHrEN / totalHrEN);
+                                tempFileDay.AvgHR = (byte)(dayHrSum / dayHrCount);
                             }
                             if (tempFileDay.MinHR > MainForm.CyFile.F[j].MinHR || tempFileDay.MinHR < 30)
                             {
@@ -343,17 +343,17 @@ namespace DralaTix
                                 tempFileDay.MaxHR = MainForm.CyFile.F[j].MaxHR;
                             }
 
-                            // tempMaxSpeed holds the day's speed sum, not a maximum. The day
+                            // daySpeedSum holds the day's speed sum, not a maximum. The day
                             // average is pooled over samples in the same way as heart rate.
-                            tempMaxSpeed += totalAvgSpeed;
-                            countAvgSpeedEN += countAvgSpeed;
-                            if (countAvgSpeedEN == 0)
+                            daySpeedSum += totalAvgSpeed;
+                            daySpeedCount += countAvgSpeed;
+                            if (daySpeedCount == 0)
                             {
                                 tempFileDay.AvgSpeedKM = 0;
                             }
                             else
                             {
-                                tempFileDay.AvgSpeedKM = (float)(tempMaxSpeed / countAvgSpeedEN);
+                                tempFileDay.AvgSpeedKM = (float)(daySpeedSum / daySpeedCount);
                             }
                             if (tempFileDay.MinSpeed > MainForm.CyFile.F[j].MinSpeed || tempFileDay.MinSpeed == 0)
                             {
@@ -364,15 +364,15 @@ namespace DralaTix
                             {
                                 tempFileDay.MaxSpeedKM = MainForm.CyFile.F[j].MaxSpeed;
                             }
-                            totalCadenceEN += totalCadence;
-                            countCadenceEN += countCadence;
-                            if (countCadenceEN == 0)
+                            dayCadenceSum += totalCadence;
+                            dayCadenceCount += countCadence;
+                            if (dayCadenceCount == 0)
                             {
                                 tempFileDay.AvgCadence = (ushort)0;
                             }
                             else
                             {
-                                tempFileDay.AvgCadence = (ushort)(totalCadenceEN / countCadenceEN);
+                                tempFileDay.AvgCadence = (ushort)(dayCadenceSum / dayCadenceCount);
                             }
 
                             if (tempFileDay.MinCadence > MainForm.CyFile.F[j].MinCadence || tempFileDay.MinCadence == 0)
@@ -393,15 +393,15 @@ namespace DralaTix
                                 tempFileDay.MaxAltitudeM = MainForm.CyFile.F[j].MaxAltitude;
                             }
 
-                            totalTempEN += totalTemp;
-                            countTempEN += countTemp;
-                            if (countTempEN == 0)
+                            dayTempSum += totalTemp;
+                            dayTempCount += countTemp;
+                            if (dayTempCount == 0)
                             {
                                 tempFileDay.AvgTemperatureC = 0;
                             }
                             else
                             {
-                                tempFileDay.AvgTemperatureC = (short)(totalTempEN / countTempEN);
+                                tempFileDay.AvgTemperatureC = (short)(dayTempSum / dayTempCount);
                             }
                             if (tempFileDay.MinTemperature > MainForm.CyFile.F[j].MinTemperture || tempFileDay.MinTemperature == 0)
                             {
@@ -420,55 +420,55 @@ namespace DralaTix
                             // added, so the new day starts from this ride alone.
                             MainForm.CyFile.DayData.Add(tempFileDay);
                             tempFileDay = new SumData(MainForm.CyFile.F[j]);
-                            totalAvgHrEN = totalHr;
-                            totalHrEN = totalAvgHr;
-                            if (totalHrEN == 0)
+                            dayHrSum = totalHr;
+                            dayHrCount = countHr;
+                            if (dayHrCount == 0)
                             {
                                 tempFileDay.AvgHR = 0;
                             }
                             else
                             {
-                                tempFileDay.AvgHR = (byte)(totalAvgHrEN / totalHrEN);
+                                tempFileDay.AvgHR = (byte)(dayHrSum / dayHrCount);
                             }
                             tempFileDay.MinHR = MainForm.CyFile.F[j].MinHR;
                             tempFileDay.MaxHR = MainForm.CyFile.F[j].MaxHR;
 
-                            tempMaxSpeed = totalAvgSpeed;
-                            countAvgSpeedEN = countAvgSpeed;
-                            if (countAvgSpeedEN == 0)
+                            daySpeedSum = totalAvgSpeed;
+                            daySpeedCount = countAvgSpeed;
+                            if (daySpeedCount == 0)
                             {
                                 tempFileDay.AvgSpeedKM = 0;
                             }
                             else
                             {
-                                tempFileDay.AvgSpeedKM = (float)(tempMaxSpeed / countAvgSpeedEN);
+                                tempFileDay.AvgSpeedKM = (float)(daySpeedSum / daySpeedCount);
                             }
                             tempFileDay.MinSpeedKM = MainForm.CyFile.F[j].MinSpeed;
                             tempFileDay.MaxSpeedKM = MainForm.CyFile.F[j].MaxSpeed;
-                            totalCadenceEN = totalCadence;
-                            countCadenceEN = countCadence;
-                            if (countCadenceEN == 0)
+                            dayCadenceSum = totalCadence;
+                            dayCadenceCount = countCadence;
+                            if (dayCadenceCount == 0)
                             {
                                 tempFileDay.AvgCadence = (ushort)0;
                             }
                             else
                             {
-                                tempFileDay.AvgCadence = (ushort)(totalCadenceEN / countCadenceEN);
+                                tempFileDay.AvgCadence = (ushort)(dayCadenceSum / dayCadenceCount);
                             }
                             tempFileDay.MinCadence = MainForm.CyFile.F[j].MinCadence;
                             tempFileDay.MaxCadence = MainForm.CyFile.F[j].MaxCadence;
                             tempFileDay.TripClimbM = MainForm.CyFile.F[j].TripClimb;
                             tempFileDay.MinAltitudeM = MainForm.CyFile.F[j].MinAltitude;
                             tempFileDay.MaxAltitudeM = MainForm.CyFile.F[j].MaxAltitude;
-                            totalTempEN = totalTemp;
-                            countTempEN = countTemp;
-                            if (countTempEN == 0)
+                            dayTempSum = totalTemp;
+                            dayTempCount = countTemp;
+                            if (dayTempCount == 0)
                             {
                                 tempFileDay.AvgTemperatureC = 0;
                             }
                             else
                             {
-                                tempFileDay.AvgTemperatureC = (short)(totalTempEN / countTempEN);
+                                tempFileDay.AvgTemperatureC = (short)(dayTempSum / dayTempCount);
                             }
                             tempFileDay.MinTemperatureC = MainForm.CyFile.F[j].MinTemperture;
                             tempFileDay.MaxTemperatureC = MainForm.CyFile.F[j].MaxTemperture;
@@ -492,15 +492,15 @@ namespace DralaTix
                             // Week averages pool sums and counts across rides in the same way as
                             // the day entry. Its dates remain the Sunday window rather than
                             // following rides.
-                            totalAvgHrWK += totalHr;
-                            totalHrWKEN += totalAvgHr;
-                            if (totalHrWKEN == 0)
+                            weekHrSum += totalHr;
+                            weekHrCount += countHr;
+                            if (weekHrCount == 0)
                             {
                                 tempFileWeek.AvgHR = 0;
                             }
                             else
                             {
-                                tempFileWeek.AvgHR = (byte)(totalAvgHrWK / totalHrWKEN);
+                                tempFileWeek.AvgHR = (byte)(weekHrSum / weekHrCount);
                             }
                             if (tempFileWeek.MinHR > MainForm.CyFile.F[j].MinHR || tempFileWeek.MinHR < 30)
                             {
@@ -510,15 +510,15 @@ namespace DralaTix
                             {
                                 tempFileWeek.MaxHR = MainForm.CyFile.F[j].MaxHR;
                             }
-                            tempMaxSpeedWK += totalAvgSpeed;
-                            countAvgSpeedWKEN += countAvgSpeed;
-                            if (countAvgSpeedWKEN == 0)
+                            weekSpeedSum += totalAvgSpeed;
+                            weekSpeedCount += countAvgSpeed;
+                            if (weekSpeedCount == 0)
                             {
                                 tempFileWeek.AvgSpeedKM = 0;
                             }
                             else
                             {
-                                tempFileWeek.AvgSpeedKM = (float)(tempMaxSpeedWK / countAvgSpeedWKEN);
+                                tempFileWeek.AvgSpeedKM = (float)(weekSpeedSum / weekSpeedCount);
                             }
                             if (tempFileWeek.MinSpeed > MainForm.CyFile.F[j].MinSpeed || tempFileWeek.MinSpeed == 0)
                             {
@@ -528,15 +528,15 @@ namespace DralaTix
                             {
                                 tempFileWeek.MaxSpeedKM = MainForm.CyFile.F[j].MaxSpeed;
                             }
-                            totalCadenceWK += totalCadence;
-                            countCadenceWKEN += countCadence;
-                            if (countCadenceWKEN == 0)
+                            weekCadenceSum += totalCadence;
+                            weekCadenceCount += countCadence;
+                            if (weekCadenceCount == 0)
                             {
                                 tempFileWeek.AvgCadence = (ushort)0;
                             }
                             else
                             {
-                                tempFileWeek.AvgCadence = (ushort)(totalCadenceWK / countCadenceWKEN);
+                                tempFileWeek.AvgCadence = (ushort)(weekCadenceSum / weekCadenceCount);
                             }
                             if (tempFileWeek.MinCadence > MainForm.CyFile.F[j].MinCadence || tempFileWeek.MinCadence == 0)
                             {
@@ -555,15 +555,15 @@ namespace DralaTix
                             {
                                 tempFileWeek.MaxAltitudeM = MainForm.CyFile.F[j].MaxAltitude;
                             }
-                            totalTempWKEN += totalTemp;
-                            countTempWKEN += countTemp;
-                            if (countTempWKEN == 0)
+                            weekTempSum += totalTemp;
+                            weekTempCount += countTemp;
+                            if (weekTempCount == 0)
                             {
                                 tempFileWeek.AvgTemperatureC = 0;
                             }
                             else
                             {
-                                tempFileWeek.AvgTemperatureC = (short)(totalTempWKEN / countTempWKEN);
+                                tempFileWeek.AvgTemperatureC = (short)(weekTempSum / weekTempCount);
                             }
                             if (tempFileWeek.MinTemperature > MainForm.CyFile.F[j].MinTemperture || tempFileWeek.MinTemperature == 0)
                             {
@@ -579,52 +579,52 @@ namespace DralaTix
                         {
                             MainForm.CyFile.WeekData.Add(tempFileWeek);
                             tempFileWeek = new SumData(MainForm.CyFile.F[j]);
-                            totalAvgHrWK = totalHr;
-                            totalHrWKEN = totalAvgHr;
-                            if (totalHrWKEN == 0)
+                            weekHrSum = totalHr;
+                            weekHrCount = countHr;
+                            if (weekHrCount == 0)
                             {
                                 tempFileWeek.AvgHR = 0;
                             }
                             else
                             {
-                                tempFileWeek.AvgHR = (byte)(totalAvgHrWK / totalHrWKEN);
+                                tempFileWeek.AvgHR = (byte)(weekHrSum / weekHrCount);
                             }
                             tempFileWeek.MinHR = MainForm.CyFile.F[j].MinHR;
                             tempFileWeek.MaxHR = MainForm.CyFile.F[j].MaxHR;
-                            tempMaxSpeedWK = totalAvgSpeed;
-                            countAvgSpeedWKEN = countAvgSpeed;
-                            if (countAvgSpeedWKEN == 0)
+                            weekSpeedSum = totalAvgSpeed;
+                            weekSpeedCount = countAvgSpeed;
+                            if (weekSpeedCount == 0)
                             {
                                 tempFileWeek.AvgSpeedKM = 0;
                             }
                             else
                             {
-                                tempFileWeek.AvgSpeedKM = (float)(tempMaxSpeedWK / countAvgSpeedWKEN);
+                                tempFileWeek.AvgSpeedKM = (float)(weekSpeedSum / weekSpeedCount);
                             }
                             tempFileWeek.MinSpeedKM = MainForm.CyFile.F[j].MinSpeed;
                             tempFileWeek.MaxSpeedKM = MainForm.CyFile.F[j].MaxSpeed;
-                            totalCadenceWK = totalCadence;
-                            countCadenceWKEN = countCadence;
-                            if (countCadenceWKEN == 0)
+                            weekCadenceSum = totalCadence;
+                            weekCadenceCount = countCadence;
+                            if (weekCadenceCount == 0)
                             {
                                 tempFileWeek.AvgCadence = (ushort)0;
                             }
                             else
                             {
-                                tempFileWeek.AvgCadence = (ushort)(totalCadenceWK / countCadenceWKEN);
+                                tempFileWeek.AvgCadence = (ushort)(weekCadenceSum / weekCadenceCount);
                             }
                             tempFileWeek.MinCadence = MainForm.CyFile.F[j].MinCadence;
                             tempFileWeek.MaxCadence = MainForm.CyFile.F[j].MaxCadence;
                             tempFileWeek.TripClimbM = MainForm.CyFile.F[j].TripClimb;
-                            totalTempWKEN = totalTemp;
-                            countTempWKEN = countTemp;
-                            if (countTempWKEN == 0)
+                            weekTempSum = totalTemp;
+                            weekTempCount = countTemp;
+                            if (weekTempCount == 0)
                             {
                                 tempFileWeek.AvgTemperatureC = 0;
                             }
                             else
                             {
-                                tempFileWeek.AvgTemperatureC = (short)(totalTempWKEN / countTempWKEN);
+                                tempFileWeek.AvgTemperatureC = (short)(weekTempSum / weekTempCount);
                             }
                             tempFileWeek.MinTemperatureC = MainForm.CyFile.F[j].MinTemperture;
                             tempFileWeek.MaxTemperatureC = MainForm.CyFile.F[j].MaxTemperture;
@@ -637,15 +637,15 @@ namespace DralaTix
                             // A ride joins when its month and year match the month entry's start.
                             // EndDtae moves to the latest joined ride's start time.
                             tempFileMonth.EndDtae = MainForm.CyFile.F[j].StartTime;
-                            totalAvgHrMH += totalHr;
-                            totalHrMHEN += totalAvgHr;
-                            if (totalHrMHEN == 0)
+                            monthHrSum += totalHr;
+                            monthHrCount += countHr;
+                            if (monthHrCount == 0)
                             {
                                 tempFileMonth.AvgHR = 0;
                             }
                             else
                             {
-                                tempFileMonth.AvgHR = (byte)(totalAvgHrMH / totalHrMHEN);
+                                tempFileMonth.AvgHR = (byte)(monthHrSum / monthHrCount);
                             }
                             if (tempFileMonth.MinHR > MainForm.CyFile.F[j].MinHR || tempFileMonth.MinHR < 30)
                             {
@@ -655,15 +655,15 @@ namespace DralaTix
                             {
                                 tempFileMonth.MaxHR = MainForm.CyFile.F[j].MaxHR;
                             }
-                            tempMaxSpeedMH += totalAvgSpeed;
-                            countAvgSpeedMHEN += countAvgSpeed;
-                            if (countAvgSpeedMHEN == 0)
+                            monthSpeedSum += totalAvgSpeed;
+                            monthSpeedCount += countAvgSpeed;
+                            if (monthSpeedCount == 0)
                             {
                                 tempFileMonth.AvgSpeedKM = 0;
                             }
                             else
                             {
-                                tempFileMonth.AvgSpeedKM = (float)(tempMaxSpeedMH / countAvgSpeedMHEN);
+                                tempFileMonth.AvgSpeedKM = (float)(monthSpeedSum / monthSpeedCount);
                             }
                             if (tempFileMonth.MinSpeed > MainForm.CyFile.F[j].MinSpeed || tempFileMonth.MinSpeed == 0)
                             {
@@ -673,15 +673,15 @@ namespace DralaTix
                             {
                                 tempFileMonth.MaxSpeedKM = MainForm.CyFile.F[j].MaxSpeed;
                             }
-                            totalCadenceMH += totalCadence;
-                            countCadenceMHEN += countCadence;
-                            if (countCadenceMHEN == 0)
+                            monthCadenceSum += totalCadence;
+                            monthCadenceCount += countCadence;
+                            if (monthCadenceCount == 0)
                             {
                                 tempFileMonth.AvgCadence = (ushort)0;
                             }
                             else
                             {
-                                tempFileMonth.AvgCadence = (ushort)(totalCadenceMH / countCadenceMHEN);
+                                tempFileMonth.AvgCadence = (ushort)(monthCadenceSum / monthCadenceCount);
                             }
                             if (tempFileMonth.MinCadence > MainForm.CyFile.F[j].MinCadence || tempFileMonth.MinCadence == 0)
                             {
@@ -701,15 +701,15 @@ namespace DralaTix
                                 tempFileMonth.MaxAltitudeM = MainForm.CyFile.F[j].MaxAltitude;
                             }
 
-                            totalTempMHEN += totalTemp;
-                            countTempMHEN += countTemp;
-                            if (countTempMHEN == 0)
+                            monthTempSum += totalTemp;
+                            monthTempCount += countTemp;
+                            if (monthTempCount == 0)
                             {
                                 tempFileMonth.AvgTemperatureC = 0;
                             }
                             else
                             {
-                                tempFileMonth.AvgTemperatureC = (short)(totalTempMHEN / countTempMHEN);
+                                tempFileMonth.AvgTemperatureC = (short)(monthTempSum / monthTempCount);
                             }
                             if (tempFileMonth.MinTemperature > MainForm.CyFile.F[j].MinTemperture || tempFileMonth.MinTemperature == 0)
                             {
@@ -727,52 +727,52 @@ namespace DralaTix
                             // month accumulators restart from this ride's sums and counts.
                             MainForm.CyFile.MonthData.Add(tempFileMonth);
                             tempFileMonth = new SumData(MainForm.CyFile.F[j]);
-                            totalAvgHrMH = totalHr;
-                            totalHrMHEN = totalAvgHr;
-                            if (totalHrMHEN == 0)
+                            monthHrSum = totalHr;
+                            monthHrCount = countHr;
+                            if (monthHrCount == 0)
                             {
                                 tempFileMonth.AvgHR = 0;
                             }
                             else
                             {
-                                tempFileMonth.AvgHR = (byte)(totalAvgHrMH / totalHrMHEN);
+                                tempFileMonth.AvgHR = (byte)(monthHrSum / monthHrCount);
                             }
                             tempFileMonth.MinHR = MainForm.CyFile.F[j].MinHR;
                             tempFileMonth.MaxHR = MainForm.CyFile.F[j].MaxHR;
-                            tempMaxSpeedMH = totalAvgSpeed;
-                            countAvgSpeedMHEN = countAvgSpeed;
-                            if (countAvgSpeedMHEN == 0)
+                            monthSpeedSum = totalAvgSpeed;
+                            monthSpeedCount = countAvgSpeed;
+                            if (monthSpeedCount == 0)
                             {
                                 tempFileMonth.AvgSpeedKM = 0;
                             }
                             else
                             {
-                                tempFileMonth.AvgSpeedKM = (float)(tempMaxSpeedMH / countAvgSpeedMHEN);
+                                tempFileMonth.AvgSpeedKM = (float)(monthSpeedSum / monthSpeedCount);
                             }
                             tempFileMonth.MinSpeedKM = MainForm.CyFile.F[j].MinSpeed;
                             tempFileMonth.MaxSpeedKM = MainForm.CyFile.F[j].MaxSpeed;
-                            totalCadenceMH = totalCadence;
-                            countCadenceMHEN = countCadence;
-                            if (countCadenceMHEN == 0)
+                            monthCadenceSum = totalCadence;
+                            monthCadenceCount = countCadence;
+                            if (monthCadenceCount == 0)
                             {
                                 tempFileMonth.AvgCadence = (ushort)0;
                             }
                             else
                             {
-                                tempFileMonth.AvgCadence = (ushort)(totalCadenceMH / countCadenceMHEN);
+                                tempFileMonth.AvgCadence = (ushort)(monthCadenceSum / monthCadenceCount);
                             }
                             tempFileMonth.MinCadence = MainForm.CyFile.F[j].MinCadence;
                             tempFileMonth.MaxCadence = MainForm.CyFile.F[j].MaxCadence;
                             tempFileMonth.TripClimbM = MainForm.CyFile.F[j].TripClimb;
-                            totalTempMHEN = totalTemp;
-                            countTempMHEN = countTemp;
-                            if (countTempMHEN == 0)
+                            monthTempSum = totalTemp;
+                            monthTempCount = countTemp;
+                            if (monthTempCount == 0)
                             {
                                 tempFileMonth.AvgTemperatureC = 0;
                             }
                             else
                             {
-                                tempFileMonth.AvgTemperatureC = (short)(totalTempMHEN / countTempMHEN);
+                                tempFileMonth.AvgTemperatureC = (short)(monthTempSum / monthTempCount);
                             }
                             tempFileMonth.MinTemperatureC = MainForm.CyFile.F[j].MinTemperture;
                             tempFileMonth.MaxTemperatureC = MainForm.CyFile.F[j].MaxTemperture;
@@ -785,15 +785,15 @@ namespace DralaTix
                             // Years group by calendar year alone. EndDtae follows the latest
                             // joined ride.
                             tempFileYear.EndDtae = MainForm.CyFile.F[j].StartTime;
-                            totalAvgHrYR += totalHr;
-                            totalHrYREN += totalAvgHr;
-                            if (totalHrYREN == 0)
+                            yearHrSum += totalHr;
+                            yearHrCount += countHr;
+                            if (yearHrCount == 0)
                             {
                                 tempFileYear.AvgHR = 0;
                             }
                             else
                             {
-                                tempFileYear.AvgHR = (byte)(totalAvgHrYR / totalHrYREN);
+                                tempFileYear.AvgHR = (byte)(yearHrSum / yearHrCount);
                             }
                             if (tempFileYear.MinHR > MainForm.CyFile.F[j].MinHR || tempFileYear.MinHR < 30)
                             {
@@ -803,15 +803,15 @@ namespace DralaTix
                             {
                                 tempFileYear.MaxHR = MainForm.CyFile.F[j].MaxHR;
                             }
-                            tempMaxSpeedYR += totalAvgSpeed;
-                            countAvgSpeedYREN += countAvgSpeed;
-                            if (countAvgSpeedYREN == 0)
+                            yearSpeedSum += totalAvgSpeed;
+                            yearSpeedCount += countAvgSpeed;
+                            if (yearSpeedCount == 0)
                             {
                                 tempFileYear.AvgSpeedKM = 0;
                             }
                             else
                             {
-                                tempFileYear.AvgSpeedKM = (float)(tempMaxSpeedYR / countAvgSpeedYREN);
+                                tempFileYear.AvgSpeedKM = (float)(yearSpeedSum / yearSpeedCount);
                             }
                             if (tempFileYear.MinSpeed > MainForm.CyFile.F[j].MinSpeed || tempFileYear.MinSpeed == 0)
                             {
@@ -821,15 +821,15 @@ namespace DralaTix
                             {
                                 tempFileYear.MaxSpeedKM = MainForm.CyFile.F[j].MaxSpeed;
                             }
-                            totalCadenceYR += totalCadence;
-                            countCadenceYREN += countCadence;
-                            if (countCadenceYREN == 0)
+                            yearCadenceSum += totalCadence;
+                            yearCadenceCount += countCadence;
+                            if (yearCadenceCount == 0)
                             {
                                 tempFileYear.AvgCadence = (ushort)0;
                             }
                             else
                             {
-                                tempFileYear.AvgCadence = (ushort)(totalCadenceYR / countCadenceYREN);
+                                tempFileYear.AvgCadence = (ushort)(yearCadenceSum / yearCadenceCount);
                             }
                             if (tempFileYear.MinCadence > MainForm.CyFile.F[j].MinCadence || tempFileYear.MinCadence == 0)
                             {
@@ -848,13 +848,13 @@ namespace DralaTix
                             {
                                 tempFileYear.MaxAltitudeM = MainForm.CyFile.F[j].MaxAltitude;
                             }
-                            totalTempYREN += totalTemp;
-                            countTempYREN += countTemp;
-                            if (countTempYREN == 0)
+                            yearTempSum += totalTemp;
+                            yearTempCount += countTemp;
+                            if (yearTempCount == 0)
                             {
                                 tempFileYear.AvgTemperatureC = 0;
                             }
-                            else { tempFileYear.AvgTemperatureC = (short)(totalTempYREN / countTempYREN); }
+                            else { tempFileYear.AvgTemperatureC = (short)(yearTempSum / yearTempCount); }
                             if (tempFileYear.MinTemperature > MainForm.CyFile.F[j].MinTemperture || tempFileYear.MinTemperature == 0)
                             {
                                 tempFileYear.MinTemperatureC = MainForm.CyFile.F[j].MinTemperture;
@@ -871,52 +871,52 @@ namespace DralaTix
                             // year accumulators restart from this ride's sums and counts.
                             MainForm.CyFile.YearData.Add(tempFileYear);
                             tempFileYear = new SumData(MainForm.CyFile.F[j]);
-                            totalAvgHrYR = totalHr;
-                            totalHrYREN = totalAvgHr;
-                            if (totalHrYREN == 0)
+                            yearHrSum = totalHr;
+                            yearHrCount = countHr;
+                            if (yearHrCount == 0)
                             {
                                 tempFileYear.AvgHR = 0;
                             }
                             else
                             {
-                                tempFileYear.AvgHR = (byte)(totalAvgHrYR / totalHrYREN);
+                                tempFileYear.AvgHR = (byte)(yearHrSum / yearHrCount);
                             }
                             tempFileYear.MinHR = MainForm.CyFile.F[j].MinHR;
                             tempFileYear.MaxHR = MainForm.CyFile.F[j].MaxHR;
-                            tempMaxSpeedYR = totalAvgSpeed;
-                            countAvgSpeedYREN = countAvgSpeed;
-                            if (countAvgSpeedYREN == 0)
+                            yearSpeedSum = totalAvgSpeed;
+                            yearSpeedCount = countAvgSpeed;
+                            if (yearSpeedCount == 0)
                             {
                                 tempFileYear.AvgSpeedKM = 0;
                             }
                             else
                             {
-                                tempFileYear.AvgSpeedKM = (float)(tempMaxSpeedYR / countAvgSpeedYREN);
+                                tempFileYear.AvgSpeedKM = (float)(yearSpeedSum / yearSpeedCount);
                             }
                             tempFileYear.MinSpeedKM = MainForm.CyFile.F[j].MinSpeed;
                             tempFileYear.MaxSpeedKM = MainForm.CyFile.F[j].MaxSpeed;
-                            totalCadenceYR = totalCadence;
-                            countCadenceYREN = countCadence;
-                            if (countCadenceYREN == 0)
+                            yearCadenceSum = totalCadence;
+                            yearCadenceCount = countCadence;
+                            if (yearCadenceCount == 0)
                             {
                                 tempFileYear.AvgCadence = (ushort)0;
                             }
                             else
                             {
-                                tempFileYear.AvgCadence = (ushort)(totalCadenceYR / countCadenceYREN);
+                                tempFileYear.AvgCadence = (ushort)(yearCadenceSum / yearCadenceCount);
                             }
                             tempFileYear.MinCadence = MainForm.CyFile.F[j].MinCadence;
                             tempFileYear.MaxCadence = MainForm.CyFile.F[j].MaxCadence;
                             tempFileYear.TripClimbM = MainForm.CyFile.F[j].TripClimb;
-                            totalTempYREN = totalTemp;
-                            countTempYREN = countTemp;
-                            if (countTempYREN == 0)
+                            yearTempSum = totalTemp;
+                            yearTempCount = countTemp;
+                            if (yearTempCount == 0)
                             {
                                 tempFileYear.AvgTemperatureC = 0;
                             }
                             else
                             {
-                                tempFileYear.AvgTemperatureC = (short)(totalTempYREN / countTempYREN);
+                                tempFileYear.AvgTemperatureC = (short)(yearTempSum / yearTempCount);
                             }
                             tempFileYear.MinTemperatureC = MainForm.CyFile.F[j].MinTemperture;
                             tempFileYear.MaxTemperatureC = MainForm.CyFile.F[j].MaxTemperture;
