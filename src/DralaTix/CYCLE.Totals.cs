@@ -18,7 +18,6 @@ namespace DralaTix
         /// </summary>
         private void CaTotal()
         {
-            var tempFile = new CYFile();
             //計算數值
             long totalTemp = 0;
             long totalTempF = 0;
@@ -167,7 +166,7 @@ namespace DralaTix
                             // a running reading.
                             if (MainForm.CyFile.F[j].Data[i].Distance > 0)
                             {
-                                totalDistance += (double)MainForm.CyFile.F[j].Data[i].Distance;
+                                totalDistance += MainForm.CyFile.F[j].Data[i].Distance;
                                 countDistance++;
                             }
 
@@ -230,8 +229,8 @@ namespace DralaTix
                     // all samples. A ride with none gets 0 instead of a division by zero.
                     if (countAvgSpeed > 0)
                     {
-                        MainForm.CyFile.F[j].AvgSpeed = (float)(totalAvgSpeed / (long)countAvgSpeed);
-                        MainForm.CyFile.F[j].AvgSpeedMl = (float)(totalAvgSpeedML / (long)countAvgSpeed);
+                        MainForm.CyFile.F[j].AvgSpeed = (float)(totalAvgSpeed / countAvgSpeed);
+                        MainForm.CyFile.F[j].AvgSpeedMl = (float)(totalAvgSpeedML / countAvgSpeed);
                     }
                     else
                     {
