@@ -19,19 +19,19 @@ namespace DralaTix
         {
             // day is reused as the loop index by every loop in this method.
             int day = 0;
-            int iCount1 = 0;
-            int iCount2 = 0;
-            int iCount3 = 0;
-            int iCount4 = 0;
-            int m1 = 0;
-            int m4 = 0;
+            int rideCount = 0;
+            int dayCount = 0;
+            int weekCount = 0;
+            int monthCount = 0;
+            int firstYear = 0;
+            int yearCount = 0;
             // These start indices stay 0 when nothing matches. No element is read through them in
             // that case, because the matching loop counts are also zero.
-            int i1 = 0, i2 = 0, i3 = 0, i4 = 0;
+            int firstRide = 0, firstDay = 0, firstWeek = 0, firstMonth = 0;
 
-            DateTime eDate1;
-            DateTime eDate2;
-            DateTime mon;
+            DateTime entryDate;
+            DateTime rangeMonthEnd;
+            DateTime rangeMonthStart;
 
             // With no rides loaded, all five lists are replaced by new empty lists, the summary
             // lists included. Every count then stays zero, so every chart below receives a
@@ -46,24 +46,24 @@ namespace DralaTix
             }
             else
             {
-                // An exception inside this loop is swallowed. iCount1 and i1 then keep whatever
+                // An exception inside this loop is swallowed. rideCount and firstRide then keep whatever
                 // they had reached, and the arrays below are sized from that partial count.
                 try
                 {
                     for (day = 0; day < MainForm.CyFile.F.Count; day++)
                     {
-                        eDate1 = MainForm.CyFile.F[day].StartTime;
+                        entryDate = MainForm.CyFile.F[day].StartTime;
 
                         // Rides are taken when their date lies within the range, with both ends
                         // included, as the day and week summaries below are.
-                        if (this.graph1.DT_Begin.Value.Date <= eDate1.Date)
+                        if (this.graph1.DT_Begin.Value.Date <= entryDate.Date)
                         {
-                            if (this.graph1.DT_End.Value.Date >= eDate1.Date)
+                            if (this.graph1.DT_End.Value.Date >= entryDate.Date)
                             {
-                                iCount1++;
-                                if (iCount1 == 1)
+                                rideCount++;
+                                if (rideCount == 1)
                                 {
-                                    i1 = day;
+                                    firstRide = day;
                                 }
                             }
                         }
@@ -79,18 +79,18 @@ namespace DralaTix
                 {
                     for (day = 0; day < MainForm.CyFile.DayData.Count; day++)
                     {
-                        eDate1 = MainForm.CyFile.DayData[day].StartDtae;
+                        entryDate = MainForm.CyFile.DayData[day].StartDtae;
 
                         // Daily summaries are taken when their date lies within the range, with
                         // both ends included.
-                        if (this.graph1.DT_Begin.Value.Date <= eDate1.Date)
+                        if (this.graph1.DT_Begin.Value.Date <= entryDate.Date)
                         {
-                            if (eDate1.Date <= this.graph1.DT_End.Value.Date)
+                            if (entryDate.Date <= this.graph1.DT_End.Value.Date)
                             {
-                                iCount2++;
-                                if (iCount2 == 1)
+                                dayCount++;
+                                if (dayCount == 1)
                                 {
-                                    i2 = day;
+                                    firstDay = day;
                                 }
                             }
                         }
@@ -104,18 +104,18 @@ namespace DralaTix
                 {
                     for (day = 0; day < MainForm.CyFile.WeekData.Count; day++)
                     {
-                        eDate1 = MainForm.CyFile.WeekData[day].StartDtae;
+                        entryDate = MainForm.CyFile.WeekData[day].StartDtae;
 
                         // Weeks are matched on their start date only. A week that starts before
                         // the begin date is left out even when it ends inside the range.
-                        if (this.graph1.DT_Begin.Value.Date <= eDate1.Date)
+                        if (this.graph1.DT_Begin.Value.Date <= entryDate.Date)
                         {
-                            if (eDate1.Date <= this.graph1.DT_End.Value.Date)
+                            if (entryDate.Date <= this.graph1.DT_End.Value.Date)
                             {
-                                iCount3++;
-                                if (iCount3 == 1)
+                                weekCount++;
+                                if (weekCount == 1)
                                 {
-                                    i3 = day;
+                                    firstWeek = day;
                                 }
                             }
                         }
@@ -127,26 +127,26 @@ namespace DralaTix
 
                 try
                 {
-                    // iCount4 counts the month summaries that pass the test below, and i4 keeps
+                    // monthCount counts the month summaries that pass the test below, and firstMonth keeps
                     // the index of the first one.
                     for (day = 0; day < MainForm.CyFile.MonthData.Count; day++)
                     {
-                        eDate1 = MainForm.CyFile.MonthData[day].StartDtae;
-                        mon = graph1.DT_Begin.Value.Date;
-                        mon = mon.AddDays(1 - mon.Day);
-                        eDate2 = graph1.DT_End.Value.Date;
-                        eDate2 = eDate2.AddDays(1 - eDate2.Day);
-                        eDate2 = eDate2.AddMonths(1);
-                        eDate2 = eDate2.AddDays(-1);
+                        entryDate = MainForm.CyFile.MonthData[day].StartDtae;
+                        rangeMonthStart = graph1.DT_Begin.Value.Date;
+                        rangeMonthStart = rangeMonthStart.AddDays(1 - rangeMonthStart.Day);
+                        rangeMonthEnd = graph1.DT_End.Value.Date;
+                        rangeMonthEnd = rangeMonthEnd.AddDays(1 - rangeMonthEnd.Day);
+                        rangeMonthEnd = rangeMonthEnd.AddMonths(1);
+                        rangeMonthEnd = rangeMonthEnd.AddDays(-1);
 
-                        if (mon.Date <= eDate1.Date)
+                        if (rangeMonthStart.Date <= entryDate.Date)
                         {
-                            if (eDate1.Date <= eDate2.Date)
+                            if (entryDate.Date <= rangeMonthEnd.Date)
                             {
-                                iCount4++;
-                                if (iCount4 == 1)
+                                monthCount++;
+                                if (monthCount == 1)
                                 {
-                                    i4 = day;
+                                    firstMonth = day;
                                 }
                             }
                         }
@@ -158,22 +158,22 @@ namespace DralaTix
 
                 try
                 {
-                    // The year results go into m4 for the count and m1 for the first index.
+                    // The year results go into yearCount for the count and firstYear for the first index.
                     for (day = 0; day < MainForm.CyFile.YearData.Count; day++)
                     {
-                        eDate1 = MainForm.CyFile.YearData[day].StartDtae;
+                        entryDate = MainForm.CyFile.YearData[day].StartDtae;
 
                         // Only the year parts are compared. A yearly summary is taken whenever its
                         // year lies between the years of the begin and end dates, even if the
                         // range covers only part of that year.
-                        if (this.graph1.DT_Begin.Value.Year <= eDate1.Year)
+                        if (this.graph1.DT_Begin.Value.Year <= entryDate.Year)
                         {
-                            if (eDate1.Year <= this.graph1.DT_End.Value.Year)
+                            if (entryDate.Year <= this.graph1.DT_End.Value.Year)
                             {
-                                m4++;
-                                if (m4 == 1)
+                                yearCount++;
+                                if (yearCount == 1)
                                 {
-                                    m1 = day;
+                                    firstYear = day;
                                 }
                             }
                         }
@@ -186,84 +186,84 @@ namespace DralaTix
 
             // Each array is sized from its matching count and is never null. A range with no
             // matches gives length zero, and the fill loops below then do not run.
-            Element[] anLHR = new Element[iCount1];
-            Element[] anLSpeed = new Element[iCount1];
-            Element[] anLDistance = new Element[iCount1];
-            Element[] anLAltitude = new Element[iCount1];
-            Element[] anLCadence = new Element[iCount1];
+            Element[] anLHR = new Element[rideCount];
+            Element[] anLSpeed = new Element[rideCount];
+            Element[] anLDistance = new Element[rideCount];
+            Element[] anLAltitude = new Element[rideCount];
+            Element[] anLCadence = new Element[rideCount];
 
-            Element[] anLTemperture = new Element[iCount1];
-            Element[] anLMaxTemperture = new Element[iCount1];
-            Element[] anLMinTemperture = new Element[iCount1];
+            Element[] anLTemperture = new Element[rideCount];
+            Element[] anLMaxTemperture = new Element[rideCount];
+            Element[] anLMinTemperture = new Element[rideCount];
 
-            Element[] anLMHR = new Element[iCount1];
-            Element[] anLMinHR = new Element[iCount1];
+            Element[] anLMaxHR = new Element[rideCount];
+            Element[] anLMinHR = new Element[rideCount];
 
-            Element[] anLMSpeed = new Element[iCount1];
-            Element[] anLMinSpeed = new Element[iCount1];
+            Element[] anLMaxSpeed = new Element[rideCount];
+            Element[] anLMinSpeed = new Element[rideCount];
 
-            Element[] anLCMaxCadence = new Element[iCount1];
-            Element[] anLCMinCadence = new Element[iCount1];
+            Element[] anLMaxCadence = new Element[rideCount];
+            Element[] anLMinCadence = new Element[rideCount];
 
-            Element[] anDAHR = new Element[iCount2];
-            Element[] anDAvgSpeed = new Element[iCount2];
-            Element[] anDDistance = new Element[iCount2];
-            Element[] anDAltitude = new Element[iCount2];
-            Element[] anDDCadence = new Element[iCount2];
-            Element[] anDMaxHR = new Element[iCount2];
-            Element[] anDMaxSpeed = new Element[iCount2];
-            Element[] anDMaxCadence = new Element[iCount2];
-            Element[] anDMinHR = new Element[iCount2];
-            Element[] anDMinSpeed = new Element[iCount2];
-            Element[] anDMinCadence = new Element[iCount2];
-            Element[] anDAvgTemperture = new Element[iCount2];
-            Element[] anDMaxTemperture = new Element[iCount2];
-            Element[] anDMinTemperture = new Element[iCount2];
+            Element[] anDAHR = new Element[dayCount];
+            Element[] anDAvgSpeed = new Element[dayCount];
+            Element[] anDDistance = new Element[dayCount];
+            Element[] anDAltitude = new Element[dayCount];
+            Element[] anDAvgCadence = new Element[dayCount];
+            Element[] anDMaxHR = new Element[dayCount];
+            Element[] anDMaxSpeed = new Element[dayCount];
+            Element[] anDMaxCadence = new Element[dayCount];
+            Element[] anDMinHR = new Element[dayCount];
+            Element[] anDMinSpeed = new Element[dayCount];
+            Element[] anDMinCadence = new Element[dayCount];
+            Element[] anDAvgTemperture = new Element[dayCount];
+            Element[] anDMaxTemperture = new Element[dayCount];
+            Element[] anDMinTemperture = new Element[dayCount];
 
-            Element[] anWAHR = new Element[iCount3];
-            Element[] anWMaxHR = new Element[iCount3];
-            Element[] anWMinHR = new Element[iCount3];
-            Element[] anWAvgSpeed = new Element[iCount3];
-            Element[] anWMaxSpeed = new Element[iCount3];
-            Element[] anWMinSpeed = new Element[iCount3];
-            Element[] anWDistance = new Element[iCount3];
-            Element[] anWTripClimb = new Element[iCount3];
-            Element[] anWAvgCadence = new Element[iCount3];
-            Element[] anWAvgTemp = new Element[iCount3];
-            Element[] anWMaxTemp = new Element[iCount3];
-            Element[] anWMinTemp = new Element[iCount3];
-            Element[] anWMaxCadence = new Element[iCount3];
-            Element[] anWMinCadence = new Element[iCount3];
+            Element[] anWAHR = new Element[weekCount];
+            Element[] anWMaxHR = new Element[weekCount];
+            Element[] anWMinHR = new Element[weekCount];
+            Element[] anWAvgSpeed = new Element[weekCount];
+            Element[] anWMaxSpeed = new Element[weekCount];
+            Element[] anWMinSpeed = new Element[weekCount];
+            Element[] anWDistance = new Element[weekCount];
+            Element[] anWTripClimb = new Element[weekCount];
+            Element[] anWAvgCadence = new Element[weekCount];
+            Element[] anWAvgTemp = new Element[weekCount];
+            Element[] anWMaxTemp = new Element[weekCount];
+            Element[] anWMinTemp = new Element[weekCount];
+            Element[] anWMaxCadence = new Element[weekCount];
+            Element[] anWMinCadence = new Element[weekCount];
 
-            Element[] anMAHR = new Element[iCount4];
-            Element[] anMMaxHR = new Element[iCount4];
-            Element[] anMMinHR = new Element[iCount4];
-            Element[] anMAvgSpeed = new Element[iCount4];
-            Element[] anMMaxSpeed = new Element[iCount4];
-            Element[] anMMinSpeed = new Element[iCount4];
-            Element[] anMDistance = new Element[iCount4];
-            Element[] anMTripClimb = new Element[iCount4];
-            Element[] anMAvgCadence = new Element[iCount4];
-            Element[] anMMaxCadence = new Element[iCount4];
-            Element[] anMMinCadence = new Element[iCount4];
-            Element[] anMAvgTemp = new Element[iCount4];
-            Element[] anMMaxTemp = new Element[iCount4];
-            Element[] anMMinTemp = new Element[iCount4];
+            Element[] anMAHR = new Element[monthCount];
+            Element[] anMMaxHR = new Element[monthCount];
+            Element[] anMMinHR = new Element[monthCount];
+            Element[] anMAvgSpeed = new Element[monthCount];
+            Element[] anMMaxSpeed = new Element[monthCount];
+            Element[] anMMinSpeed = new Element[monthCount];
+            Element[] anMDistance = new Element[monthCount];
+            Element[] anMTripClimb = new Element[monthCount];
+            Element[] anMAvgCadence = new Element[monthCount];
+            Element[] anMMaxCadence = new Element[monthCount];
+            Element[] anMMinCadence = new Element[monthCount];
+            Element[] anMAvgTemp = new Element[monthCount];
+            Element[] anMMaxTemp = new Element[monthCount];
+            Element[] anMMinTemp = new Element[monthCount];
 
-            Element[] anYAHR = new Element[m4];
-            Element[] anYMaxHR = new Element[m4];
-            Element[] anYMinHR = new Element[m4];
-            Element[] anYAvgSpeed = new Element[m4];
-            Element[] anYMaxSpeed = new Element[m4];
-            Element[] anYMinSpeed = new Element[m4];
-            Element[] anYDistance = new Element[m4];
-            Element[] anYTripClimb = new Element[m4];
-            Element[] anYAvgCadence = new Element[m4];
-            Element[] anYMaxCadence = new Element[m4];
-            Element[] anYMinCadence = new Element[m4];
-            Element[] anYAvgTemp = new Element[m4];
-            Element[] anYMaxTemp = new Element[m4];
-            Element[] anYMinTemp = new Element[m4];
+            Element[] anYAHR = new Element[yearCount];
+            Element[] anYMaxHR = new Element[yearCount];
+            Element[] anYMinHR = new Element[yearCount];
+            Element[] anYAvgSpeed = new Element[yearCount];
+            Element[] anYMaxSpeed = new Element[yearCount];
+            Element[] anYMinSpeed = new Element[yearCount];
+            Element[] anYDistance = new Element[yearCount];
+            Element[] anYTripClimb = new Element[yearCount];
+            Element[] anYAvgCadence = new Element[yearCount];
+            Element[] anYMaxCadence = new Element[yearCount];
+            Element[] anYMinCadence = new Element[yearCount];
+            Element[] anYAvgTemp = new Element[yearCount];
+            Element[] anYMaxTemp = new Element[yearCount];
+            Element[] anYMinTemp = new Element[yearCount];
 
             // Any value other than zero selects the imperial fields. Only distance, climb and
             // speed differ between the two branches; heart rate and cadence are read the same way
@@ -275,14 +275,14 @@ namespace DralaTix
                 // count.
                 try
                 {
-                    for (day = 0; day < iCount1; day++)
+                    for (day = 0; day < rideCount; day++)
                     {
-                        // Reads iCount1 rides in a row, starting at the first match i1. This picks
+                        // Reads rideCount rides in a row, starting at the first match firstRide. This picks
                         // exactly the matching rides only when F is ordered by StartTime, so that
                         // all rides inside the range sit next to each other. If they are not
                         // adjacent, rides outside the range are drawn and some matching ones are
                         // left out.
-                        CYFile sp = MainForm.CyFile.F[i1 + day];
+                        CYFile sp = MainForm.CyFile.F[firstRide + day];
                         // The label puts the year on one line and the month/day plus start time on
                         // the next. In a custom format string "/" is replaced by the current
                         // culture's date separator, so labels follow the system locale.
@@ -290,18 +290,18 @@ namespace DralaTix
                         anLSpeed[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)(sp.AvgSpeed));
                         // Stored distance is divided by 1000 in double and then narrowed to float,
                         // so a stored 25300 is plotted as 25.3.
-                        float d1 = (float)((double)sp.TotalDistance / 1000);
-                        anLDistance[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), d1);
+                        float plotDistance = (float)((double)sp.TotalDistance / 1000);
+                        anLDistance[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), plotDistance);
                         // Climb is plotted as stored, without the division by 1000 that distance
                         // gets.
                         anLAltitude[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.TripClimb);
                         anLCadence[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.AvgCadence);
-                        anLMHR[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MaxHR);
+                        anLMaxHR[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MaxHR);
                         anLMinHR[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MinHR);
-                        anLMSpeed[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)(sp.MaxSpeed));
+                        anLMaxSpeed[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)(sp.MaxSpeed));
                         anLMinSpeed[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)(sp.MinSpeed));
-                        anLCMaxCadence[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MaxCadence);
-                        anLCMinCadence[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MinCadence);
+                        anLMaxCadence[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MaxCadence);
+                        anLMinCadence[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MinCadence);
                     }
                 }
                 catch
@@ -309,21 +309,21 @@ namespace DralaTix
                 }
                 try
                 {
-                    for (day = 0; day < iCount2; day++)
+                    for (day = 0; day < dayCount; day++)
                     {
                         // Each summary list is also read as one run from its first match. That
                         // relies on the list being in date order, just as the rides are.
-                        SumData sp = MainForm.CyFile.DayData[i2 + day];
+                        SumData sp = MainForm.CyFile.DayData[firstDay + day];
                         anDAHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.AvgHR);
                         anDMaxHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.MaxHR);
                         anDMinHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.MinHR);
                         anDAvgSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)(sp.AvgSpeed));
                         anDMaxSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)(sp.MaxSpeed));
                         anDMinSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)(sp.MinSpeed));
-                        float d1 = (float)((double)sp.TripDistance / 1000);
-                        anDDistance[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), d1);
+                        float plotDistance = (float)((double)sp.TripDistance / 1000);
+                        anDDistance[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), plotDistance);
                         anDAltitude[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.TripClimb);
-                        anDDCadence[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.AvgCadence);
+                        anDAvgCadence[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.AvgCadence);
                         anDMaxCadence[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.MaxCadence);
                         anDMinCadence[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.MinCadence);
                     }
@@ -334,9 +334,9 @@ namespace DralaTix
 
                 try
                 {
-                    for (day = 0; day < iCount3; day++)
+                    for (day = 0; day < weekCount; day++)
                     {
-                        SumData sp = MainForm.CyFile.WeekData[i3 + day];
+                        SumData sp = MainForm.CyFile.WeekData[firstWeek + day];
                         // Week labels stack the year and the start month/day, then the end
                         // month/day after a blank line, so each point shows the span of the week.
                         anWAHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.AvgHR);
@@ -345,8 +345,8 @@ namespace DralaTix
                         anWAvgSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)(sp.AvgSpeed));
                         anWMaxSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)(sp.MaxSpeed));
                         anWMinSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)(sp.MinSpeed));
-                        float d1 = (float)((double)sp.TripDistance / 1000);
-                        anWDistance[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), d1);
+                        float plotDistance = (float)((double)sp.TripDistance / 1000);
+                        anWDistance[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), plotDistance);
                         anWTripClimb[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.TripClimb);
                         anWAvgCadence[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.AvgCadence);
                         anWMaxCadence[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.MaxCadence);
@@ -359,9 +359,9 @@ namespace DralaTix
 
                 try
                 {
-                    for (day = 0; day < iCount4; day++)
+                    for (day = 0; day < monthCount; day++)
                     {
-                        SumData sp = MainForm.CyFile.MonthData[i4 + day];
+                        SumData sp = MainForm.CyFile.MonthData[firstMonth + day];
                         // Month labels carry only the year and the month.
                         anMAHR[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)sp.AvgHR);
                         anMMaxHR[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)sp.MaxHR);
@@ -369,8 +369,8 @@ namespace DralaTix
                         anMAvgSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)(sp.AvgSpeed));
                         anMMaxSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)(sp.MaxSpeed));
                         anMMinSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)(sp.MinSpeed));
-                        float d1 = (float)((double)sp.TripDistance / 1000);
-                        anMDistance[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), d1);
+                        float plotDistance = (float)((double)sp.TripDistance / 1000);
+                        anMDistance[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), plotDistance);
                         anMTripClimb[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)sp.TripClimb);
                         anMAvgCadence[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)sp.AvgCadence);
                         anMMaxCadence[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)sp.MaxCadence);
@@ -383,9 +383,9 @@ namespace DralaTix
 
                 try
                 {
-                    for (day = 0; day < m4; day++)
+                    for (day = 0; day < yearCount; day++)
                     {
-                        SumData sp = MainForm.CyFile.YearData[m1 + day];
+                        SumData sp = MainForm.CyFile.YearData[firstYear + day];
                         // Year summaries are labelled by the year alone.
                         anYAHR[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.AvgHR);
                         anYMaxHR[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.MaxHR);
@@ -393,8 +393,8 @@ namespace DralaTix
                         anYAvgSpeed[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)(sp.AvgSpeed));
                         anYMaxSpeed[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)(sp.MaxSpeed));
                         anYMinSpeed[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)(sp.MinSpeed));
-                        float d1 = (float)((double)sp.TripDistance / 1000);
-                        anYDistance[day] = new Element(sp.StartDtae.ToString("yyyy"), d1);
+                        float plotDistance = (float)((double)sp.TripDistance / 1000);
+                        anYDistance[day] = new Element(sp.StartDtae.ToString("yyyy"), plotDistance);
                         anYTripClimb[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.TripClimb);
                         anYAvgCadence[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.AvgCadence);
                         anYMaxCadence[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.MaxCadence);
@@ -409,23 +409,23 @@ namespace DralaTix
             {
                 try
                 {
-                    for (day = 0; day < iCount1; day++)
+                    for (day = 0; day < rideCount; day++)
                     {
-                        CYFile sp = MainForm.CyFile.F[i1 + day];
+                        CYFile sp = MainForm.CyFile.F[firstRide + day];
                         anLHR[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.AvgHR);
                         anLSpeed[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.AvgSpeedMl);
                         // The imperial distance is scaled by the same factor of 1000 as the metric
                         // one.
-                        float d1 = (float)((double)sp.TotalDistanceF / 1000);
-                        anLDistance[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), d1);
+                        float plotDistance = (float)((double)sp.TotalDistanceF / 1000);
+                        anLDistance[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), plotDistance);
                         anLAltitude[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.TripClimbF);
                         anLCadence[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.AvgCadence);
-                        anLMHR[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MaxHR);
+                        anLMaxHR[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MaxHR);
                         anLMinHR[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MinHR);
-                        anLMSpeed[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MaxSpeedMl);
+                        anLMaxSpeed[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MaxSpeedMl);
                         anLMinSpeed[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MinSpeedMl);
-                        anLCMaxCadence[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MaxCadence);
-                        anLCMinCadence[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MinCadence);
+                        anLMaxCadence[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MaxCadence);
+                        anLMinCadence[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MinCadence);
                     }
                 }
                 catch (Exception)
@@ -433,19 +433,19 @@ namespace DralaTix
                 }
                 try
                 {
-                    for (day = 0; day < iCount2; day++)
+                    for (day = 0; day < dayCount; day++)
                     {
-                        SumData sp = MainForm.CyFile.DayData[i2 + day];
+                        SumData sp = MainForm.CyFile.DayData[firstDay + day];
                         anDAHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.AvgHR);
                         anDMaxHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.MaxHR);
                         anDMinHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.MinHR);
                         anDAvgSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.AvgSpeedML);
                         anDMaxSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.MaxSpeedML);
                         anDMinSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.MinSpeedML);
-                        float d1 = (float)((double)sp.TripDistanceFt / 1000);
-                        anDDistance[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), d1);
+                        float plotDistance = (float)((double)sp.TripDistanceFt / 1000);
+                        anDDistance[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), plotDistance);
                         anDAltitude[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.TripClimbFt);
-                        anDDCadence[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.AvgCadence);
+                        anDAvgCadence[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.AvgCadence);
                         anDMaxCadence[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.MaxCadence);
                         anDMinCadence[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.MinCadence);
                     }
@@ -456,17 +456,17 @@ namespace DralaTix
 
                 try
                 {
-                    for (day = 0; day < iCount3; day++)
+                    for (day = 0; day < weekCount; day++)
                     {
-                        SumData sp = MainForm.CyFile.WeekData[i3 + day];
+                        SumData sp = MainForm.CyFile.WeekData[firstWeek + day];
                         anWAHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.AvgHR);
                         anWMaxHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.MaxHR);
                         anWMinHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.MinHR);
                         anWAvgSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.AvgSpeedML);
                         anWMaxSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.MaxSpeedML);
                         anWMinSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.MinSpeedML);
-                        float d1 = (float)((double)sp.TripDistanceFt / 1000);
-                        anWDistance[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), d1);
+                        float plotDistance = (float)((double)sp.TripDistanceFt / 1000);
+                        anWDistance[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), plotDistance);
                         anWTripClimb[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.TripClimbFt);
                         anWAvgCadence[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.AvgCadence);
                         anWMaxCadence[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.MaxCadence);
@@ -479,23 +479,23 @@ namespace DralaTix
 
                 try
                 {
-                    for (day = 0; day < iCount4; day++)
+                    for (day = 0; day < monthCount; day++)
                     {
                         // This loop indexes MonthData directly instead of through a local. It
                         // reads the same fields as the metric branch, apart from the imperial
                         // speed, distance and climb.
-                        anMAHR[day] = new Element(MainForm.CyFile.MonthData[i4 + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[i4 + day].AvgHR);
-                        anMMaxHR[day] = new Element(MainForm.CyFile.MonthData[i4 + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[i4 + day].MaxHR);
-                        anMMinHR[day] = new Element(MainForm.CyFile.MonthData[i4 + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[i4 + day].MinHR);
-                        anMAvgSpeed[day] = new Element(MainForm.CyFile.MonthData[i4 + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[i4 + day].AvgSpeedML);
-                        anMMaxSpeed[day] = new Element(MainForm.CyFile.MonthData[i4 + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[i4 + day].MaxSpeedML);
-                        anMMinSpeed[day] = new Element(MainForm.CyFile.MonthData[i4 + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[i4 + day].MinSpeedML);
-                        float d1 = (float)((double)MainForm.CyFile.MonthData[i4 + day].TripDistanceFt / 1000);
-                        anMDistance[day] = new Element(MainForm.CyFile.MonthData[i4 + day].StartDtae.ToString("yyyy\n MM"), d1);
-                        anMTripClimb[day] = new Element(MainForm.CyFile.MonthData[i4 + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[i4 + day].TripClimbFt);
-                        anMAvgCadence[day] = new Element(MainForm.CyFile.MonthData[i4 + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[i4 + day].AvgCadence);
-                        anMMaxCadence[day] = new Element(MainForm.CyFile.MonthData[i4 + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[i4 + day].MaxCadence);
-                        anMMinCadence[day] = new Element(MainForm.CyFile.MonthData[i4 + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[i4 + day].MinCadence);
+                        anMAHR[day] = new Element(MainForm.CyFile.MonthData[firstMonth + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[firstMonth + day].AvgHR);
+                        anMMaxHR[day] = new Element(MainForm.CyFile.MonthData[firstMonth + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[firstMonth + day].MaxHR);
+                        anMMinHR[day] = new Element(MainForm.CyFile.MonthData[firstMonth + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[firstMonth + day].MinHR);
+                        anMAvgSpeed[day] = new Element(MainForm.CyFile.MonthData[firstMonth + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[firstMonth + day].AvgSpeedML);
+                        anMMaxSpeed[day] = new Element(MainForm.CyFile.MonthData[firstMonth + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[firstMonth + day].MaxSpeedML);
+                        anMMinSpeed[day] = new Element(MainForm.CyFile.MonthData[firstMonth + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[firstMonth + day].MinSpeedML);
+                        float plotDistance = (float)((double)MainForm.CyFile.MonthData[firstMonth + day].TripDistanceFt / 1000);
+                        anMDistance[day] = new Element(MainForm.CyFile.MonthData[firstMonth + day].StartDtae.ToString("yyyy\n MM"), plotDistance);
+                        anMTripClimb[day] = new Element(MainForm.CyFile.MonthData[firstMonth + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[firstMonth + day].TripClimbFt);
+                        anMAvgCadence[day] = new Element(MainForm.CyFile.MonthData[firstMonth + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[firstMonth + day].AvgCadence);
+                        anMMaxCadence[day] = new Element(MainForm.CyFile.MonthData[firstMonth + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[firstMonth + day].MaxCadence);
+                        anMMinCadence[day] = new Element(MainForm.CyFile.MonthData[firstMonth + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[firstMonth + day].MinCadence);
                     }
                 }
                 catch (Exception)
@@ -504,17 +504,17 @@ namespace DralaTix
 
                 try
                 {
-                    for (day = 0; day < m4; day++)
+                    for (day = 0; day < yearCount; day++)
                     {
-                        SumData sp = MainForm.CyFile.YearData[m1 + day];
+                        SumData sp = MainForm.CyFile.YearData[firstYear + day];
                         anYAHR[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.AvgHR);
                         anYMaxHR[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.MaxHR);
                         anYMinHR[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.MinHR);
                         anYAvgSpeed[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.AvgSpeedML);
                         anYMaxSpeed[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.MaxSpeedML);
                         anYMinSpeed[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.MinSpeedML);
-                        float d1 = (float)((double)sp.TripDistanceFt / 1000);
-                        anYDistance[day] = new Element(sp.StartDtae.ToString("yyyy"), d1);
+                        float plotDistance = (float)((double)sp.TripDistanceFt / 1000);
+                        anYDistance[day] = new Element(sp.StartDtae.ToString("yyyy"), plotDistance);
                         anYTripClimb[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.TripClimbFt);
                         anYAvgCadence[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.AvgCadence);
                         anYMaxCadence[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.MaxCadence);
@@ -535,9 +535,9 @@ namespace DralaTix
                 {
                     // Reads the same run of rides as the unit pass above, so the temperature
                     // arrays line up slot for slot with the other ride series.
-                    for (day = 0; day < iCount1; day++)
+                    for (day = 0; day < rideCount; day++)
                     {
-                        CYFile sp = MainForm.CyFile.F[i1 + day];
+                        CYFile sp = MainForm.CyFile.F[firstRide + day];
                         anLTemperture[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)(sp.AvgTemperture));
                         anLMaxTemperture[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)(sp.MaxTemperture));
                         anLMinTemperture[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)(sp.MinTemperture));
@@ -549,9 +549,9 @@ namespace DralaTix
 
                 try
                 {
-                    for (day = 0; day < iCount2; day++)
+                    for (day = 0; day < dayCount; day++)
                     {
-                        SumData sp = MainForm.CyFile.DayData[i2 + day];
+                        SumData sp = MainForm.CyFile.DayData[firstDay + day];
                         anDAvgTemperture[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)(sp.AvgTemperature));
                         anDMaxTemperture[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)(sp.MaxTemperature));
                         anDMinTemperture[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)(sp.MinTemperature));
@@ -563,9 +563,9 @@ namespace DralaTix
 
                 try
                 {
-                    for (day = 0; day < iCount3; day++)
+                    for (day = 0; day < weekCount; day++)
                     {
-                        SumData sp = MainForm.CyFile.WeekData[i3 + day];
+                        SumData sp = MainForm.CyFile.WeekData[firstWeek + day];
                         anWAvgTemp[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)(sp.AvgTemperature));
                         anWMaxTemp[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)(sp.MaxTemperature));
                         anWMinTemp[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)(sp.MinTemperature));
@@ -577,9 +577,9 @@ namespace DralaTix
 
                 try
                 {
-                    for (day = 0; day < iCount4; day++)
+                    for (day = 0; day < monthCount; day++)
                     {
-                        SumData sp = MainForm.CyFile.MonthData[i4 + day];
+                        SumData sp = MainForm.CyFile.MonthData[firstMonth + day];
                         anMAvgTemp[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)(sp.AvgTemperature));
                         anMMaxTemp[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)(sp.MaxTemperature));
                         anMMinTemp[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)(sp.MinTemperature));
@@ -591,9 +591,9 @@ namespace DralaTix
 
                 try
                 {
-                    for (day = 0; day < m4; day++)
+                    for (day = 0; day < yearCount; day++)
                     {
-                        SumData sp = MainForm.CyFile.YearData[m1 + day];
+                        SumData sp = MainForm.CyFile.YearData[firstYear + day];
                         anYAvgTemp[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)(sp.AvgTemperature));
                         anYMaxTemp[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)(sp.MaxTemperature));
                         anYMinTemp[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)(sp.MinTemperature));
@@ -608,9 +608,9 @@ namespace DralaTix
             {
                 try
                 {
-                    for (day = 0; day < iCount1; day++)
+                    for (day = 0; day < rideCount; day++)
                     {
-                        CYFile sp = MainForm.CyFile.F[i1 + day];
+                        CYFile sp = MainForm.CyFile.F[firstRide + day];
                         anLTemperture[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)(sp.AvgTempertureF));
                         anLMaxTemperture[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)(sp.MaxTempertureF));
                         anLMinTemperture[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)(sp.MinTempertureF));
@@ -622,9 +622,9 @@ namespace DralaTix
 
                 try
                 {
-                    for (day = 0; day < iCount2; day++)
+                    for (day = 0; day < dayCount; day++)
                     {
-                        SumData sp = MainForm.CyFile.DayData[i2 + day];
+                        SumData sp = MainForm.CyFile.DayData[firstDay + day];
                         anDAvgTemperture[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)(sp.AvgTemperatureF));
                         anDMaxTemperture[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)(sp.MaxTemperatureF));
                         anDMinTemperture[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)(sp.MinTemperatureF));
@@ -636,9 +636,9 @@ namespace DralaTix
 
                 try
                 {
-                    for (day = 0; day < iCount3; day++)
+                    for (day = 0; day < weekCount; day++)
                     {
-                        SumData sp = MainForm.CyFile.WeekData[i3 + day];
+                        SumData sp = MainForm.CyFile.WeekData[firstWeek + day];
                         anWAvgTemp[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)(sp.AvgTemperatureF));
                         anWMaxTemp[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)(sp.MaxTemperatureF));
                         anWMinTemp[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)(sp.MinTemperatureF));
@@ -650,9 +650,9 @@ namespace DralaTix
 
                 try
                 {
-                    for (day = 0; day < iCount4; day++)
+                    for (day = 0; day < monthCount; day++)
                     {
-                        SumData sp = MainForm.CyFile.MonthData[i4 + day];
+                        SumData sp = MainForm.CyFile.MonthData[firstMonth + day];
                         anMAvgTemp[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)(sp.AvgTemperatureF));
                         anMMaxTemp[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)(sp.MaxTemperatureF));
                         anMMinTemp[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)(sp.MinTemperatureF));
@@ -664,9 +664,9 @@ namespace DralaTix
 
                 try
                 {
-                    for (day = 0; day < m4; day++)
+                    for (day = 0; day < yearCount; day++)
                     {
-                        SumData sp = MainForm.CyFile.YearData[m1 + day];
+                        SumData sp = MainForm.CyFile.YearData[firstYear + day];
                         anYAvgTemp[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)(sp.AvgTemperatureF));
                         anYMaxTemp[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)(sp.MaxTemperatureF));
                         anYMinTemp[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)(sp.MinTemperatureF));
@@ -679,7 +679,7 @@ namespace DralaTix
 
             // The charts receive freshly built arrays on every call, replacing the previous
             // series. Nothing here merges with earlier data.
-            Graph.AnlFirst = new int[] { i1, i2, i3, i4, m1 };
+            Graph.AnlFirst = new int[] { firstRide, firstDay, firstWeek, firstMonth, firstYear };
             graph1.Chart_HeartRate.Anl = anLHR;
             graph1.Chart_Cadence.Anl = anLCadence;
             graph1.Chart_Speed.Anl = anLSpeed;
@@ -691,13 +691,13 @@ namespace DralaTix
 
             // Heart rate, cadence, speed and temperature get per-ride Max and Min series next to
             // the average in Anl.
-            graph1.Chart_HeartRate.Max = anLMHR;
+            graph1.Chart_HeartRate.Max = anLMaxHR;
             graph1.Chart_HeartRate.Min = anLMinHR;
 
-            graph1.Chart_Cadence.Max = anLCMaxCadence;
-            graph1.Chart_Cadence.Min = anLCMinCadence;
+            graph1.Chart_Cadence.Max = anLMaxCadence;
+            graph1.Chart_Cadence.Min = anLMinCadence;
 
-            graph1.Chart_Speed.Max = anLMSpeed;
+            graph1.Chart_Speed.Max = anLMaxSpeed;
             graph1.Chart_Speed.Min = anLMinSpeed;
             graph1.Chart_Temperture.Max = anLMaxTemperture;
             graph1.Chart_Temperture.Min = anLMinTemperture;
@@ -715,7 +715,7 @@ namespace DralaTix
             graph1.Chart_HeartRate.YearMax = anYMaxHR;
             graph1.Chart_HeartRate.YearMin = anYMinHR;
 
-            graph1.Chart_Cadence.DayAvg = anDDCadence;
+            graph1.Chart_Cadence.DayAvg = anDAvgCadence;
             graph1.Chart_Cadence.DayMax = anDMaxCadence;
             graph1.Chart_Cadence.DayMin = anDMinCadence;
             graph1.Chart_Cadence.WeekAvg = anWAvgCadence;
