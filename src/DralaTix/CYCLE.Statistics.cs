@@ -287,10 +287,10 @@ namespace DralaTix
                         // the next. In a custom format string "/" is replaced by the current
                         // culture's date separator, so labels follow the system locale.
                         anLHR[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.AvgHR);
-                        anLSpeed[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)(sp.AvgSpeed));
+                        anLSpeed[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), sp.AvgSpeed);
                         // Stored distance is divided by 1000 in double and then narrowed to float,
                         // so a stored 25300 is plotted as 25.3.
-                        float plotDistance = (float)((double)sp.TotalDistance / 1000);
+                        float plotDistance = (float)(sp.TotalDistance / 1000);
                         anLDistance[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), plotDistance);
                         // Climb is plotted as stored, without the division by 1000 that distance
                         // gets.
@@ -298,8 +298,8 @@ namespace DralaTix
                         anLCadence[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.AvgCadence);
                         anLMaxHR[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MaxHR);
                         anLMinHR[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MinHR);
-                        anLMaxSpeed[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)(sp.MaxSpeed));
-                        anLMinSpeed[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)(sp.MinSpeed));
+                        anLMaxSpeed[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), sp.MaxSpeed);
+                        anLMinSpeed[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), sp.MinSpeed);
                         anLMaxCadence[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MaxCadence);
                         anLMinCadence[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MinCadence);
                     }
@@ -317,10 +317,10 @@ namespace DralaTix
                         anDAHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.AvgHR);
                         anDMaxHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.MaxHR);
                         anDMinHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.MinHR);
-                        anDAvgSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)(sp.AvgSpeed));
-                        anDMaxSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)(sp.MaxSpeed));
-                        anDMinSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)(sp.MinSpeed));
-                        float plotDistance = (float)((double)sp.TripDistance / 1000);
+                        anDAvgSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), sp.AvgSpeed);
+                        anDMaxSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), sp.MaxSpeed);
+                        anDMinSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), sp.MinSpeed);
+                        float plotDistance = (float)(sp.TripDistance / 1000);
                         anDDistance[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), plotDistance);
                         anDAltitude[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.TripClimb);
                         anDAvgCadence[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.AvgCadence);
@@ -342,10 +342,10 @@ namespace DralaTix
                         anWAHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.AvgHR);
                         anWMaxHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.MaxHR);
                         anWMinHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.MinHR);
-                        anWAvgSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)(sp.AvgSpeed));
-                        anWMaxSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)(sp.MaxSpeed));
-                        anWMinSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)(sp.MinSpeed));
-                        float plotDistance = (float)((double)sp.TripDistance / 1000);
+                        anWAvgSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), sp.AvgSpeed);
+                        anWMaxSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), sp.MaxSpeed);
+                        anWMinSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), sp.MinSpeed);
+                        float plotDistance = (float)(sp.TripDistance / 1000);
                         anWDistance[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), plotDistance);
                         anWTripClimb[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.TripClimb);
                         anWAvgCadence[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.AvgCadence);
@@ -366,10 +366,10 @@ namespace DralaTix
                         anMAHR[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)sp.AvgHR);
                         anMMaxHR[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)sp.MaxHR);
                         anMMinHR[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)sp.MinHR);
-                        anMAvgSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)(sp.AvgSpeed));
-                        anMMaxSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)(sp.MaxSpeed));
-                        anMMinSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)(sp.MinSpeed));
-                        float plotDistance = (float)((double)sp.TripDistance / 1000);
+                        anMAvgSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), sp.AvgSpeed);
+                        anMMaxSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), sp.MaxSpeed);
+                        anMMinSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), sp.MinSpeed);
+                        float plotDistance = (float)(sp.TripDistance / 1000);
                         anMDistance[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), plotDistance);
                         anMTripClimb[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)sp.TripClimb);
                         anMAvgCadence[day] = new Element(sp.StartDtae.ToString("yyyy\n MM"), (float)sp.AvgCadence);
@@ -390,10 +390,10 @@ namespace DralaTix
                         anYAHR[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.AvgHR);
                         anYMaxHR[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.MaxHR);
                         anYMinHR[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.MinHR);
-                        anYAvgSpeed[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)(sp.AvgSpeed));
-                        anYMaxSpeed[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)(sp.MaxSpeed));
-                        anYMinSpeed[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)(sp.MinSpeed));
-                        float plotDistance = (float)((double)sp.TripDistance / 1000);
+                        anYAvgSpeed[day] = new Element(sp.StartDtae.ToString("yyyy"), sp.AvgSpeed);
+                        anYMaxSpeed[day] = new Element(sp.StartDtae.ToString("yyyy"), sp.MaxSpeed);
+                        anYMinSpeed[day] = new Element(sp.StartDtae.ToString("yyyy"), sp.MinSpeed);
+                        float plotDistance = (float)(sp.TripDistance / 1000);
                         anYDistance[day] = new Element(sp.StartDtae.ToString("yyyy"), plotDistance);
                         anYTripClimb[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.TripClimb);
                         anYAvgCadence[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.AvgCadence);
@@ -413,7 +413,7 @@ namespace DralaTix
                     {
                         CYFile sp = MainForm.CyFile.F[firstRide + day];
                         anLHR[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.AvgHR);
-                        anLSpeed[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.AvgSpeedMl);
+                        anLSpeed[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), sp.AvgSpeedMl);
                         // The imperial distance is scaled by the same factor of 1000 as the metric
                         // one.
                         float plotDistance = (float)((double)sp.TotalDistanceF / 1000);
@@ -422,8 +422,8 @@ namespace DralaTix
                         anLCadence[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.AvgCadence);
                         anLMaxHR[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MaxHR);
                         anLMinHR[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MinHR);
-                        anLMaxSpeed[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MaxSpeedMl);
-                        anLMinSpeed[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MinSpeedMl);
+                        anLMaxSpeed[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), sp.MaxSpeedMl);
+                        anLMinSpeed[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), sp.MinSpeedMl);
                         anLMaxCadence[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MaxCadence);
                         anLMinCadence[day] = new Element(sp.StartTime.ToString("yyyy\nMM/dd  HH:mm"), (float)sp.MinCadence);
                     }
@@ -439,10 +439,10 @@ namespace DralaTix
                         anDAHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.AvgHR);
                         anDMaxHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.MaxHR);
                         anDMinHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.MinHR);
-                        anDAvgSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.AvgSpeedML);
-                        anDMaxSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.MaxSpeedML);
-                        anDMinSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.MinSpeedML);
-                        float plotDistance = (float)((double)sp.TripDistanceFt / 1000);
+                        anDAvgSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), sp.AvgSpeedML);
+                        anDMaxSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), sp.MaxSpeedML);
+                        anDMinSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), sp.MinSpeedML);
+                        float plotDistance = (float)(sp.TripDistanceFt / 1000);
                         anDDistance[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), plotDistance);
                         anDAltitude[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.TripClimbFt);
                         anDAvgCadence[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd"), (float)sp.AvgCadence);
@@ -462,10 +462,10 @@ namespace DralaTix
                         anWAHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.AvgHR);
                         anWMaxHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.MaxHR);
                         anWMinHR[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.MinHR);
-                        anWAvgSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.AvgSpeedML);
-                        anWMaxSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.MaxSpeedML);
-                        anWMinSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.MinSpeedML);
-                        float plotDistance = (float)((double)sp.TripDistanceFt / 1000);
+                        anWAvgSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), sp.AvgSpeedML);
+                        anWMaxSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), sp.MaxSpeedML);
+                        anWMinSpeed[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), sp.MinSpeedML);
+                        float plotDistance = (float)(sp.TripDistanceFt / 1000);
                         anWDistance[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), plotDistance);
                         anWTripClimb[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.TripClimbFt);
                         anWAvgCadence[day] = new Element(sp.StartDtae.ToString("yyyy\nMM/dd") + sp.EndDtae.ToString("\n\nMM/dd"), (float)sp.AvgCadence);
@@ -487,10 +487,10 @@ namespace DralaTix
                         anMAHR[day] = new Element(MainForm.CyFile.MonthData[firstMonth + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[firstMonth + day].AvgHR);
                         anMMaxHR[day] = new Element(MainForm.CyFile.MonthData[firstMonth + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[firstMonth + day].MaxHR);
                         anMMinHR[day] = new Element(MainForm.CyFile.MonthData[firstMonth + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[firstMonth + day].MinHR);
-                        anMAvgSpeed[day] = new Element(MainForm.CyFile.MonthData[firstMonth + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[firstMonth + day].AvgSpeedML);
-                        anMMaxSpeed[day] = new Element(MainForm.CyFile.MonthData[firstMonth + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[firstMonth + day].MaxSpeedML);
-                        anMMinSpeed[day] = new Element(MainForm.CyFile.MonthData[firstMonth + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[firstMonth + day].MinSpeedML);
-                        float plotDistance = (float)((double)MainForm.CyFile.MonthData[firstMonth + day].TripDistanceFt / 1000);
+                        anMAvgSpeed[day] = new Element(MainForm.CyFile.MonthData[firstMonth + day].StartDtae.ToString("yyyy\n MM"), MainForm.CyFile.MonthData[firstMonth + day].AvgSpeedML);
+                        anMMaxSpeed[day] = new Element(MainForm.CyFile.MonthData[firstMonth + day].StartDtae.ToString("yyyy\n MM"), MainForm.CyFile.MonthData[firstMonth + day].MaxSpeedML);
+                        anMMinSpeed[day] = new Element(MainForm.CyFile.MonthData[firstMonth + day].StartDtae.ToString("yyyy\n MM"), MainForm.CyFile.MonthData[firstMonth + day].MinSpeedML);
+                        float plotDistance = (float)(MainForm.CyFile.MonthData[firstMonth + day].TripDistanceFt / 1000);
                         anMDistance[day] = new Element(MainForm.CyFile.MonthData[firstMonth + day].StartDtae.ToString("yyyy\n MM"), plotDistance);
                         anMTripClimb[day] = new Element(MainForm.CyFile.MonthData[firstMonth + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[firstMonth + day].TripClimbFt);
                         anMAvgCadence[day] = new Element(MainForm.CyFile.MonthData[firstMonth + day].StartDtae.ToString("yyyy\n MM"), (float)MainForm.CyFile.MonthData[firstMonth + day].AvgCadence);
@@ -510,10 +510,10 @@ namespace DralaTix
                         anYAHR[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.AvgHR);
                         anYMaxHR[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.MaxHR);
                         anYMinHR[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.MinHR);
-                        anYAvgSpeed[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.AvgSpeedML);
-                        anYMaxSpeed[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.MaxSpeedML);
-                        anYMinSpeed[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.MinSpeedML);
-                        float plotDistance = (float)((double)sp.TripDistanceFt / 1000);
+                        anYAvgSpeed[day] = new Element(sp.StartDtae.ToString("yyyy"), sp.AvgSpeedML);
+                        anYMaxSpeed[day] = new Element(sp.StartDtae.ToString("yyyy"), sp.MaxSpeedML);
+                        anYMinSpeed[day] = new Element(sp.StartDtae.ToString("yyyy"), sp.MinSpeedML);
+                        float plotDistance = (float)(sp.TripDistanceFt / 1000);
                         anYDistance[day] = new Element(sp.StartDtae.ToString("yyyy"), plotDistance);
                         anYTripClimb[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.TripClimbFt);
                         anYAvgCadence[day] = new Element(sp.StartDtae.ToString("yyyy"), (float)sp.AvgCadence);
