@@ -268,7 +268,7 @@ namespace DralaTix
             // Any value other than zero selects the imperial fields. Only distance, climb and
             // speed differ between the two branches; heart rate and cadence are read the same way
             // in both.
-            if ((int)MainForm.DevInfos.KmorMile == 0)
+            if (MainForm.DevInfos.KmorMile == BaseInfo.DiatanceType.Km)
             {
                 // If anything throws inside this loop, the empty catch ends it early. The
                 // remaining slots of each array stay null, while the array length still equals the
@@ -529,7 +529,7 @@ namespace DralaTix
             // Temperature is filled in a separate pass because it follows CorF rather than
             // KmorMile. The unit branches above never touch the temperature arrays. Any value
             // other than zero selects the Fahrenheit fields.
-            if ((int)MainForm.DevInfos.CorF == 0)
+            if (MainForm.DevInfos.CorF == BaseInfo.Tempature.C)
             {
                 try
                 {
