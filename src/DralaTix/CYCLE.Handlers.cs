@@ -288,7 +288,7 @@ namespace DralaTix
         /// <summary>
         /// The temperature series.
         /// </summary>
-        private void cBColorie_CheckedChanged(object sender, EventArgs e)
+        private void cB_Temperture_CheckedChanged(object sender, EventArgs e)
         {
             graph1.Chart_Temperture.Visible = cB_Temperture.Checked;
             graph1.Chart_Temperture2.Visible = cB_Temperture.Checked;
@@ -344,7 +344,7 @@ namespace DralaTix
         /// <summary>
         /// The temperature colour.
         /// </summary>
-        private void lCal_Click(object sender, EventArgs e)
+        private void l_Temperture_Click(object sender, EventArgs e)
         {
             PickColor(l_Temperture, graph1.Chart_Temperture);
         }
@@ -424,7 +424,7 @@ namespace DralaTix
             ShowMonth(calendar.Now.AddMonths(-1));
         }
 
-        private void bN_right_Click(object sender, EventArgs e)
+        private void bn_right_Click(object sender, EventArgs e)
         {
             ShowMonth(calendar.Now.AddMonths(1));
         }
@@ -434,7 +434,7 @@ namespace DralaTix
             calendar.Now = new DateTime(calendar.Now.Year, cB_Month.SelectedIndex + 1, 1);
         }
 
-        private void numericUpDown1_ValueChanged(object sender, EventArgs e)
+        private void nUpDownYear_ValueChanged(object sender, EventArgs e)
         {
             calendar.Now = new DateTime((int)nUpDownYear.Value, calendar.Now.Month, 1);
         }
@@ -457,7 +457,7 @@ namespace DralaTix
         /// <summary>
         /// Flag mode on.
         /// </summary>
-        private void rButton12_CheckedChanged(object sender, EventArgs e)
+        private void rBFlag_Click(object sender, EventArgs e)
         {
             calendar.FlagMode = true;
         }
@@ -465,7 +465,7 @@ namespace DralaTix
         /// <summary>
         /// Flag mode off.
         /// </summary>
-        private void rButton24_CheckedChanged(object sender, EventArgs e)
+        private void rBNoFlag_Click(object sender, EventArgs e)
         {
             calendar.FlagMode = false;
         }

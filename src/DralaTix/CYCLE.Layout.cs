@@ -158,7 +158,7 @@ namespace DralaTix
             this.cB_Temperture.TabStop = false;
             this.cB_Temperture.Text = "Temperature";
             this.cB_Temperture.UseVisualStyleBackColor = true;
-            this.cB_Temperture.CheckedChanged += new System.EventHandler(this.cBColorie_CheckedChanged);
+            this.cB_Temperture.CheckedChanged += new System.EventHandler(this.cB_Temperture_CheckedChanged);
             // 
             // cB_Distance
             // 
@@ -242,7 +242,7 @@ namespace DralaTix
             this.l_Temperture.Size = new System.Drawing.Size(27, 18);
             this.l_Temperture.TabIndex = 44;
             this.l_Temperture.TabStop = false;
-            this.l_Temperture.Click += new System.EventHandler(this.lCal_Click);
+            this.l_Temperture.Click += new System.EventHandler(this.l_Temperture_Click);
             // 
             // l_Cad
             // 
@@ -361,7 +361,7 @@ namespace DralaTix
             this.rBFlag.TabIndex = 17;
             this.rBFlag.TabStop = true;
             this.rBFlag.UseVisualStyleBackColor = true;
-            this.rBFlag.Click += new System.EventHandler(this.rButton12_CheckedChanged);
+            this.rBFlag.Click += new System.EventHandler(this.rBFlag_Click);
             // 
             // rBNoFlag
             // 
@@ -374,7 +374,7 @@ namespace DralaTix
             this.rBNoFlag.Size = new System.Drawing.Size(44, 30);
             this.rBNoFlag.TabIndex = 18;
             this.rBNoFlag.UseVisualStyleBackColor = true;
-            this.rBNoFlag.Click += new System.EventHandler(this.rButton24_CheckedChanged);
+            this.rBNoFlag.Click += new System.EventHandler(this.rBNoFlag_Click);
             // 
             // pB_Data
             // 
@@ -495,7 +495,7 @@ namespace DralaTix
             this.bn_right.Size = new System.Drawing.Size(46, 22);
             this.bn_right.TabIndex = 43;
             this.bn_right.UseVisualStyleBackColor = false;
-            this.bn_right.Click += new System.EventHandler(this.bN_right_Click);
+            this.bn_right.Click += new System.EventHandler(this.bn_right_Click);
             // 
             // nUpDownYear
             // 
@@ -520,7 +520,7 @@ namespace DralaTix
             0,
             0,
             0});
-            this.nUpDownYear.ValueChanged += new System.EventHandler(this.numericUpDown1_ValueChanged);
+            this.nUpDownYear.ValueChanged += new System.EventHandler(this.nUpDownYear_ValueChanged);
             // 
             // cB_Month
             // 
