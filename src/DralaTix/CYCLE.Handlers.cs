@@ -531,7 +531,7 @@ namespace DralaTix
         /// </summary>
         private void pl_SelecDate_VisibleChanged(object sender, EventArgs e)
         {
-            Control panel = pl_SelecDate.Visible ? (Control)pl_SelecDate : panelCalendarView;
+            Control panel = pl_SelecDate.Visible ? pl_SelecDate : panelCalendarView;
             panel.Controls.Add(calendar);
             panel.Controls.Add(cB_Month);
             panel.Controls.Add(nUpDownYear);

@@ -107,12 +107,12 @@ namespace DralaTix
 
 
 
-			System.Windows.Forms.Label a = new System.Windows.Forms.Label();
-			a.Text = "Version 1.00.0005";
-			a.BackColor = System.Drawing.Color.Transparent;
-			a.ForeColor = System.Drawing.Color.White;
-			panel1.Controls.Add(a);
-			a.Location = new Point(0, 0);
+			System.Windows.Forms.Label versionLabel = new System.Windows.Forms.Label();
+			versionLabel.Text = "Version 1.00.0005";
+			versionLabel.BackColor = System.Drawing.Color.Transparent;
+			versionLabel.ForeColor = System.Drawing.Color.White;
+			panel1.Controls.Add(versionLabel);
+			versionLabel.Location = new Point(0, 0);
 			
 
 		}
