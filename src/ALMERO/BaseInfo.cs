@@ -226,13 +226,10 @@ namespace ALMERO
         /// </summary>
         public static byte BCD2Dec(byte input)
         {
-            byte value = 0;
-            byte LH, HH;
-            LH = (byte)(input & 0x0F);
-            HH = (byte)((input & 0xF0) / 0x10);
-            value = (byte)(HH * 10 + LH);
-
-            return value;
+            byte ones, tens;
+            ones = (byte)(input & 0x0F);
+            tens = (byte)((input & 0xF0) / 0x10);
+            return (byte)(tens * 10 + ones);
         }
 
         /// <summary>
@@ -240,33 +237,25 @@ namespace ALMERO
         /// </summary>
         public static int BCD22Dec(byte lsb, byte msb)
         {
-            int value=0;
-            value = BCD2Dec(lsb) + BCD2Dec(msb) * 100;
-            return value;
+            return BCD2Dec(lsb) + BCD2Dec(msb) * 100;
         }
 
         /// <summary>
         /// Gives the same result as Dec2BCD: 45 gives 0x45. Only 0 to 99 fit in two digits.
         /// </summary>
         public static byte HtoD(byte input) {
-            byte value = 0;
-            byte LH, HH;
-            LH =(byte) (input / 10);
-            HH =(byte) (input % 10);
-            value = (byte)(HH | LH<<4);
-
-            return value;
+            byte tens, ones;
+            tens =(byte) (input / 10);
+            ones =(byte) (input % 10);
+            return (byte)(ones | tens<<4);
         }
 
         public static byte Dec2BCD(byte input)
         {
-            byte value = 0;
-            byte LH, HH;
-            LH = (byte)(input / 10);
-            HH = (byte)(input - LH * 10);
-            value = (byte)(HH + (LH<<4));
-
-            return value;
+            byte tens, ones;
+            tens = (byte)(input / 10);
+            ones = (byte)(input - tens * 10);
+            return (byte)(ones + (tens<<4));
         }
 
         /// <summary>
