@@ -25,7 +25,7 @@ namespace DralaTix
         private Point pos = new Point();
         private int height;
         private int width;
-        public float H;
+        public float GridLineSpacing;
         public Element[] Anl;
         public Element[] Max;
         public Element[] Min;
@@ -126,7 +126,7 @@ namespace DralaTix
                     }
                 }
                 // Pixels per gridline: Steps 30, height 150 and YAxis 300 give 15.
-                H = (float)Steps * (float)Height / (float)YAxis;
+                GridLineSpacing = (float)Steps * (float)Height / (float)YAxis;
                 // There is one entry per gridline including the baseline at pos.Y, so Pos must be
                 // set before Resize.
                 for (int i = 0; i < YSteps + 1; i++)
@@ -385,10 +385,10 @@ namespace DralaTix
                 }
                 else
                 {
-                    // When EoB > w, each pixel column gets two points at the same X, the lowest
+                    // When EoB > XStepWidth, each pixel column gets two points at the same X, the lowest
                     // and the highest of its samples. Dense data is drawn as vertical strokes and
                     // no samples are skipped.
-                    if (Graph.EoB > Graph.w)
+                    if (Graph.EoB > Graph.XStepWidth)
                     {
                         // Two points per column, plus the start point.
                         points = new Point[(Width * 2) + 1];
@@ -452,9 +452,9 @@ namespace DralaTix
                                 {
                                     value = element[j + i].Y + YAxisMinimum;
 
-                                    // Each sample advances w/EoB pixels, so w 10 and EoB 5 give 2
+                                    // Each sample advances XStepWidth/EoB pixels, so XStepWidth 10 and EoB 5 give 2
                                     // px.
-                                    points[i] = new Point(pos.X + i * Graph.w / Graph.EoB, pos.Y - (int)((value * height / YAxis)));
+                                    points[i] = new Point(pos.X + i * Graph.XStepWidth / Graph.EoB, pos.Y - (int)((value * height / YAxis)));
                                 }
                                 else
                                 {
@@ -488,7 +488,7 @@ namespace DralaTix
             int YAx = YAxis;
             try
             {
-                if (Graph.EoB > Graph.w)
+                if (Graph.EoB > Graph.XStepWidth)
                 {
                     points = new Point[(Width * 2) + 1];
                     FillPoints = new Point[points.Length + 2];
@@ -544,7 +544,7 @@ namespace DralaTix
                             if (j + i < DElement.Length)
                             {
                                 value = DElement[j + i].Y + YAxisMinimum;
-                                points[i] = new Point(pos.X + i * Graph.w / Graph.EoB, pos.Y - (int)((value * height / YAx)));
+                                points[i] = new Point(pos.X + i * Graph.XStepWidth / Graph.EoB, pos.Y - (int)((value * height / YAx)));
                             }
                             else
                             {

@@ -55,10 +55,10 @@ namespace DralaTix
         private Point L1, L2, R1, R2, OldMousePostion;
         private int RWidth, RHeight, MaxIndex, ChartCol, Cindex, LineIndex, PointIndex, PointTime, TripTime;
         private int HiLimit, LoLimit;
-        private DateTime st, et, TargetTime, BelowTime, AboveTime;
+        private DateTime StartPTime, EndPTime, TargetTime, BelowTime, AboveTime;
         private string StartP, EndP, unit;
         private Size minumunSize;
-        public static int w;
+        public static int XStepWidth;
 
         //Totals of the measuring panel, file 1
         private int HiCount, LoCount, TargetCount;
@@ -253,7 +253,7 @@ namespace DralaTix
             // 
             // hScroll
             // 
-            hScroll.ValueChanged += new EventHandler(this.hScrollBarChart_ValueChanged);
+            hScroll.ValueChanged += new EventHandler(this.hScroll_ValueChanged);
             // 
             // Charts
             // 

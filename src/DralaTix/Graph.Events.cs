@@ -193,14 +193,14 @@ namespace DralaTix
             CA_MaxXIndex();
             if (V_L1_MouseDown == true)
             {
-                // The dropped pixel is mapped in one of two ways. When EoB < w the index is a
+                // The dropped pixel is mapped in one of two ways. When EoB < XStepWidth the index is a
                 // sample within the visible window; otherwise it is the pixel offset itself.
-                if (EoB < w)
+                if (EoB < XStepWidth)
                 {
-                    // Adding w/2 before dividing rounds to the nearest sample instead of
-                    // truncating. Example: offset 23 px, EoB 2, w 10 gives (46 + 5) / 10 = 5.1, so
+                    // Adding XStepWidth/2 before dividing rounds to the nearest sample instead of
+                    // truncating. Example: offset 23 px, EoB 2, XStepWidth 10 gives (46 + 5) / 10 = 5.1, so
                     // index 5.
-                    index = (int)(((float)(V_Line1.X - ChartPos.X) * (float)EoB + w / 2f) / w);//處理最小pos問題
+                    index = (int)(((float)(V_Line1.X - ChartPos.X) * (float)EoB + XStepWidth / 2f) / XStepWidth);//處理最小pos問題
                     if (index < 0)
                         index = 0;
                     if (index >= XLPos.Count - 1)
@@ -219,18 +219,18 @@ namespace DralaTix
                     index = V_Line1.X - ChartPos.X;
                     if (index < 0) index = 0;
                     if (index >= (XLPos.Count - 1)) index = (XLPos.Count - 1);
-                    // Here the sample is index * EoB / w in integer division. Past MaxIndex the
+                    // Here the sample is index * EoB / XStepWidth in integer division. Past MaxIndex the
                     // pixel offset is recomputed from the last allowed sample. Example: MaxIndex
-                    // 40, scroll 2, EoB 10, w 5 gives (40 - 20 + 1) * 5 / 10 = 10.
-                    if (((index * EoB / w)) + (hScroll.Value * EoB) > MaxIndex)
+                    // 40, scroll 2, EoB 10, XStepWidth 5 gives (40 - 20 + 1) * 5 / 10 = 10.
+                    if (((index * EoB / XStepWidth)) + (hScroll.Value * EoB) > MaxIndex)
                     {
-                        index = (MaxIndex - (hScroll.Value * EoB) + 1) * w / EoB;
+                        index = (MaxIndex - (hScroll.Value * EoB) + 1) * XStepWidth / EoB;
                     }
                     // In this branch xLPos is read at twice the pixel offset.
                     V_Line1.X = ChartPos.X + (int)xLPos[index * 2];
                 }
                 // The stored index is relative to the scrolled view, not an absolute sample
-                // number. In the EoB >= w branch it is a pixel offset.
+                // number. In the EoB >= XStepWidth branch it is a pixel offset.
                 V_Line1_Index = index;
                 V_L1_MouseDown = false;
                 this.Cursor = Cursors.Default;
@@ -240,9 +240,9 @@ namespace DralaTix
             {
                 if (V_L2_MouseDown == true)
                 {
-                    if (EoB < w)
+                    if (EoB < XStepWidth)
                     {
-                        index = (int)(((float)(V_Line2.X - ChartPos.X) * (float)EoB + w / 2f) / w);
+                        index = (int)(((float)(V_Line2.X - ChartPos.X) * (float)EoB + XStepWidth / 2f) / XStepWidth);
                         if (index < 0)
                             index = 0;
                         if (index > XLPos.Count - 1)
@@ -258,9 +258,9 @@ namespace DralaTix
                         index = V_Line2.X - ChartPos.X;
                         if (index < 0) index = 0;
                         if (index >= (XLPos.Count - 1)) index = (XLPos.Count - 1);
-                        if (((index * EoB / w)) + (hScroll.Value * EoB) > MaxIndex)
+                        if (((index * EoB / XStepWidth)) + (hScroll.Value * EoB) > MaxIndex)
                         {
-                            index = (MaxIndex - (hScroll.Value * EoB) + 1) * w / EoB;
+                            index = (MaxIndex - (hScroll.Value * EoB) + 1) * XStepWidth / EoB;
                         }
                         V_Line2.X = ChartPos.X + (int)xLPos[index * 2];
                     }

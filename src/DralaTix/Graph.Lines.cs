@@ -65,7 +65,7 @@ namespace DralaTix
                             new Point(a + RWidth , b + RHeight + 2), new Point(a + 4, b + RHeight + 2)};
             return point;
         }
-        private void hScrollBarChart_ValueChanged(object sender, EventArgs e)
+        private void hScroll_ValueChanged(object sender, EventArgs e)
         {
             Invalidate();
         }

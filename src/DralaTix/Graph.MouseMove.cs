@@ -100,9 +100,9 @@ namespace DralaTix
                     if (V_Line_Enable == true)
                     {
                         CA_MaxXIndex();
-                        // Index arithmetic has two modes. When EoB < w, the pixel offset is scaled
-                        // by EoB / w with rounding, so the index counts visible samples. Otherwise
-                        // the index is the pixel offset itself, and it is scaled by EoB / w only
+                        // Index arithmetic has two modes. When EoB < XStepWidth, the pixel offset is scaled
+                        // by EoB / XStepWidth with rounding, so the index counts visible samples. Otherwise
+                        // the index is the pixel offset itself, and it is scaled by EoB / XStepWidth only
                         // inside the MaxIndex cap.
                         if (V_L1_MouseDown == true)
                         {
@@ -112,13 +112,13 @@ namespace DralaTix
                             if (e.Location.X < ChartRange.X & ChartPos.X < e.X)
                             {
                                 V_Line1.Location = new Point(e.Location.X, ChartPos.Y);
-                                if (EoB < w)
+                                if (EoB < XStepWidth)
                                 {
-                                    // Adding w / 2 before dividing by w rounds to the nearest
+                                    // Adding XStepWidth / 2 before dividing by XStepWidth rounds to the nearest
                                     // index instead of truncating. Example: an offset of 7 px with
-                                    // EoB 2 and w 5 gives (14 + w / 2) / 5 = 3, where 14 / 5 alone
+                                    // EoB 2 and XStepWidth 5 gives (14 + XStepWidth / 2) / 5 = 3, where 14 / 5 alone
                                     // gives 2.
-                                    V_Line1_Index = ((V_Line1.X - ChartPos.X) * EoB + w / 2) / w;
+                                    V_Line1_Index = ((V_Line1.X - ChartPos.X) * EoB + XStepWidth / 2) / XStepWidth;
                                 }
                                 else
                                 {
@@ -130,9 +130,9 @@ namespace DralaTix
                                 // Outside the plot the line is not moved to the pointer. Its index
                                 // is rebuilt from its last X, clamped, and the line is snapped
                                 // onto the stored position for that index.
-                                if (EoB < w)
+                                if (EoB < XStepWidth)
                                 {
-                                    V_Line1_Index = ((V_Line1.X - ChartPos.X) * EoB + w / 2) / w;
+                                    V_Line1_Index = ((V_Line1.X - ChartPos.X) * EoB + XStepWidth / 2) / XStepWidth;
                                     // Passing the left edge pins the index to 0 and sets
                                     // Chart_MouseUp. Passing the right edge leaves the index from
                                     // the last in-plot position to the two caps below.
@@ -154,15 +154,15 @@ namespace DralaTix
                                     V_Line1_Index = (V_Line1.X - ChartPos.X);
                                     if (V_Line1_Index < 0 || ChartPos.X > e.X) { V_Line1_Index = 0; Chart_MouseUp = true; }
                                     if (V_Line1_Index >= XLPos.Count - 1) { V_Line1_Index = XLPos.Count - 1; }
-                                    // The index is in pixels here. index * EoB / w turns it into
+                                    // The index is in pixels here. index * EoB / XStepWidth turns it into
                                     // visible samples before the scroll offset is added, and the
-                                    // cap turns the limit back into pixels. Example: EoB 10, w 5,
+                                    // cap turns the limit back into pixels. Example: EoB 10, XStepWidth 5,
                                     // hScroll.Value 2 and MaxIndex 30 give a cap of (30 - 20 + 1)
                                     // * 5 / 10 = 5, and 5 * 10 / 5 + 20 = 30 is no longer above
                                     // MaxIndex.
-                                    if ((V_Line1_Index * EoB / w) + (hScroll.Value * EoB) > MaxIndex) { V_Line1_Index = ((MaxIndex - hScroll.Value * EoB) + 1) * w / EoB; }
+                                    if ((V_Line1_Index * EoB / XStepWidth) + (hScroll.Value * EoB) > MaxIndex) { V_Line1_Index = ((MaxIndex - hScroll.Value * EoB) + 1) * XStepWidth / EoB; }
                                     // In this mode xLPos is read at twice the pixel index. The EoB
-                                    // < w branch reads it at the index itself.
+                                    // < XStepWidth branch reads it at the index itself.
                                     V_Line1.X = ChartPos.X + (int)xLPos[V_Line1_Index * 2];
                                 }
                                 // Ends the drag only once hit testing has set Default. While the
@@ -177,9 +177,9 @@ namespace DralaTix
                             if (e.Location.X < ChartRange.X & ChartPos.X < e.X)
                             {
                                 V_Line2.Location = new Point(e.Location.X, ChartPos.Y);
-                                if (EoB < w)
+                                if (EoB < XStepWidth)
                                 {
-                                    V_Line2_Index = ((V_Line2.X - ChartPos.X) * EoB + w / 2) / w;
+                                    V_Line2_Index = ((V_Line2.X - ChartPos.X) * EoB + XStepWidth / 2) / XStepWidth;
                                 }
                                 else
                                 {
@@ -188,9 +188,9 @@ namespace DralaTix
                             }
                             else
                             {
-                                if (EoB < w)
+                                if (EoB < XStepWidth)
                                 {
-                                    V_Line2_Index = ((V_Line2.X - ChartPos.X) * EoB + w / 2) / w;
+                                    V_Line2_Index = ((V_Line2.X - ChartPos.X) * EoB + XStepWidth / 2) / XStepWidth;
                                     if (V_Line2_Index < 0 || ChartPos.X > e.X) { V_Line2_Index = 0; Chart_MouseUp = true; }
                                     if (V_Line2_Index > XLPos.Count - 1) { V_Line2_Index = XLPos.Count - 1; }
                                     // For the second line the MaxIndex cap also sets
@@ -204,7 +204,7 @@ namespace DralaTix
                                     V_Line2_Index = ((V_Line2.X - ChartPos.X));
                                     if (V_Line2_Index < 0 || ChartPos.X > e.X) { V_Line2_Index = 0; Chart_MouseUp = true; }
                                     if (V_Line2_Index >= XLPos.Count - 1) { V_Line2_Index = XLPos.Count - 1; Chart_MouseUp = true; }
-                                    if ((V_Line2_Index * EoB / w) + (hScroll.Value * EoB) > MaxIndex) { V_Line2_Index = ((MaxIndex - hScroll.Value * EoB) + 1) * w / EoB; Chart_MouseUp = true; }
+                                    if ((V_Line2_Index * EoB / XStepWidth) + (hScroll.Value * EoB) > MaxIndex) { V_Line2_Index = ((MaxIndex - hScroll.Value * EoB) + 1) * XStepWidth / EoB; Chart_MouseUp = true; }
                                     V_Line2.X = ChartPos.X + (int)xLPos[V_Line2_Index * 2];
                                 }
                                 // The second line is released when the cursor is anything but

@@ -16,7 +16,7 @@ namespace DralaTix
 		/// are enabled, it then totals the samples between them for ride 1 and ride 2 and prints
 		/// the statistics panel. Each stage has its own try block, so an exception drops only that
 		/// stage's output and the later stages still draw. Besides drawing, it writes PointTime,
-		/// StartP, EndP, st, et, TripTime and the accumulator fields, and it can lower
+		/// StartP, EndP, StartPTime, EndPTime, TripTime and the accumulator fields, and it can lower
 		/// V_Line1_Index.
 		/// </summary>
 		public void DrawX(Graphics Graphic , Pen darkLinePen, Point oPoint)
@@ -279,10 +279,10 @@ namespace DralaTix
 					// Check the x index base
 					int StartIndex = 0;
 					int EndIndex = 0;
-					// Cursor indices become sample indices. Below w they are added as they are;
-					// otherwise they are scaled by EoB / w. With EoB 8, w 4, scroll 3 and a cursor
+					// Cursor indices become sample indices. Below XStepWidth they are added as they are;
+					// otherwise they are scaled by EoB / XStepWidth. With EoB 8, XStepWidth 4, scroll 3 and a cursor
 					// at 10, the result is 24 + 20 = 44.
-					if(EoB < w)
+					if(EoB < XStepWidth)
 					{
 						StartIndex = EoB * hScroll.Value + V_Line1_Index;
 						EndIndex = EoB * hScroll.Value + V_Line2_Index;
@@ -294,15 +294,15 @@ namespace DralaTix
 					}
 					else
 					{
-						StartIndex = EoB * hScroll.Value + V_Line1_Index * EoB / w;
-						EndIndex = EoB * hScroll.Value + V_Line2_Index * EoB / w;
+						StartIndex = EoB * hScroll.Value + V_Line1_Index * EoB / XStepWidth;
+						EndIndex = EoB * hScroll.Value + V_Line2_Index * EoB / XStepWidth;
 
 						// The swap keeps StartIndex <= EndIndex whichever cursor lies further
 						// left.
 						if(EndIndex < StartIndex)
 						{
-							EndIndex = EoB * hScroll.Value + V_Line1_Index * EoB / w;
-							StartIndex = EoB * hScroll.Value + V_Line2_Index * EoB / w;
+							EndIndex = EoB * hScroll.Value + V_Line1_Index * EoB / XStepWidth;
+							StartIndex = EoB * hScroll.Value + V_Line2_Index * EoB / XStepWidth;
 						}
 					}
 					// Only the start is clamped here; the end is clamped against the point counts
@@ -347,14 +347,14 @@ namespace DralaTix
 							timeZero = new DateTime(1,1,1,0,0,0);
 							// Times count 5 s per sample index from midnight. Index 720 gives 3600
 							// s, shown as 01:00:00; TimeOfDay drops whole days.
-							st = timeZero.AddSeconds(5 * StartIndex);
-							StartP =  st.TimeOfDay.ToString();
+							StartPTime = timeZero.AddSeconds(5 * StartIndex);
+							StartP =  StartPTime.TimeOfDay.ToString();
 							Graphic.DrawString("Start Time : " + StartP,drawFont,
 								new SolidBrush(Color.FromArgb(0,0,0)), 
 								new Point(ChartPos.X, ChartRange.Y + 50));
 
-							et = timeZero.AddSeconds(5 * EndIndex);
-							EndP =  et.TimeOfDay.ToString();
+							EndPTime = timeZero.AddSeconds(5 * EndIndex);
+							EndP =  EndPTime.TimeOfDay.ToString();
 							Graphic.DrawString("End Time : " + EndP,drawFont,
 								new SolidBrush(Color.FromArgb(0,0,0)), 
 								new Point(ChartPos.X + 120, ChartRange.Y + 50));

@@ -130,29 +130,29 @@ namespace DralaTix
 			eachChartHeight = ChartHeight;
 			xPos = new List<float>();
 			// One X gridline per 9 × font size pixels, and the byte cast truncates. A ChartWidth
-			// of 880 at font size 10 gives 880 / 90 = 9 steps, w = 97, and xPos = 60, 157, 254 and
+			// of 880 at font size 10 gives 880 / 90 = 9 steps, XStepWidth = 97, and xPos = 60, 157, 254 and
 			// so on. A ChartWidth under 9 × Font.Size makes ChartXSteps 0. The next line then
 			// divides by zero, and it sits outside the try.
 			ChartXSteps = (byte)(ChartWidth / (Font.Size * 9));
-			w = ChartWidth / ChartXSteps;
+			XStepWidth = ChartWidth / ChartXSteps;
 			xMagnification = EoB * ChartXSteps / (float)ChartWidth;
 			for (int i = 0; i < ChartXSteps; i++)
 			{
-				xPos.Add(ChartPos.X + i * w);
+				xPos.Add(ChartPos.X + i * XStepWidth);
 			}
 			xLPos=new List<float>();
 			// xLPos has two layouts, and the measuring-line code indexes it accordingly. When EoB
-			// >= w it holds every pixel column twice, 2 × ChartWidth entries, read later at index ×
-			// 2. Otherwise it holds ChartXSteps × EoB + 1 entries spaced w / EoB apart. With w 97
+			// >= XStepWidth it holds every pixel column twice, 2 × ChartWidth entries, read later at index ×
+			// 2. Otherwise it holds ChartXSteps × EoB + 1 entries spaced XStepWidth / EoB apart. With XStepWidth 97
 			// and EoB 10 that is 91 entries 9.7 px apart.
-			if(EoB>=w){
+			if(EoB>=XStepWidth){
 				for (int i = 0; i < ChartWidth; i++){
 					xLPos.Add(i);xLPos.Add(i);
 				}
 			}
 			else{
 				for (float i = 0; i <= ChartXSteps * EoB; i++){
-					xLPos.Add(i * w / EoB);
+					xLPos.Add(i * XStepWidth / EoB);
 				}
 			}
 			// Thirteen Y steps are shared among the stacked charts. Three visible charts give 13 /
@@ -1270,7 +1270,7 @@ namespace DralaTix
 
 					temp -= eachChartHeight * (Chart_HeartRate.Visible ?  1 : 0);
 					///C2.  離散顯示片段Buf 內容
-					if (EoB > w)
+					if (EoB > XStepWidth)
 					{
 						PointIndex = (int)(LineIndex * 2 / xMagnification);
 					}
@@ -1437,7 +1437,7 @@ namespace DralaTix
 						Chart_Altitude.Resize();
 						Chart_Altitude.Invalidate();
 						if (ALMERO.MainForm.DevInfos.KmorMile == ALMERO.BaseInfo.DiatanceType.Km) unit = " M"; else unit = " Ft";
-						DrawGrid(Graphic, LinePen, Chart_Altitude.Pos, Chart_Altitude.Width, Chart_Altitude.Height, Chart_Altitude.H, XPos, Chart_Altitude.YPos, Chart_Altitude.YAxisMaximum, Chart_Altitude.YAxisMinimum, unit);
+						DrawGrid(Graphic, LinePen, Chart_Altitude.Pos, Chart_Altitude.Width, Chart_Altitude.Height, Chart_Altitude.GridLineSpacing, XPos, Chart_Altitude.YPos, Chart_Altitude.YAxisMaximum, Chart_Altitude.YAxisMinimum, unit);
 						Graphic.DrawString("Altitude", Font, new SolidBrush(Chart_Altitude.Color), ChartRange.X, Chart_Altitude.Pos.Y - 10);
 						SolidBrush AlBrush = new SolidBrush(Chart_Altitude.Color);
 						Pen AlPen = new Pen(AlBrush, 1.5f);
@@ -1490,7 +1490,7 @@ namespace DralaTix
 						Chart_Calorie.YAxisMaximum = YMax;
 						Chart_Calorie.YAxisMinimum = 0;
 						Chart_Calorie.Resize();
-						DrawGrid(Graphic, LinePen, Chart_Calorie.Pos, Chart_Calorie.Width, Chart_Calorie.Height, Chart_Calorie.H, XPos, Chart_Calorie.YPos, Chart_Calorie.YAxisMaximum, Chart_Calorie.YAxisMinimum, "KCal");
+						DrawGrid(Graphic, LinePen, Chart_Calorie.Pos, Chart_Calorie.Width, Chart_Calorie.Height, Chart_Calorie.GridLineSpacing, XPos, Chart_Calorie.YPos, Chart_Calorie.YAxisMaximum, Chart_Calorie.YAxisMinimum, "KCal");
 						Graphic.DrawString("Calorie", Font, new SolidBrush(Chart_Calorie.Color), ChartRange.X, Chart_Calorie.Pos.Y - 10);
 						SolidBrush CBrush = new SolidBrush(Chart_Calorie.Color);
 						Pen CPen = new Pen(CBrush, 1.5f);
@@ -1667,7 +1667,7 @@ namespace DralaTix
 						}
 						Chart_Temperture.Resize();
 						Chart_Temperture.Invalidate();
-						DrawGrid(Graphic, LinePen, Chart_Temperture.Pos, Chart_Temperture.Width, Chart_Temperture.Height, Chart_Temperture.H, XPos, Chart_Temperture.YPos, Chart_Temperture.YAxisMaximum, Chart_Temperture.YAxisMinimum, unit);
+						DrawGrid(Graphic, LinePen, Chart_Temperture.Pos, Chart_Temperture.Width, Chart_Temperture.Height, Chart_Temperture.GridLineSpacing, XPos, Chart_Temperture.YPos, Chart_Temperture.YAxisMaximum, Chart_Temperture.YAxisMinimum, unit);
 						Graphic.DrawString("Temperture", Font, new SolidBrush(Chart_Temperture.Color), ChartRange.X, Chart_Temperture.Pos.Y - 10);
 						SolidBrush TBrush = new SolidBrush(Chart_Temperture.Color);
 						Pen TPen = new Pen(TBrush, 1.5f);
@@ -1785,7 +1785,7 @@ namespace DralaTix
 						Chart_Distance.Resize();
 						Chart_Distance.Invalidate();
 						if (ALMERO.MainForm.DevInfos.KmorMile == ALMERO.BaseInfo.DiatanceType.Km) unit = " Km"; else unit = " Mile";
-						DrawGrid(Graphic, LinePen, Chart_Distance.Pos, Chart_Distance.Width, Chart_Distance.Height, Chart_Distance.H, XPos, Chart_Distance.YPos, Chart_Distance.YAxisMaximum, Chart_Distance.YAxisMinimum, unit);
+						DrawGrid(Graphic, LinePen, Chart_Distance.Pos, Chart_Distance.Width, Chart_Distance.Height, Chart_Distance.GridLineSpacing, XPos, Chart_Distance.YPos, Chart_Distance.YAxisMaximum, Chart_Distance.YAxisMinimum, unit);
 						Graphic.DrawString("Distance", Font, new SolidBrush(Chart_Distance.Color), ChartRange.X, Chart_Distance.Pos.Y - 10);
 						SolidBrush DBrush = new SolidBrush(Chart_Distance.Color);
 						Pen DPen = new Pen(DBrush, 1.5f);
@@ -1815,7 +1815,7 @@ namespace DralaTix
 					{
 						Chart_Time.YAxisMinimum = 0;
 						Chart_Time.Resize();
-						DrawGrid(Graphic, LinePen, Chart_Time.Pos, Chart_Time.Width, Chart_Time.Height, Chart_Time.H, XPos, Chart_Time.YPos, Chart_Time.YAxisMaximum, Chart_Time.YAxisMinimum, "Time");
+						DrawGrid(Graphic, LinePen, Chart_Time.Pos, Chart_Time.Width, Chart_Time.Height, Chart_Time.GridLineSpacing, XPos, Chart_Time.YPos, Chart_Time.YAxisMaximum, Chart_Time.YAxisMinimum, "Time");
 						Graphic.DrawString("Trip Time", Font, new SolidBrush(Chart_Time.Color), ChartRange.X, Chart_Time.Pos.Y - 10);
 					}
 					#endregion  Endof
@@ -1893,7 +1893,7 @@ namespace DralaTix
 						Chart_Cadence.YAxisMaximum = YMax;
 						Chart_Cadence.YAxisMinimum = 0;
 						Chart_Cadence.Resize();
-						DrawGrid(Graphic, LinePen, Chart_Cadence.Pos, Chart_Cadence.Width, Chart_Cadence.Height, Chart_Cadence.H, XPos, Chart_Cadence.YPos, Chart_Cadence.YAxisMaximum, Chart_Cadence.YAxisMinimum, "RPM");
+						DrawGrid(Graphic, LinePen, Chart_Cadence.Pos, Chart_Cadence.Width, Chart_Cadence.Height, Chart_Cadence.GridLineSpacing, XPos, Chart_Cadence.YPos, Chart_Cadence.YAxisMaximum, Chart_Cadence.YAxisMinimum, "RPM");
 						Graphic.DrawString("Cadence", Font, new SolidBrush(Chart_Cadence.Color), ChartRange.X, Chart_Cadence.Pos.Y - 10);
 						SolidBrush CaBrush = new SolidBrush(Chart_Cadence.Color);
 						Pen CaPen = new Pen(CaBrush, 1.5f);
@@ -1926,7 +1926,7 @@ namespace DralaTix
 						Chart_Speed.YAxisMinimum = 0;
 						Chart_Speed.Resize();
 						if (ALMERO.MainForm.DevInfos.KmorMile == ALMERO.BaseInfo.DiatanceType.Km) unit = "Km/h"; else unit = "Mile/h";
-						DrawGrid(Graphic, LinePen, Chart_Speed.Pos, Chart_Speed.Width, Chart_Speed.Height, Chart_Speed.H, XPos, Chart_Speed.YPos, Chart_Speed.YAxisMaximum, Chart_Speed.YAxisMinimum, unit);
+						DrawGrid(Graphic, LinePen, Chart_Speed.Pos, Chart_Speed.Width, Chart_Speed.Height, Chart_Speed.GridLineSpacing, XPos, Chart_Speed.YPos, Chart_Speed.YAxisMaximum, Chart_Speed.YAxisMinimum, unit);
 						Graphic.DrawString("Speed", Font, new SolidBrush(Chart_Speed.Color), ChartRange.X, Chart_Speed.Pos.Y - 10);
 						SolidBrush SpBrush = new SolidBrush(Chart_Speed.Color);
 						Pen SpPen = new Pen(SpBrush, 1.5f);
@@ -1960,7 +1960,7 @@ namespace DralaTix
 						Chart_HeartRate.YAxisMaximum = 240;
 						Chart_HeartRate.YAxisMinimum = 0;
 						Chart_HeartRate.Resize();
-						DrawGrid(Graphic, LinePen, Chart_HeartRate.Pos, Chart_HeartRate.Width, Chart_HeartRate.Height, Chart_HeartRate.H, XPos, Chart_HeartRate.YPos, Chart_HeartRate.YAxisMaximum, Chart_HeartRate.YAxisMinimum, "BPM");
+						DrawGrid(Graphic, LinePen, Chart_HeartRate.Pos, Chart_HeartRate.Width, Chart_HeartRate.Height, Chart_HeartRate.GridLineSpacing, XPos, Chart_HeartRate.YPos, Chart_HeartRate.YAxisMaximum, Chart_HeartRate.YAxisMinimum, "BPM");
 						Graphic.DrawString("HeartRate", Font, new SolidBrush(Chart_HeartRate.Color), ChartRange.X, Chart_HeartRate.Pos.Y - 10);
 						SolidBrush HBrush = new SolidBrush(Chart_HeartRate.Color);
 						Pen HPen = new Pen(HBrush, 1.5f);
@@ -2006,12 +2006,12 @@ namespace DralaTix
 					{
 						V_Line1.Y = ChartPos.Y;
 						// Snaps to the nearest column by adding half a column before the integer
-						// division by w. A pixel offset of 100 with EoB 10 and w 97 gives
+						// division by XStepWidth. A pixel offset of 100 with EoB 10 and XStepWidth 97 gives
 						// (int)(1000 + 48.5) / 97 = 10, and xLPos[10] puts the line at ChartPos.X
 						// + 97.
-						if (EoB < w)
+						if (EoB < XStepWidth)
 						{
-							V_Line1_Index = (int)((V_Line1.X - ChartPos.X) * EoB + w * 0.5f) / w;
+							V_Line1_Index = (int)((V_Line1.X - ChartPos.X) * EoB + XStepWidth * 0.5f) / XStepWidth;
 							if (V_Line1_Index < 0) { V_Line1_Index = 0; }
 							if (V_Line1_Index >= XLPos.Count - 1) { V_Line1_Index = XLPos.Count - 1; }
 							// Keeps the line from moving past the last sample. The index plus the
@@ -2023,14 +2023,14 @@ namespace DralaTix
 							V_Line1.X = ChartPos.X + (int)xLPos[V_Line1_Index];
 						}
 						else{
-							// This branch pairs with the doubled pixel list built when EoB >= w.
+							// This branch pairs with the doubled pixel list built when EoB >= XStepWidth.
 							// The index is a pixel offset and is read at index × 2.
 							V_Line1_Index = V_Line1.X - ChartPos.X;
 							if (V_Line1_Index < 0) { V_Line1_Index = 0; }
 							if (V_Line1_Index >= XLPos.Count - 1) { V_Line1_Index = XLPos.Count - 1; }
-							if (V_Line1_Index * EoB / w + hScroll.Value * EoB > MaxIndex)
+							if (V_Line1_Index * EoB / XStepWidth + hScroll.Value * EoB > MaxIndex)
 							{
-								V_Line1_Index = (MaxIndex - hScroll.Value * EoB + 1) * w / EoB;
+								V_Line1_Index = (MaxIndex - hScroll.Value * EoB + 1) * XStepWidth / EoB;
 							}
 							V_Line1.X = ChartPos.X + (int)xLPos[V_Line1_Index*2];
 						}
@@ -2040,9 +2040,9 @@ namespace DralaTix
 					if (!V_L2_MouseDown)
 					{
 						V_Line2.Y = ChartPos.Y;
-						if (EoB < w)
+						if (EoB < XStepWidth)
 						{
-							V_Line2_Index = (int)((V_Line2.X - ChartPos.X) * EoB + w * 0.5f) / w;
+							V_Line2_Index = (int)((V_Line2.X - ChartPos.X) * EoB + XStepWidth * 0.5f) / XStepWidth;
 							if (V_Line2_Index < 0) { V_Line2_Index = 0; }
 							if (V_Line2_Index > XLPos.Count - 1) { V_Line2_Index = XLPos.Count - 1; }
 							if (V_Line2_Index + hScroll.Value * EoB > MaxIndex)
@@ -2055,9 +2055,9 @@ namespace DralaTix
 							V_Line2_Index = V_Line2.X - ChartPos.X;
 							if (V_Line2_Index < 0) { V_Line2_Index = 0; }
 							if (V_Line2_Index >= XLPos.Count - 1) { V_Line2_Index = XLPos.Count - 1; }
-							if (V_Line2_Index * EoB / w + hScroll.Value * EoB > MaxIndex)
+							if (V_Line2_Index * EoB / XStepWidth + hScroll.Value * EoB > MaxIndex)
 							{
-								V_Line2_Index = (MaxIndex - hScroll.Value * EoB + 1) * w / EoB;
+								V_Line2_Index = (MaxIndex - hScroll.Value * EoB + 1) * XStepWidth / EoB;
 							}
 							V_Line2.X = ChartPos.X + (int)xLPos[V_Line2_Index*2];
 						}

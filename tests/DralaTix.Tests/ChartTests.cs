@@ -129,8 +129,8 @@ namespace DralaTix.Tests
                 // Both lines start at the left edge; the first is dragged three steps right.
                 int y = Graph.V_Line1.Y + Graph.V_Line1.Height / 2;
                 Window.Raise(graph, "OnMouseDown", Window.At(new Point(Graph.V_Line1.X, y)));
-                Window.Raise(graph, "OnMouseMove", Window.At(new Point(Graph.V_Line1.X + 3 * Graph.w, y)));
-                Window.Raise(graph, "OnMouseUp", Window.At(new Point(Graph.V_Line1.X + 3 * Graph.w, y)));
+                Window.Raise(graph, "OnMouseMove", Window.At(new Point(Graph.V_Line1.X + 3 * Graph.XStepWidth, y)));
+                Window.Raise(graph, "OnMouseUp", Window.At(new Point(Graph.V_Line1.X + 3 * Graph.XStepWidth, y)));
                 Assert.Equal(3, Graph.V_Line1_Index);
                 w.Paint();
 
