@@ -14,8 +14,6 @@ namespace DralaTix
 			set
 			{
 				cyFile = value;
-				DateTime dtNow = DateTime.Now;
-				DateTime dtNewYear = new DateTime(DateTime.Now.Year, 12, 31);
 				// Passing true also repaints the child controls.
 				this.Invalidate(true);
 			}

@@ -1174,10 +1174,10 @@ namespace DralaTix
                                                     }
                                                     if (Chart_Distance.Visible == true)
                                                     {
-                                                        // The cast to double keeps the fraction when
+                                                        // The double distance keeps the fraction when
                                                         // dividing by 1000. Example: 12360 gives "12.4".
-                                                        if (ALMERO.MainForm.DevInfos.KmorMile == 0) { toolTarValueStr = toolTarValueStr + "\nDistance : " + ((double)GFile.Data[Cindex].TripDistance / 1000).ToString("F1") + " Km"; }
-                                                        else { toolTarValueStr = toolTarValueStr + "\nDistance : " + ((double)GFile.Data[Cindex].TripDistanceFt / 1000).ToString("F1") + " Mile"; }
+                                                        if (ALMERO.MainForm.DevInfos.KmorMile == 0) { toolTarValueStr = toolTarValueStr + "\nDistance : " + (GFile.Data[Cindex].TripDistance / 1000).ToString("F1") + " Km"; }
+                                                        else { toolTarValueStr = toolTarValueStr + "\nDistance : " + (GFile.Data[Cindex].TripDistanceFt / 1000).ToString("F1") + " Mile"; }
                                                     }
                                                     if (Chart_Cadence.Visible == true) { toolTarValueStr = toolTarValueStr + "\nCadence : " + GFile.Data[Cindex].Cadence + " RPM"; }
                                                 }

@@ -1133,10 +1133,7 @@ namespace DralaTix
 										}
 										else
 										{
-											// Feet altitude for ride 2 is truncated to an integer
-											// before it is summed and used for climb. The maximum
-											// and minimum keep the unrounded value.
-											int BufAlt2_ft_int = (int)(point2.AltitudeFt);
+											int BufAlt2_ft_int = point2.AltitudeFt;
 											TotalAltitude2 += BufAlt2_ft_int;
 											AltitudeCount2++;
 											if(MaxAltitude2  < point2.AltitudeFt)
@@ -1343,8 +1340,8 @@ namespace DralaTix
 						}
 						else
 						{
-							// The float cast keeps the fraction: 250 over 10 samples gives 25.0.
-							AvgSpeed = TotalSP / (float)SPCount;
+							// The float total keeps the fraction: 250 over 10 samples gives 25.0.
+							AvgSpeed = TotalSP / SPCount;
 
 							zoneTotal = HiCount+LoCount+TargetCount;
 							if(zoneTotal != 0)
@@ -1906,9 +1903,9 @@ namespace DralaTix
 						}
 						else
 						{
-							// The average is cast to int, so the fraction is dropped before
+							// The average is an integer division, so the fraction is dropped before
 							// printing.
-							AvgAltitude = (int)(TotalAltitude / AltitudeCount);
+							AvgAltitude = TotalAltitude / AltitudeCount;
 							Graphic.DrawString(AvgAltitude + unitText + "\n" + MaxAltitude + unitText + "\n" + MinAltitude + unitText,
 								drawFont, new SolidBrush(Color.FromArgb(0,0,0)), textPoint, rightAlign);
 						}
