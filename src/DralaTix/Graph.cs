@@ -265,9 +265,9 @@ namespace DralaTix
 				hScroll.Visible = true;
 			}
 
-			// temp starts at the bottom edge of the plot. Stacked mode walks it upward band by
+			// BandBottom starts at the bottom edge of the plot. Stacked mode walks it upward band by
 			// band.
-			int temp = Height - Bottom;
+			int BandBottom = Height - Bottom;
 			// Any exception inside this try ends the paint silently. Everything after the failing
 			// step is left undrawn for this frame. That includes a null DElement or CElement, an
 			// index past a points array, a null LB_TimeBas.SelectedItem, or DrawLines given fewer
@@ -281,7 +281,7 @@ namespace DralaTix
 				int YMin = 999999;
 				if (Mix)
 				{
-					Point DrawPoint = new Point(Left, temp);
+					Point DrawPoint = new Point(Left, BandBottom);
 					#region  圖表數值最大最小值
 					if (ChartXBase == XBase.Time)
 					{
@@ -778,7 +778,7 @@ namespace DralaTix
 					for (int i = 0; i < ChartYSteps + 1; i++){
 						GridYs.Add(ChartRange.Y - i * ChartHeight / ChartYSteps);
 					}
-					AxisOrigin = new Point(Left, temp);
+					AxisOrigin = new Point(Left, BandBottom);
 					DrawGrid(Graphic, LinePen, AxisOrigin, ChartWidth, ChartHeight, YStepHeight, xPos, GridYs, Chart_HeartRate.YAxisMaximum, Chart_HeartRate.YAxisMinimum, "");
 					DrawX(Graphic, LinePen, AxisOrigin);
 
@@ -1231,44 +1231,44 @@ namespace DralaTix
 				{
 					///C1. 計算各 Chart Y Asis 最大值
 					Chart_Map.YAxisMaximum = 255;
-					Chart_Map.Pos = new Point(Left, temp);
+					Chart_Map.Pos = new Point(Left, BandBottom);
 
-					temp -= eachChartHeight * (Chart_Map.Visible ?  1 : 0);
+					BandBottom -= eachChartHeight * (Chart_Map.Visible ?  1 : 0);
 					// Time and Speed keep these preset maxima, 240 and 100, because their sections
 					// below set only the minimum. HeartRate's 260 is replaced by 240 in its own
 					// section.
 					Chart_Altitude.YAxisMaximum = 255;
-					Chart_Altitude.Pos = new Point(Left, temp);
+					Chart_Altitude.Pos = new Point(Left, BandBottom);
 
-					temp -= eachChartHeight * (Chart_Altitude.Visible ?  1 : 0);
+					BandBottom -= eachChartHeight * (Chart_Altitude.Visible ?  1 : 0);
 					Chart_Temperture.YAxisMaximum = 255;
-					Chart_Temperture.Pos = new Point(Left, temp);
+					Chart_Temperture.Pos = new Point(Left, BandBottom);
 
-					temp -= eachChartHeight * (Chart_Temperture.Visible ?  1 : 0);
+					BandBottom -= eachChartHeight * (Chart_Temperture.Visible ?  1 : 0);
 					Chart_Calorie.YAxisMaximum = 255;
-					Chart_Calorie.Pos = new Point(Left, temp);
+					Chart_Calorie.Pos = new Point(Left, BandBottom);
 
-					temp -= eachChartHeight * (Chart_Calorie.Visible ?  1 : 0);
+					BandBottom -= eachChartHeight * (Chart_Calorie.Visible ?  1 : 0);
 					Chart_Distance.YAxisMaximum = 240;
-					Chart_Distance.Pos = new Point(Left, temp);
+					Chart_Distance.Pos = new Point(Left, BandBottom);
 
-					temp -= eachChartHeight * (Chart_Distance.Visible ?  1 : 0);
+					BandBottom -= eachChartHeight * (Chart_Distance.Visible ?  1 : 0);
 					Chart_Time.YAxisMaximum = 240;
-					Chart_Time.Pos = new Point(Left, temp);
+					Chart_Time.Pos = new Point(Left, BandBottom);
 
-					temp -= eachChartHeight * (Chart_Time.Visible ?  1 : 0);
+					BandBottom -= eachChartHeight * (Chart_Time.Visible ?  1 : 0);
 					Chart_Cadence.YAxisMaximum = 250;
-					Chart_Cadence.Pos = new Point(Left, temp);
+					Chart_Cadence.Pos = new Point(Left, BandBottom);
 
-					temp -= eachChartHeight * (Chart_Cadence.Visible ?  1 : 0);
+					BandBottom -= eachChartHeight * (Chart_Cadence.Visible ?  1 : 0);
 					Chart_Speed.YAxisMaximum = 100;
-					Chart_Speed.Pos = new Point(Left, temp);
+					Chart_Speed.Pos = new Point(Left, BandBottom);
 
-					temp -= eachChartHeight * (Chart_Speed.Visible ?  1 : 0);
+					BandBottom -= eachChartHeight * (Chart_Speed.Visible ?  1 : 0);
 					Chart_HeartRate.YAxisMaximum = 260;
-					Chart_HeartRate.Pos = new Point(Left, temp);
+					Chart_HeartRate.Pos = new Point(Left, BandBottom);
 
-					temp -= eachChartHeight * (Chart_HeartRate.Visible ?  1 : 0);
+					BandBottom -= eachChartHeight * (Chart_HeartRate.Visible ?  1 : 0);
 					///C2.  離散顯示片段Buf 內容
 					if (EoB > XStepWidth)
 					{
